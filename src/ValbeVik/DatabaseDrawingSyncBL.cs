@@ -15,7 +15,6 @@ using System.Linq;
 using iutility;
 using System.Windows.Forms;
 using System.Drawing;
-using ValbeVik.Properties;
 using System.IO;
 
 namespace ValbeVik

@@ -21,9 +21,7 @@ using System.Xml.Xsl;
 using System.Xml;
 using System.Management;
 
-using IxdeRoData;
 using iutility;
-using IxdeRo;
 using SecureApp;
 
 using Microsoft.Win32;

@@ -1,7 +1,7 @@
 /*
  * Runs the main form's Load handler, which fills the form's controls from stored data in a fixed
  * order before any change handlers are attached. It connects to the settings store and loads two
- * shared maps: GblVal.CADdirektTELEDataMap and GblVal.CurrentProperties. Other settings steps, the
+ * shared maps: GblVal.IxdeRoTELEDataMap and GblVal.CurrentProperties. Other settings steps, the
  * text-style and line-type lists, the tab and system page to restore, and the form-template list
  * all read or write shared GblVal state. Lists from the CAD program are filled before the stored
  * values are pushed into the controls. SysName_TextChanged is subscribed only near the end, and
@@ -16,10 +16,7 @@ using System.Windows.Forms;
 using LTCForm;
 using Microsoft.Win32;
 using iutility;
-using CADdirektBatchPlot;
 using System.ServiceModel;
-using iutility.Forms;
-using CADdirektTELEWizard;
 using System.Globalization;
 
 namespace ValbeVik
@@ -183,15 +180,15 @@ namespace ValbeVik
 
             // The connection must be opened before the two reads below, because both pull their
             // maps from it.
-            CADdirektTELESettingsBL.connectToDatabase(GblVal.caddirekttelesettingsfilename);
+            IxdeRoTELESettingsBL.connectToDatabase(GblVal.ixderotelesettingsfilename);
             // Project-wide values: the project and DWG paths, txtPROVP, and the data for the
             // drawingdata and textoptions controls all come from this map.
-            GblVal.CADdirektTELEDataMap = CADdirektTELESettingsBL.getTELESettings();
+            GblVal.IxdeRoTELEDataMap = IxdeRoTELESettingsBL.getTELESettings();
 
 
             // Per-user values: the saved tab index, last system setting, active system key, and
             // most control values come from this map.
-            GblVal.CurrentProperties = CADdirektTELESettingsBL.getCurrentSettings();
+            GblVal.CurrentProperties = IxdeRoTELESettingsBL.getCurrentSettings();
             kontrolleradbMenuItem.Checked = true;
 
 
@@ -255,9 +252,9 @@ namespace ValbeVik
                     GblVal.AppendLog(Buttontorestore.Name);
             }
 
-            // Copies the savedata reference exposed by CADdirektTELESettingsBL into this form's
+            // Copies the savedata reference exposed by IxdeRoTELESettingsBL into this form's
             // field.
-            savedata = CADdirektTELESettingsBL.savedata;
+            savedata = IxdeRoTELESettingsBL.savedata;
 
             // The attributes controls are filled from CurrentProperties before
             // Kopplasidamedfilnamn and UpdateSIDA run.
@@ -336,24 +333,24 @@ namespace ValbeVik
             DataMapToCtrls();
 
             // The paths are taken from the project map, not from CurrentProperties.
-            GblVal.CurrentProjectPath = GblVal.CADdirektTELEDataMap.GetStrParam("CurrentProjectPath");
-            GblVal.CurrentDWGPath = GblVal.CADdirektTELEDataMap.GetStrParam("CurrentDWGPath");
+            GblVal.CurrentProjectPath = GblVal.IxdeRoTELEDataMap.GetStrParam("CurrentProjectPath");
+            GblVal.CurrentDWGPath = GblVal.IxdeRoTELEDataMap.GetStrParam("CurrentDWGPath");
 
             // A missing key gets "-ProvP"; the check after it also replaces a null or empty stored
             // value. Once the first line has run, the key always exists, so only the null-or-empty
             // test can still change anything.
-            if (!GblVal.CADdirektTELEDataMap.Keys.Contains<string>("txtPROVP")) GblVal.CADdirektTELEDataMap["txtPROVP"] = "-ProvP";
-            if (GblVal.CADdirektTELEDataMap.Keys.Contains<string>("txtPROVP"))
+            if (!GblVal.IxdeRoTELEDataMap.Keys.Contains<string>("txtPROVP")) GblVal.IxdeRoTELEDataMap["txtPROVP"] = "-ProvP";
+            if (GblVal.IxdeRoTELEDataMap.Keys.Contains<string>("txtPROVP"))
             {
-                if ((GblVal.CADdirektTELEDataMap["txtPROVP"] == null) || (GblVal.CADdirektTELEDataMap["txtPROVP"] == string.Empty))
-                    GblVal.CADdirektTELEDataMap["txtPROVP"] = "-ProvP";
+                if ((GblVal.IxdeRoTELEDataMap["txtPROVP"] == null) || (GblVal.IxdeRoTELEDataMap["txtPROVP"] == string.Empty))
+                    GblVal.IxdeRoTELEDataMap["txtPROVP"] = "-ProvP";
             }
 
 
             // drawingdata and textoptions take their values from the project map. teleText1,
             // SYMBOLTYPE and groupnummer below take theirs from CurrentProperties.
-            iutility.DataConverter.DataMapToCtls(GblVal.CADdirektTELEDataMap, this.drawingdata.Controls);
-            iutility.DataConverter.DataMapToCtls(GblVal.CADdirektTELEDataMap, this.textoptions.Controls);
+            iutility.DataConverter.DataMapToCtls(GblVal.IxdeRoTELEDataMap, this.drawingdata.Controls);
+            iutility.DataConverter.DataMapToCtls(GblVal.IxdeRoTELEDataMap, this.textoptions.Controls);
             // Reaches into teleText1's first child container, so teleText1 must hold at least one
             // child control for this line to run.
             iutility.DataConverter.DataMapToCtls(GblVal.CurrentProperties, teleText1.Controls[0].Controls);
@@ -583,7 +580,7 @@ namespace ValbeVik
 
             // When the template file is missing, XmlData keeps whatever value it already had and
             // no error is logged.
-            if (System.IO.File.Exists(iutility.GblVal.AppPath + "\\" + GblVal.CADdirektTELE_BlankettList))
+            if (System.IO.File.Exists(iutility.GblVal.AppPath + "\\" + GblVal.IxdeRoTELE_BlankettList))
             {
                 try
                 {
@@ -592,7 +589,7 @@ namespace ValbeVik
                     System.Xml.Serialization.XmlSerializer x =
                    new System.Xml.Serialization.XmlSerializer(typeof(BLANKETTYPS));
                     System.IO.TextReader tr =
-                       new System.IO.StreamReader(iutility.GblVal.AppPath + "\\" + GblVal.CADdirektTELE_BlankettList);
+                       new System.IO.StreamReader(iutility.GblVal.AppPath + "\\" + GblVal.IxdeRoTELE_BlankettList);
                     object o = x.Deserialize(tr);
                     XmlData = ((BLANKETTYPS)o);
                     tr.Close();
@@ -601,7 +598,7 @@ namespace ValbeVik
                 {
                     // A file that can't be read or parsed is only logged, not shown to the user,
                     // and XmlData keeps its earlier value.
-                    GblVal.AppendLog("Error: Reading CADdirektTELE_BlankettList.config " + ex.Message + " " + ex.StackTrace);
+                    GblVal.AppendLog("Error: Reading IxdeRoTELE_BlankettList.config " + ex.Message + " " + ex.StackTrace);
                 }
             }
             // Set as the last state change of the load, after the template list has been read.

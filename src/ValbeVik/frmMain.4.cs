@@ -18,8 +18,6 @@ using System.Security.Principal;
 using System.Text;
 using System.Windows.Forms;
 using iutility;
-using OCBatchPlot;
-using IxdeRo;
 
 namespace ValbeVik
 {

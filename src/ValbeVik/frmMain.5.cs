@@ -18,10 +18,7 @@ using System.IO;
 using System.Diagnostics;
 using System.Collections.Generic;
 using System.Linq;
-using CADdirektConstraction;
 using Microsoft.Win32;
-using CADdirektTELEWizard;
-using CADdirektTELEFormatizze;
 namespace ValbeVik
 {
 	public partial class frmMain
@@ -667,15 +664,15 @@ namespace ValbeVik
 
         /// <summary>
         /// Saves the form's state before closing. The project path and the drawing and text panels
-        /// go into CADdirektTELEDataMap, which is passed to saveTELESettings. The TELE text,
+        /// go into IxdeRoTELEDataMap, which is passed to saveTELESettings. The TELE text,
         /// number, scf and link groups are appended to CurrentProperties, and the selected tab is
         /// saved too.
         /// </summary>
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            GblVal.CADdirektTELEDataMap.SetParam("CurrentProjectPath", GblVal.CurrentProjectPath);
-            GblVal.CADdirektTELEDataMap.Append(DataConverter.CtlsToDataMap(drawingdata.Controls));
-            GblVal.CADdirektTELEDataMap.Append(DataConverter.CtlsToDataMap(textoptions.Controls));
+            GblVal.IxdeRoTELEDataMap.SetParam("CurrentProjectPath", GblVal.CurrentProjectPath);
+            GblVal.IxdeRoTELEDataMap.Append(DataConverter.CtlsToDataMap(drawingdata.Controls));
+            GblVal.IxdeRoTELEDataMap.Append(DataConverter.CtlsToDataMap(textoptions.Controls));
             // Only the first child control of teleText1 is read, so its fields must sit inside
             // that one container.
             GblVal.CurrentProperties.Append(DataConverter.CtlsToDataMap(teleText1.Controls[0].Controls));
@@ -683,7 +680,7 @@ namespace ValbeVik
             GblVal.CurrentProperties.Append(DataConverter.CtlsToDataMap(groupscf.Controls));
             GblVal.CurrentProperties.Append(DataConverter.CtlsToDataMap(groupkoppla.Controls));
             saveselectedtab();
-            CADdirektTELESettingsBL.saveTELESettings(GblVal.CADdirektTELEDataMap);
+            IxdeRoTELESettingsBL.saveTELESettings(GblVal.IxdeRoTELEDataMap);
             this.Close();
         }
 

@@ -18,7 +18,6 @@ using System.Management;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using IxdeRoTELEFormatizze;
-using IxdeRoTELEWizard;
 using iutility;
 using IxdeRoBatchPlot;
 

@@ -8,17 +8,13 @@
  */
 using iutility;
 
-using IxdeRoTELEAuto;
 
 using IxdeRoTELEFormatizze;
 
-using IxdeRoTELELayout;
-using IxdeRoTELEWizard;
 
 
 
 
-using Serialize;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -28,18 +24,13 @@ using System.Security.Cryptography;
 using System.ServiceModel;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using XML2XML;
 
 using System.Data.SQLite;
 using System.Data.Common;
 
-using AttributeManager;
-using Monit;
 using Color = System.Drawing.Color;
-using Trad=Textreplace;
 using System.Management;
 using LTCForm;
-using XML;
 
 namespace ValbeVik
 {

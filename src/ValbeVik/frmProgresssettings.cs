@@ -13,7 +13,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using iutility;
-using IxdeRoTELEWizard;
 
 namespace ValbeVik {
     /// <summary>

@@ -15,7 +15,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using iutility;
-using iutility.CADBL;
+using static iutility.CADBL;
 
 namespace ValbeVik
 {

@@ -1,0 +1,51 @@
+/*
+ * A list of the CAD colour indexes 1-255. The text of an entry is the index itself, which is the
+ * value the settings store; ColorIndex reads and sets the chosen index (0 = none chosen). When
+ * the owner sets an owner-draw mode, each entry is drawn with a swatch of its colour.
+ */
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ValbeVik
+{
+    public class AcColorComboBox : ComboBox
+    {
+        private static readonly Color[] standardColors = { Color.Red, Color.Yellow, Color.Lime, Color.Cyan, Color.Blue, Color.Magenta, Color.White, Color.Gray, Color.LightGray };
+
+        public AcColorComboBox()
+        {
+            for (int i = 1; i <= 255; i++)
+                Items.Add(i.ToString());
+        }
+
+        public int ColorIndex
+        {
+            get { return SelectedIndex + 1; }
+            set { SelectedIndex = value >= 1 && value <= Items.Count ? value - 1 : -1; }
+        }
+
+        /// <summary>
+        /// The colour index a stored value names; 0 when it names none.
+        /// </summary>
+        public static int IndexOf(string value)
+        {
+            int index;
+            return int.TryParse((value ?? string.Empty).Trim(), out index) && index >= 1 && index <= 255 ? index : 0;
+        }
+
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index >= 0)
+            {
+                Color color = e.Index < standardColors.Length ? standardColors[e.Index] : Color.FromArgb((e.Index * 37) % 256, (e.Index * 91) % 256, (e.Index * 53) % 256);
+                using (SolidBrush swatch = new SolidBrush(color))
+                    e.Graphics.FillRectangle(swatch, e.Bounds.Left + 2, e.Bounds.Top + 2, 16, e.Bounds.Height - 4);
+                using (SolidBrush text = new SolidBrush(e.ForeColor))
+                    e.Graphics.DrawString(Items[e.Index].ToString(), e.Font, text, e.Bounds.Left + 22, e.Bounds.Top);
+            }
+            e.DrawFocusRectangle();
+            base.OnDrawItem(e);
+        }
+    }
+}

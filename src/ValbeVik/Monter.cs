@@ -1,0 +1,11 @@
+/*
+ * Placeholder, being written.
+ */
+using System.Windows.Forms;
+
+namespace ValbeVik
+{
+    public partial class Monter : UserControl
+    {
+    }
+}

@@ -1,0 +1,2 @@
+// Placeholder, being written.
+namespace IxdeRoBatchPlot { public static class CallWPFWinForm { } }

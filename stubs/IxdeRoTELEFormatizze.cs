@@ -1,0 +1,2 @@
+// Placeholder, being written.
+namespace IxdeRoTELEFormatizze { public class DemoWizard : System.Windows.Forms.Form { } }

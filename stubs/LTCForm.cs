@@ -1,0 +1,2 @@
+// Placeholder, being written.
+namespace LTCForm { public class frmLTC : System.Windows.Forms.Form { } }
