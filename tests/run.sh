@@ -1,0 +1,21 @@
+#!/bin/bash
+# Builds the add-in, the stand-ins and the tests, then runs the tests under mono and a virtual display.
+set -eo pipefail
+cd "$(dirname "$0")/.."
+dotnet build tests/Tests.csproj -nologo -v q
+export MONO_IOMAP=all
+export MONO_REGISTRY_PATH="$(mktemp -d)"
+runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+set +e
+xvfb-run -a mono "$runner" build/ValbeVik.Tests.dll -parallel none -noshadow "$@" 2>&1 | tee build/xunit.out
+code=${PIPESTATUS[0]}
+set -e
+# xunit ends with "Total: N, Errors: E, Failed: F, Skipped: S"; say it as "N passed, N failed".
+python3 - <<'PY'
+import re
+t = open("build/xunit.out").read()
+m = re.findall(r"Total: (\d+), Errors: (\d+), Failed: (\d+), Skipped: (\d+)", t)
+total, errors, failed, skipped = map(int, m[-1]) if m else (0, 1, 0, 0)
+print(f"{total - failed - skipped} passed, {failed + errors} failed, {skipped} skipped")
+PY
+exit $code
