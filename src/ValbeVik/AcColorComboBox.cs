@@ -1,6 +1,6 @@
 /*
- * A list of the CAD colour indexes 1-255. The text of an entry is the index itself, which is the
- * value the settings store; ColorIndex reads and sets the chosen index (0 = none chosen). When
+ * A list of the CAD colours: ByBlock (index 0), the colour indexes 1-255 and ByLayer (256). The
+ * text of an entry is the value the settings store; ColorIndex reads and sets the chosen index. When
  * the owner sets an owner-draw mode, each entry is drawn with a swatch of its colour.
  */
 using System.Drawing;
@@ -14,23 +14,30 @@ namespace ValbeVik
 
         public AcColorComboBox()
         {
+            Items.Add("ByBlock");
             for (int i = 1; i <= 255; i++)
                 Items.Add(i.ToString());
+            Items.Add("ByLayer");
         }
 
         public int ColorIndex
         {
-            get { return SelectedIndex + 1; }
-            set { SelectedIndex = value >= 1 && value <= Items.Count ? value - 1 : -1; }
+            get { return SelectedIndex; }
+            set { SelectedIndex = value >= 0 && value < Items.Count ? value : -1; }
         }
 
         /// <summary>
-        /// The colour index a stored value names; 0 when it names none.
+        /// The colour index a stored value names; -1 when it names none.
         /// </summary>
         public static int IndexOf(string value)
         {
             int index;
-            return int.TryParse((value ?? string.Empty).Trim(), out index) && index >= 1 && index <= 255 ? index : 0;
+            value = (value ?? string.Empty).Trim();
+            if (string.Equals(value, "ByBlock", System.StringComparison.OrdinalIgnoreCase))
+                return 0;
+            if (string.Equals(value, "ByLayer", System.StringComparison.OrdinalIgnoreCase))
+                return 256;
+            return int.TryParse(value, out index) && index >= 1 && index <= 255 ? index : -1;
         }
 
         protected override void OnDrawItem(DrawItemEventArgs e)
@@ -38,7 +45,7 @@ namespace ValbeVik
             e.DrawBackground();
             if (e.Index >= 0)
             {
-                Color color = e.Index < standardColors.Length ? standardColors[e.Index] : Color.FromArgb((e.Index * 37) % 256, (e.Index * 91) % 256, (e.Index * 53) % 256);
+                Color color = e.Index >= 1 && e.Index <= standardColors.Length ? standardColors[e.Index - 1] : Color.FromArgb((e.Index * 37) % 256, (e.Index * 91) % 256, (e.Index * 53) % 256);
                 using (SolidBrush swatch = new SolidBrush(color))
                     e.Graphics.FillRectangle(swatch, e.Bounds.Left + 2, e.Bounds.Top + 2, 16, e.Bounds.Height - 4);
                 using (SolidBrush text = new SolidBrush(e.ForeColor))
