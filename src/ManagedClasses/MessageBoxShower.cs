@@ -46,9 +46,9 @@ namespace ManagedClasses
                     ValbeVik.GblVal.ParentModuleName = ValbeVik.GblVal.LocalConfiguration.AppSettings.Settings["ParentModuleName"].Value;
                     iutility.GblVal.AppPath = ValbeVik.GblVal.LocalConfiguration.AppSettings.Settings["configPath"].Value;
                     ValbeVik.GblVal.SlowSpeedCutOff = ValbeVik.GblVal.LocalConfiguration.AppSettings.Settings["SlowSpeedCutOff"].Value;
-                    iutility.GblVal.acadexe = ValbeVik.GblVal.LocalConfiguration.AppSettings.Settings["acadexe"].Value;
-                    iutility.GblVal.acadexe = iutility.GblVal.acadexe;
-                    iutility.GblVal.ParentModuleName = iutility.GblVal.ParentModuleName;
+                    ValbeVik.GblVal.acadexe = ValbeVik.GblVal.LocalConfiguration.AppSettings.Settings["acadexe"].Value;
+                    iutility.GblVal.acadexe = ValbeVik.GblVal.acadexe;
+                    iutility.GblVal.ParentModuleName = ValbeVik.GblVal.ParentModuleName;
 
                     // E.g. a configPath of C:\cfg gives C:\cfg\ followed by eldirektfilename and
                     // ".sqlite".
@@ -80,7 +80,9 @@ namespace ManagedClasses
         {
             try
             {
-                return ValbeVik.VVSUIClass.ValidateLicenseTELE(true);
+                // The host is read first, as RunUI has it: isPcad is true only for icad.
+                ValbeVik.GblVal.ParentModuleName = ConfigurationManager.OpenExeConfiguration(Assembly.GetExecutingAssembly().Location).AppSettings.Settings["ParentModuleName"].Value;
+                return ValbeVik.VVSUIClass.ValidateLicenseTELE(ValbeVik.GblVal.ParentModuleName.ToLower().Equals("icad"));
             }
             catch (System.Exception ex)
             {

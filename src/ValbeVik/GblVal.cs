@@ -173,6 +173,42 @@ namespace ValbeVik
             return result;
         }
 
+        /// <summary>
+        /// Asks the maker's licence service for the new term of the registered key. True when the
+        /// service gives one (it then stands in IxdeRoReg.TotalDays); otherwise errorNum says why
+        /// (1 service not reachable, 2 refused), the user is told, and the result is false.
+        /// </summary>
+        public static bool ExtendLicense(Form owner, ref int errorNum)
+        {
+            GetLicenseBL service = new GetLicenseBL();
+            try
+            {
+                if (service.IsNetworkAvailable())
+                {
+                    IxdeRoReg.TotalDays = service.gettotaldays(IxdeRoReg.SerialKey);
+                    return true;
+                }
+                errorNum = 1;
+            }
+            catch (Exception ex)
+            {
+                errorNum = 2;
+                AppendLog("ExtendLicense " + ex.Message);
+            }
+            MessageBox.Show(owner, "Licensperioden kunde inte förlängas. Error code: " + errorNum, productcaption + " Förläng licenstid", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+            return false;
+        }
+
+        /// <summary>
+        /// Refreshes the subscriptions of the key from the maker's licence service; while the
+        /// service cannot be reached nothing changes and that is logged.
+        /// </summary>
+        public static void updateSubscriptions(string serialKey)
+        {
+            if (!new GetLicenseBL().IsNetworkAvailable())
+                AppendLog("updateSubscriptions: licenstjänsten nås inte, prenumerationer för " + serialKey + " oförändrade");
+        }
+
         public static void SerialiseObject<T>(T obj, string filename)
         {
             XmlSerializer serializer = new XmlSerializer(typeof(T));

@@ -686,10 +686,9 @@ namespace ValbeVik
             catch (Exception e)
             {
             }
-            // Each name returned by GetSubKeyNames is used as a value name: its value is read
-            // through RFunct.ReadValueHKUser for that SID and written under the same name in
-            // HKEY_CURRENT_USER.
-            string[] names = cnk.GetSubKeyNames();
+            // Each value of the key is read through RFunct.ReadValueHKUser for that SID and
+            // written under the same name in HKEY_CURRENT_USER.
+            string[] names = cnk.GetValueNames();
             foreach (string name in names)
             {
                 string val = name;
@@ -2253,13 +2252,13 @@ namespace ValbeVik
                 frmSlider frm1 = new frmSlider();
                 GblVal.slider = frm1;
                 GblVal.SliderCompleted = false;
-                // The splash form runs on its own thread under Application.Run() with no main
-                // form, so its message loop keeps running while validation proceeds on the calling
-                // thread.
+                // The splash form runs on its own thread as the main form of that thread's
+                // message loop, which keeps running while validation proceeds on the calling
+                // thread and ends when the form closes. (Without a main form, Mono posts the
+                // loop's quit to the first UI thread, which ends the dialog shown there.)
                 GblVal.sliderThread = new Thread(() =>
                 {
-                    GblVal.slider.Show();
-                    Application.Run();
+                    Application.Run(GblVal.slider);
                     Application.EnableVisualStyles();
                 });
                 GblVal.sliderThread.Start();
@@ -2291,7 +2290,7 @@ namespace ValbeVik
                 }
                 if (ls == 0)
                 {
-                    using (frmMain frm = new iutility.frmMain())
+                    using (frmMain frm = new frmMain())
                     {
                         // A value of 0, or any value other than 0 and 1, centres the window; 1
                         // places it at mainformx, mainformy from the UI.dll.config in AppPath.
@@ -2326,8 +2325,8 @@ namespace ValbeVik
                 }
                 else
                 {
-                    // On failure frmMain is never created; only this path sets SliderCompleted
-                    // here.
+                    // On failure frmMain is never created, so the splash form is told to close
+                    // here; otherwise frmMain's load does it.
                     GblVal.SliderCompleted = true;
                 }
             }
@@ -2345,6 +2344,8 @@ namespace ValbeVik
             }
             finally
             {
+                // The splash form also closes after an error.
+                GblVal.SliderCompleted = true;
                 // Detaching creates new delegate instances, which still remove the handlers
                 // because delegate equality compares target and method.
                 Application.ThreadException -= new ThreadExceptionEventHandler(ThreadExceptionHandler);

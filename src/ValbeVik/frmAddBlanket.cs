@@ -1,13 +1,15 @@
 /*
  * Lets the user keep a list of custom drawing templates, each tied to a standard form type, stored
- * as an XML-serialized BLANKETTYPS object in a list file under GblVal.AppPath. On load, loadForm
- * fills the form-type drop-down for the chosen standard and loadBlanketts reads the list file into
- * XmlData. Add, import and delete then change XmlData in memory and write the whole object back to
- * the same file. Editing is handed to frmEditBlankett, after which this form reloads from disk so
- * both forms work from one file. Export writes the ticked entries to a .config file, packs it with
- * their .dwg drawings into a zip through System.IO.Packaging, and removes the loose .config. Every
- * drawing is looked up as GblVal.AppPath plus the entry's ValueMember plus .dwg, so templates only
- * work with drawings stored directly in that folder.
+ * as an XML-serialized BLANKETTYPS object in a list file under GblVal.AppPath. The same file holds
+ * the standard form types that the main form lists; only the entries marked IsCustom are offered
+ * for editing, deleting and export. On load, loadForm fills the form-type drop-down for the chosen
+ * standard and loadBlanketts reads the list file into XmlData. Add, import and delete then change
+ * XmlData in memory and write the whole object back to the same file. Editing is handed to
+ * frmEditBlankett, after which this form reloads from disk so both forms work from one file.
+ * Export writes the ticked entries to a .config file, packs it with their .dwg drawings into a zip
+ * through System.IO.Packaging, and removes the loose .config. Every drawing is looked up as
+ * GblVal.AppPath plus the entry's ValueMember plus .dwg, so templates only work with drawings
+ * stored directly in that folder.
  */
 using System;
 using System.Collections.Generic;
@@ -611,8 +613,8 @@ namespace ValbeVik
         }
 
         /// <summary>
-        /// Lets the user tick entries by shown text and removes them from XmlData and the list
-        /// file. The three guards give the same message for no object, no array and an empty array.
+        /// Lets the user tick own entries by shown text and removes them from XmlData and the list
+        /// file. The three guards give the same message for no object, no array and no own entry.
         /// </summary>
         private void DeleteBlankett_Click(object sender, EventArgs e)
         {
@@ -632,7 +634,7 @@ namespace ValbeVik
                     return;
                 }
 
-                if (XmlData.BLANKETTYPList.Length == 0)
+                if (!XmlData.BLANKETTYPList.Any(f => f.IsCustom))
                 {
                     MessageBox.Show("Hittar ingen blankett att radera");
                     return;
@@ -641,7 +643,7 @@ namespace ValbeVik
                 // Every entry's shown text is offered; if two entries share a text both rows
                 // appear, and each tick removes the first remaining match, so ticking both removes
                 // both.
-                List<string> values = XmlData.BLANKETTYPList.Select(f => f.DisplayMember).ToList();
+                List<string> values = XmlData.BLANKETTYPList.Where(f => f.IsCustom).Select(f => f.DisplayMember).ToList();
 
                 // ShowInputDeleteDialog replaces values with only the ticked texts. With OK and
                 // nothing ticked the loop does nothing, but the file is still rewritten and the
@@ -656,7 +658,7 @@ namespace ValbeVik
                     // If a text is no longer found, bl is null and List.Remove returns false, so
                     // nothing changes. Only list entries are removed; their .dwg drawings stay in
                     // GblVal.AppPath.
-                    BLANKETTYP bl = XmlData.BLANKETTYPList.Where(bo => bo.DisplayMember == input).FirstOrDefault();
+                    BLANKETTYP bl = XmlData.BLANKETTYPList.Where(bo => bo.IsCustom && bo.DisplayMember == input).FirstOrDefault();
 
                     List<BLANKETTYP> l = XmlData.BLANKETTYPList.ToList();
 
@@ -993,15 +995,15 @@ namespace ValbeVik
         {
             if (XmlData == null)
             {
-                MessageBox.Show("Hittar ingen blankett att radera");
+                MessageBox.Show("Hittar ingen blankett att redigera");
             }
             else if (XmlData.BLANKETTYPList == null)
             {
-                MessageBox.Show("Hittar ingen blankett att radera");
+                MessageBox.Show("Hittar ingen blankett att redigera");
             }
-            else if (XmlData.BLANKETTYPList.Length == 0)
+            else if (!XmlData.BLANKETTYPList.Any(f => f.IsCustom))
             {
-                MessageBox.Show("Hittar ingen blankett att radera");
+                MessageBox.Show("Hittar ingen blankett att redigera");
             }
             else
             {
@@ -1036,13 +1038,13 @@ namespace ValbeVik
             {
                 MessageBox.Show("Hittar ingen blankett att Exportera");
             }
-            else if (XmlData.BLANKETTYPList.Length == 0)
+            else if (!XmlData.BLANKETTYPList.Any(f => f.IsCustom))
             {
                 MessageBox.Show("Hittar ingen blankett att Exportera");
             }
             else
             {
-                List<string> values = XmlData.BLANKETTYPList.Select(f => f.DisplayMember).ToList();
+                List<string> values = XmlData.BLANKETTYPList.Where(f => f.IsCustom).Select(f => f.DisplayMember).ToList();
 
                 // Cancel ends without a message; OK with nothing ticked is caught just below.
                 if (ShowExportDialog(ref values) == DialogResult.Cancel)
@@ -1065,7 +1067,7 @@ namespace ValbeVik
                 {
                     // Entries are looked up by shown text; with duplicate texts the first match is
                     // exported for each tick.
-                    BLANKETTYP bt = XmlData.BLANKETTYPList.Where(b => b.DisplayMember == input).FirstOrDefault();
+                    BLANKETTYP bt = XmlData.BLANKETTYPList.Where(b => b.IsCustom && b.DisplayMember == input).FirstOrDefault();
                     bl.Add(bt);
                 }
 
@@ -1193,6 +1195,10 @@ namespace ValbeVik
                             }
                         }
                     }
+
+                    // The package writes its parts and directory into the memory stream only when
+                    // flushed, so it is flushed before the stream is copied out.
+                    package.Flush();
 
                     // FileMode.Create replaces any existing zip at the target path, which is how
                     // the overwrite confirmed in btnExport_Click takes effect.

@@ -122,7 +122,7 @@ namespace ValbeVik
             myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Strömförbrukningsberäkning", DisplayMember = "&EFE - Strömförbrukningsberäkning", ValueMember = "&EFE" });
             myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Dispositionsritning", DisplayMember = "&ELU - Dispositionsritning", ValueMember = "&ELU" });
             myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Drift och skötselinstruktioner", DisplayMember = "&EDC - Drift och skötselinstruktioner", ValueMember = "&EDC" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Gruppförteckning", DisplayMember = "&ELU - Gruppförteckning", ValueMember = "&EAA" });
+            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Gruppförteckning", DisplayMember = "&ELU - Gruppförteckning", ValueMember = "&ELU" });
             myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Funktionsschema", DisplayMember = "&EFF - Funktionsschema", ValueMember = "&EFF" });
             myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Signallista, larmlista", DisplayMember = "&EPB - Signallista, larmlista", ValueMember = "&EPB" });
             myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Kretsschema", DisplayMember = "&EFS - Kretsschema", ValueMember = "&EFS" });
@@ -189,7 +189,7 @@ namespace ValbeVik
             // Per-user values: the saved tab index, last system setting, active system key, and
             // most control values come from this map.
             GblVal.CurrentProperties = IxdeRoTELESettingsBL.getCurrentSettings();
-            kontrolleradbMenuItem.Checked = true;
+            kontrolleradbMenuItem.Checked = GblVal.CurrentProperties.GetStrParam("chkkontrolleradb") != "false";
 
 
             // Defaults used when nothing is stored: the first tab, and btnTele as the system

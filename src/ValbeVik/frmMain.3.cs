@@ -222,6 +222,8 @@ namespace ValbeVik
                 PROJECT_NAME.Text = fi.Name.Replace(".sqlite", string.Empty);
                 PROJECT_PATH.Text = fi.Directory.FullName;
 
+                // The object list follows the project's standard and own objects.
+                LoadOBJEKT();
 
                 Text = GblVal.productcaption + " - Projekt: " + PROJECT_NAME.Text + "                              Systeminställning - " + GblVal.lastsysteminstallning;
 
@@ -478,6 +480,8 @@ namespace ValbeVik
                     DataAccess.updateProjectProperties(projectdata, standards, textoptions, logodata);
                     Text = GblVal.productcaption + " - Projekt: " + PROJECT_NAME.Text + "                              Systeminställning - " + GblVal.lastsysteminstallning;
                     btnClearProject.Enabled = true;
+                    // The drawing list shows the new, empty project instead of the previous one.
+                    UpdateDrawingList();
                 }
             }
             catch (Exception ex)

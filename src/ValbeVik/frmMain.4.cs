@@ -114,14 +114,14 @@ namespace ValbeVik
             Objekt.Add(new OBJEKT { DisplayMember = "SIGNALERING", ValueMember = radioGallande.Checked == true ? "C" : radioTidigare.Checked == true ? "10" : "C" });
             Objekt.Add(new OBJEKT { DisplayMember = "ENTRÉSIGNAL", ValueMember = radioGallande.Checked == true ? "C1" : radioTidigare.Checked == true ? "11" : "C1" });
             Objekt.Add(new OBJEKT { DisplayMember = "KALLELSESIGNAL", ValueMember = radioGallande.Checked == true ? "C2" : radioTidigare.Checked == true ? "12" : "C2" });
-            Objekt.Add(new OBJEKT { DisplayMember = "PERSONSÖKNING", ValueMember = radioGallande.Checked == true ? "C3" : radioTidigare.Checked == true ? "18" : "C3 " });
+            Objekt.Add(new OBJEKT { DisplayMember = "PERSONSÖKNING", ValueMember = radioGallande.Checked == true ? "C3" : radioTidigare.Checked == true ? "18" : "C3" });
             Objekt.Add(new OBJEKT { DisplayMember = "UPPTAGETMARKERING", ValueMember = radioGallande.Checked == true ? "C4" : radioTidigare.Checked == true ? "19" : "C4" });
 
             Objekt.Add(new OBJEKT { DisplayMember = "STYRNING, ÖVERVAKNING OCH INDIKERING", ValueMember = radioGallande.Checked == true ? "D" : radioTidigare.Checked == true ? "20" : "D" });
             Objekt.Add(new OBJEKT { DisplayMember = "MANÖVRERING", ValueMember = radioGallande.Checked == true ? "D1" : radioTidigare.Checked == true ? "21" : "D1" });
             Objekt.Add(new OBJEKT { DisplayMember = "INDIKERING OCH MÄTNING", ValueMember = radioGallande.Checked == true ? "D2" : radioTidigare.Checked == true ? "22" : "D2" });
             Objekt.Add(new OBJEKT { DisplayMember = "STYRNING", ValueMember = radioGallande.Checked == true ? "D3" : radioTidigare.Checked == true ? "23" : "D3" });
-            Objekt.Add(new OBJEKT { DisplayMember = "PASSERKONTROLL", ValueMember = radioGallande.Checked == true ? "H4" : radioTidigare.Checked == true ? "28" : "H4 " });
+            Objekt.Add(new OBJEKT { DisplayMember = "PASSERKONTROLL", ValueMember = radioGallande.Checked == true ? "H4" : radioTidigare.Checked == true ? "28" : "H4" });
 
             Objekt.Add(new OBJEKT { DisplayMember = "TELEFONI", ValueMember = radioGallande.Checked == true ? "E" : radioTidigare.Checked == true ? "30" : "E" });
             Objekt.Add(new OBJEKT { DisplayMember = "TELEFON", ValueMember = radioGallande.Checked == true ? "E1" : radioTidigare.Checked == true ? "31" : "E1" });

@@ -227,7 +227,7 @@ namespace ValbeVik
             }
 
             pdata.SetParam("ASPEKT", ASPEKT.Text);
-            pdata.SetParam("OBJECT", OBJEKT.Text);
+            pdata.SetParam("OBJEKT", OBJEKT.Text);
 
             // The chosen standard is written onto the selected OBJEKT item itself: "new" when
             // radioGallande is checked, otherwise "old".
@@ -458,7 +458,7 @@ namespace ValbeVik
             
 
             pdata.SetParam("ASPEKT", ASPEKT.Text);
-            pdata.SetParam("OBJECT", OBJEKT.Text);
+            pdata.SetParam("OBJEKT", OBJEKT.Text);
 
             OBJEKT objobj = (OBJEKT)OBJEKT.SelectedItem;
             objobj.Standard = radioGallande.Checked ? "new" : "old";
@@ -741,10 +741,12 @@ namespace ValbeVik
         /// <summary>
         /// Opens an attribute editor for the selected rows, and IS_DWG_FROM_TELEREG decides which
         /// one. Both helpers always return at least the first selected row's key, and those keys go
-        /// to RestoreSelectedDrawing.
+        /// to RestoreSelectedDrawing. A double-click on a header or with no row selected does
+        /// nothing.
         /// </summary>
         private void DrawingList_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0 || DrawingList.SelectedRows.Count == 0) return;
             List<int> lkeys = new List<int>();
             if (!DataAccess.IS_DWG_FROM_TELEREG())
             {

@@ -25,12 +25,13 @@ namespace ValbeVik
 {
     public partial class frmMain : Form
     {
-        private bool ValidateAllDrawingsClosed(DataTable dwglistdt)
+        private bool ValidateAllDrawingsClosed(DataTable dwglistdt = null)
         {
             // Each row's dwg_sfilename becomes a FileInfo, and only those that IsFileLocked
             // reports as held are kept. For example, with three rows where one drawing is open
-            // elsewhere, the list holds that one path.
-            List<FileInfo> OpenDrawings = dwglistdt.Rows.Cast<DataRow>().Select(f => new FileInfo(Convert.ToString(f["dwg_sfilename"]))).Where(f => IsFileLocked(f)).ToList();
+            // elsewhere, the list holds that one path. Without a table, the rows selected in the
+            // grid are checked.
+            List<FileInfo> OpenDrawings = (dwglistdt != null ? dwglistdt.Rows.Cast<DataRow>() : DrawingList.SelectedRows.Cast<DataGridViewRow>().Select(r => ((DataRowView)r.DataBoundItem).Row)).Select(f => new FileInfo(Convert.ToString(f["dwg_sfilename"]))).Where(f => IsFileLocked(f)).ToList();
             if (OpenDrawings.Count != 0)
             {
                  // Every locked path goes on its own line under the message, so the user sees
@@ -496,10 +497,10 @@ namespace ValbeVik
 
         private void RestoreSelectedDrawing(List<int> selectedrows)
         {
-            // The grid is rebound to a fresh table, which drops the current selection. That is why
-            // the requested rows are selected again below.
-            DataTable drawingsList = DataAccess.GetDrawingList();
-            DrawingList.DataSource = drawingsList;
+            // The grid is refreshed as after any other change (headers, saved widths and
+            // visibility), which drops the current selection. That is why the requested rows are
+            // selected again below.
+            UpdateDrawingList();
             if (DrawingList.RowCount != 0)
             {
                 chkFilter.Enabled = true;
@@ -749,6 +750,8 @@ namespace ValbeVik
                 chkFridokumentbeteckning.Text = "Fri dokumentbeteckning";
             }
 
+            // The object codes differ between the two standards.
+            LoadOBJEKT();
             ClearSkapaDokumentFileName();
         }
       

@@ -437,10 +437,14 @@ namespace ValbeVik
             VVSUIClass.ShowPDFfile();
         }
 
+        /// <summary>
+        /// Saves the open project as the file that the name and folder fields now name: after the
+        /// checks of btnSave_Click, btnSaveAs_Click(FileInfo) copies the project there and the
+        /// copy becomes the open project.
+        /// </summary>
         private void btnSaveAs_Click(object sender, EventArgs e)
         {
-
-
+            btnSave_Click(sender, e);
         }
 
         /// <summary>

@@ -528,7 +528,7 @@ namespace ValbeVik
             // 
             // btnOK
             // 
-            this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
+            this.btnOK.DialogResult = System.Windows.Forms.DialogResult.None;
             this.btnOK.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             this.btnOK.Location = new System.Drawing.Point(542, 345);
             this.btnOK.Name = "btnOK";
@@ -689,8 +689,8 @@ namespace ValbeVik
                 txt = txt.Substring(0, i) + " &" + txt.Substring(i + 1);
             }
 
-            // When any name was collected, only the message is shown and Formdata keeps its
-            // previous value.
+            // When any name was collected, only the message is shown, Formdata keeps its
+            // previous value and the dialog stays open.
             if (msg.ToArray().Length > 0)
             {
                 MessageBox.Show("Cannot rename drawing set values for " + txt, GblVal.productcaption);
@@ -705,10 +705,13 @@ namespace ValbeVik
                 map.SetParam("Dokumentklassifiseringskod", Dokumentklassifiseringskod.Text);
                 map.SetParam("Lopnummer", Lopnummer.Text);
                 map.SetParam("lblDokumentbeteckning", lblDokumentbeteckning.Text);
+                // The new file name: the designation with the label's doubled ampersands single.
+                map.SetParam("lblDokumentbeteckningnew", lblDokumentbeteckning.Text.Replace("&&", "&"));
                 // The location check boxes and text boxes are added under keys chosen by
                 // DataConverter. RestoreRitningInformation reads them back with DataMapToCtls.
                 map.Append(iutility.DataConverter.CtlsToDataMap(textoptions.Controls));
                 Formdata = map;
+                DialogResult = DialogResult.OK;
             }
         }
 

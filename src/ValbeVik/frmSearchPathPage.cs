@@ -4,9 +4,9 @@
  * Three group boxes sit at the same spot and act as wizard pages, switched by toggling Visible:
  * page1 is an intro, page2 lists missing files for a path change, and page3 lists them for
  * deletion. Each list is rebuilt from frmMain.DrawingList on every load, and check marks survive a
- * rebuild through the saved checked and unchecked text lists. Actions work on the highlighted list
- * rows, select every grid row, and then match rows to those files by full path. The frmMain
- * property must be set before any page loads.
+ * rebuild through the saved checked and unchecked text lists. Actions work on the checked rows of
+ * page2 and the highlighted rows of page3, select every grid row, and then match rows to those
+ * files by full path. The frmMain property must be set before any page loads.
  */
 using System;
 using System.Collections.Generic;
@@ -161,7 +161,7 @@ namespace ValbeVik
         /// </summary>
         public List<FileInfo> page2MissingFiles { get; set; }
         /// <summary>
-        /// Full paths rebuilt from page2's highlighted rows by the last update action.
+        /// Full paths rebuilt from page2's checked rows by the last update action.
         /// </summary>
         public List<FileInfo> page2SelectedFiles { get; set; }
         /// <summary>
@@ -286,13 +286,14 @@ namespace ValbeVik
 
 
         /// <summary>
-        /// Returns to page1, not page2.
+        /// Returns to page2, whose list is rebuilt.
         /// </summary>
         private void page3btnBack_Click(object sender, EventArgs e)
         {
             savepage3CheckednUnChecked();
             page3.Visible = false;
-            page1.Visible = true;
+            page2.Visible = true;
+            this.page2loadFiles();
         }
 
         /// <summary>
@@ -345,25 +346,25 @@ namespace ValbeVik
         }
 
         /// <summary>
-        /// Skips page2 and goes from the intro straight to the delete page.
+        /// Goes from the intro to the path-change page.
         /// </summary>
         private void btnNext_Click(object sender, EventArgs e)
         {
             page1.Visible = false;
-            this.page3.Visible = true;
-            this.page3loadFiles();
+            this.page2.Visible = true;
+            this.page2loadFiles();
         }
 
         /// <summary>
-        /// Updates database paths only, for rows the user has highlighted rather than checked. It
-        /// rebuilds each full path, selects every grid row, logs the choice, runs the update under
-        /// a wait cursor, and reloads the list.
+        /// Updates database paths only, for the checked rows. It rebuilds each full path, selects
+        /// every grid row, logs the choice, runs the update under a wait cursor, and reloads the
+        /// list.
         /// </summary>
         private void btnUpdatePathinDB_Click(object sender, EventArgs e)
         {
             page2SelectedFiles = new List<FileInfo>();
                 
-            foreach (ListViewItem item in page2lstviewMissingFiles.SelectedItems)
+            foreach (ListViewItem item in page2lstviewMissingFiles.CheckedItems)
             {
                 if (page2chkMissingFiles.Checked)
                 {
@@ -401,7 +402,7 @@ namespace ValbeVik
         {
             page2SelectedFiles = new List<FileInfo>();
                 
-            foreach (ListViewItem item in page2lstviewMissingFiles.SelectedItems)
+            foreach (ListViewItem item in page2lstviewMissingFiles.CheckedItems)
             {
                 if (page2chkMissingFiles.Checked)
                 {
@@ -540,7 +541,7 @@ namespace ValbeVik
                        
                         di.SetParam("FilNamn", dd.FullName);
                         iutility.GblVal.CloseNewDrawing = true;
-                        di["REVD"] = di["RevDate"];
+                        di["REVD"] = DataAccess.getDrawingData(DataAccess.getDrawinglkey(dd.FullName))["RevDate"];
                         var result = DLLWraper.UpdateDrawing(dd.FullName, di, OpenMode.AsReadWrite);
                     }
                     using (frmChangePathProgress dlg = new frmChangePathProgress())

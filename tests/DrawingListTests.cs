@@ -1,0 +1,620 @@
+/*
+ * The drawing list of the main window and its tools, run through the window's own handlers: the
+ * list, its filter and columns, column views, the workbook export, deleting and removing rows,
+ * editing and renaming drawings, the two sync directions, the missing-files wizard and the test
+ * protocol made from a parts list. The window is created as RunUI creates it after the licence
+ * check; modal dialogs are answered as a user would answer them.
+ */
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DocumentFormat.OpenXml.Packaging;
+using iutility;
+using Xunit;
+using X = DocumentFormat.OpenXml.Spreadsheet;
+
+namespace ValbeVik.Tests
+{
+    [Collection("ui")]
+    public class DrawingListTests
+    {
+        [Fact]
+        public void ListShowsTheProjectDrawingsAndIsRefreshed()
+        {
+            using (frmMain frm = Open())
+            {
+                Assert.Equal(new[] { "E1&EPB01.dwg", "E-101.dwg", "E-102.dwg" }, Listed(frm));
+                Assert.Equal("Ritningsnamn", frm.DrawingList.Columns["DrawingName"].HeaderText);
+                Assert.False(frm.DrawingList.Columns["dwg_lkey"].Visible);
+
+                Register("E-103", "RITNING Sektion", "BLANKETT1", "Sektion", "2024-05-01", false, true);
+                frm.UpdateDrawingList();
+
+                Assert.Contains("E-103.dwg", Listed(frm));
+            }
+        }
+
+        [Fact]
+        public void FilterByTextShowsMatchingRows()
+        {
+            using (frmMain frm = Open())
+            {
+                Filter(frm, "INNH1", "plan", false);
+
+                Assert.Equal(new[] { "E-102.dwg" }, Listed(frm));
+            }
+        }
+
+        [Fact]
+        public void FilterByRegularExpressionShowsMatchingRows()
+        {
+            using (frmMain frm = Open())
+            {
+                Filter(frm, "Ritningsnamn", "^E-10[12]$", true);
+
+                Assert.Equal(new[] { "E-101.dwg", "E-102.dwg" }, Listed(frm));
+            }
+        }
+
+        [Fact]
+        public void FilterByDateShowsRowsOfThatDay()
+        {
+            using (frmMain frm = Open())
+            {
+                Get<DateTimePicker>(frm, "dateTimePicker1").Value = new DateTime(2024, 4, 11);
+                Call(frm, "dateTimePicker1_ValueChanged", frm, EventArgs.Empty);
+                Filter(frm, "Datum", null, false);
+
+                Assert.Equal(new[] { "E-102.dwg" }, Listed(frm));
+
+                Get<CheckBox>(frm, "chkFilter").Checked = false;
+                Call(frm, "chkFilter_CheckedChanged", frm, EventArgs.Empty);
+                Assert.Equal(3, Listed(frm).Length);
+            }
+        }
+
+        [Fact]
+        public void ChosenColumnsAndWidthsStayAfterARefresh()
+        {
+            using (frmMain frm = Open())
+            {
+                frm.DrawingList.Columns["INNH2"].Visible = false;
+                frm.DrawingList.Columns["INNH1"].Width = 177;
+                Call(frm, "DrawingList_Leave", frm.DrawingList, EventArgs.Empty);
+
+                frm.UpdateDrawingList();
+
+                Assert.False(frm.DrawingList.Columns["INNH2"].Visible);
+                Assert.Equal(177, frm.DrawingList.Columns["INNH1"].Width);
+            }
+        }
+
+        [Fact]
+        public void ColumnViewIsSavedRestoredAndDeleted()
+        {
+            using (frmMain frm = Open())
+            {
+                frm.DrawingList.Columns["INNH1"].Visible = false;
+                WhenShown(f => f.Text == "Ange namn för kolumninställning", f => { f.Controls.Find("SettingName", true)[0].Text = "Vy1"; Click(f, "okButton"); });
+                Call(frm, "saveColumnDisplayToolStripMenuItem_Click", frm, EventArgs.Empty);
+
+                WhenShown(f => f.Text == "Välj namn för att aktivera kolumninställning", f => { f.Controls.Find("SettingName", true)[0].Text = "STANDARD"; Click(f, "okButton"); });
+                Call(frm, "restoreColumnDisplayToolStripMenuItem_Click", frm, EventArgs.Empty);
+                Assert.True(frm.DrawingList.Columns["INNH1"].Visible);
+
+                WhenShown(f => f.Text == "Välj namn för att aktivera kolumninställning", f => { f.Controls.Find("SettingName", true)[0].Text = "Vy1"; Click(f, "okButton"); });
+                Call(frm, "restoreColumnDisplayToolStripMenuItem_Click", frm, EventArgs.Empty);
+                Assert.False(frm.DrawingList.Columns["INNH1"].Visible);
+
+                WhenShown(f => f.Text == "Radera namn för kolumninställning", f => { CheckedListBox list = (CheckedListBox)f.Controls.Find("SettingName", true)[0]; list.SetItemChecked(list.Items.IndexOf("Vy1"), true); Click(f, "okButton"); });
+                Call(frm, "raderaVisningslageToolStripMenuItem_Click", frm, EventArgs.Empty);
+
+                Assert.DoesNotContain("Vy1", IxdeRoTELESettingsBL.ReadColumnSaveNames("Ritningar", new FileInfo(GblVal.ixderotelesettingsfilename), "tcolumndisplay"));
+                Assert.True(frm.DrawingList.Columns["INNH1"].Visible);
+            }
+        }
+
+        [Fact]
+        public void ActiveColumnsAreExportedToAWorkbook()
+        {
+            using (frmMain frm = Open())
+            {
+                frm.DrawingList.Columns["INNH2"].Visible = false;
+                string workbook = Path.Combine(GblVal.AppPath, "Ritningslista.xlsx");
+                Call(frm, "selectAllToolStripMenuItem_Click", frm, EventArgs.Empty);
+
+                CallOverload(frm, "ExportToExcel", 2, true, workbook);
+
+                using (SpreadsheetDocument doc = SpreadsheetDocument.Open(workbook, false))
+                {
+                    List<string[]> rows = doc.WorkbookPart.WorksheetParts.First().Worksheet.Descendants<X.Row>()
+                        .Select(r => r.Elements<X.Cell>().Select(c => c.InnerText).ToArray()).ToList();
+                    string[] visible = frm.DrawingList.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).Select(c => c.HeaderText).ToArray();
+                    Assert.Equal(visible, rows[0]);
+                    Assert.DoesNotContain("INNH2", rows[0]);
+                    Assert.Equal(4, rows.Count);
+                    Assert.Contains("E-101", rows[2]);
+                }
+            }
+        }
+
+        [Fact]
+        public void DeletedDrawingLeavesDiskAndList()
+        {
+            using (frmMain frm = Open())
+            {
+                string file = Select(frm, "E-102.dwg")[0];
+
+                Call(frm, "deleteToolStripMenuItem_Click", frm, EventArgs.Empty);
+
+                Assert.False(File.Exists(file));
+                Assert.DoesNotContain("E-102.dwg", Listed(frm));
+            }
+        }
+
+        [Fact]
+        public void RemovedRowLeavesOnlyTheList()
+        {
+            using (frmMain frm = Open())
+            {
+                string file = Select(frm, "E-102.dwg")[0];
+
+                Call(frm, "toolStripMenuItem3_Click", frm, EventArgs.Empty);
+
+                Assert.True(File.Exists(file));
+                Assert.DoesNotContain("E-102.dwg", Listed(frm));
+            }
+        }
+
+        [Fact]
+        public void SelectAllSelectsEveryRow()
+        {
+            using (frmMain frm = Open())
+            {
+                Call(frm, "selectAllToolStripMenuItem_Click", frm, EventArgs.Empty);
+
+                Assert.Equal(3, frm.DrawingList.SelectedRows.Count);
+            }
+        }
+
+        [Fact]
+        public void AttributesOfOneDrawingAreEdited()
+        {
+            using (frmMain frm = Open())
+            {
+                string file = Select(frm, "E-101.dwg")[0];
+                WhenShown(f => f is ritningdata, f => { f.Controls.Find("INNH3", true)[0].Text = "Ny rad 3"; Click(f, "btnOK"); });
+
+                Call(frm, "DrawingList_CellDoubleClick", frm.DrawingList, new DataGridViewCellEventArgs(1, 0));
+
+                Assert.Equal("Ny rad 3", StoredValue(file, "INNH3"));
+                Assert.Equal("Ritningsnamn", frm.DrawingList.Columns["DrawingName"].HeaderText);
+                Assert.Equal(file, Convert.ToString(frm.DrawingList.SelectedRows[0].Cells["dwg_sfilename"].Value));
+            }
+        }
+
+        [Fact]
+        public void AttributesOfSeveralRegisterDrawingsAreEdited()
+        {
+            using (frmMain frm = Open(true))
+            {
+                string[] files = Select(frm, "E-101.dwg", "E-102.dwg");
+                object shown = null;
+                WhenShown(f => f is frmEditAttribute, f =>
+                {
+                    DataGridView grid = (DataGridView)f.Controls.Find("attributes", true)[0];
+                    shown = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "INNH1").Cells[1].Value;
+                    grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "ANM1").Cells[1].Value = "Gemensam";
+                    Click(f, "btnOK");
+                });
+
+                Call(frm, "editSelectedDrawingsDataToolStripMenuItem_Click", frm, EventArgs.Empty);
+
+                Assert.Equal(GblVal.VARIES, shown);
+                Assert.All(files, f => Assert.Equal("Gemensam", StoredValue(f, "ANM1")));
+                Assert.Equal("Fasad", StoredValue(files[0], "INNH1"));
+                Assert.Equal("Planlösning", StoredValue(files[1], "INNH1"));
+            }
+        }
+
+        [Fact]
+        public void DrawingIsRenamed()
+        {
+            using (frmMain frm = Open())
+            {
+                string file = Select(frm, "E-101.dwg")[0];
+                string name = null;
+                WhenShown(f => f is frmRename, f =>
+                {
+                    frmRename rename = (frmRename)f;
+                    rename.BLANKETTYPList.SelectedIndex = 1;
+                    rename.ASPEKT.SelectedIndex = 1;
+                    rename.OBJEKT.SelectedIndex = 1;
+                    rename.Dokumentklassifiseringskod.SelectedIndex = 1;
+                    rename.Lopnummer.Text = "7";
+                    name = rename.lblDokumentbeteckning.Text.Replace("&&", "&");
+                    Click(f, "btnOK");
+                });
+
+                Call(frm, "renameSelectedDrawingToolStripMenuItem_Click", frm, EventArgs.Empty);
+
+                string renamed = new FileInfo(GblVal.AppPath + "\\" + name + ".dwg").FullName;
+                Assert.False(File.Exists(file));
+                Assert.True(File.Exists(renamed));
+                Assert.NotEqual(0, DataAccess.getDrawinglkey(renamed));
+            }
+        }
+
+        [Fact]
+        public void RenameWithoutChoicesKeepsTheDialogOpenAndTheFile()
+        {
+            using (frmMain frm = Open())
+            {
+                string file = Select(frm, "E-101.dwg")[0];
+                bool stayedOpen = false;
+                WhenShown(f => f is frmRename, f =>
+                {
+                    Click(f, "btnOK");
+                    stayedOpen = f.Visible && !f.IsDisposed;
+                    Click(f, "btnCancel");
+                });
+
+                Call(frm, "renameSelectedDrawingToolStripMenuItem_Click", frm, EventArgs.Empty);
+
+                Assert.True(stayedOpen);
+                Assert.True(TestHost.MessageShown("Cannot rename drawing set values for"));
+                Assert.True(File.Exists(file));
+            }
+        }
+
+        [Fact]
+        public void RenameWithNoRowSelectedIsRefused()
+        {
+            using (frmMain frm = Open())
+            {
+                frm.DrawingList.ClearSelection();
+
+                Call(frm, "renameSelectedDrawingToolStripMenuItem_Click", frm, EventArgs.Empty);
+
+                Assert.True(TestHost.MessageShown("Please select Drawing to rename"));
+                Assert.Equal(3, Directory.GetFiles(GblVal.AppPath, "*.dwg").Count(f => Path.GetFileName(f).StartsWith("E")));
+            }
+        }
+
+        [Fact]
+        public void DoubleClickOnTheHeaderEditsNothing()
+        {
+            using (frmMain frm = Open())
+            {
+                frm.DrawingList.ClearSelection();
+
+                Call(frm, "DrawingList_CellDoubleClick", frm.DrawingList, new DataGridViewCellEventArgs(1, -1));
+
+                Assert.False(Application.OpenForms.Cast<Form>().Any(f => f is ritningdata));
+            }
+        }
+
+        [Fact]
+        public void ValuesOfAllDrawingsAreReadIntoTheDatabase()
+        {
+            using (frmMain frm = Open())
+            {
+                string file = FileOf(frm, "E-101.dwg");
+                Rewrite(file, "INNH1", "Ändrad fasad");
+
+                Call(frm, "btnsynkdatafromdrawing_Click", frm, EventArgs.Empty);
+
+                Assert.Equal("Ändrad fasad", StoredValue(file, "INNH1"));
+            }
+        }
+
+        [Fact]
+        public void ValuesOfSelectedDrawingsAreReadIntoTheDatabase()
+        {
+            using (frmMain frm = Open())
+            {
+                string other = FileOf(frm, "E-102.dwg");
+                Rewrite(other, "INNH1", "Inte vald");
+                string file = Select(frm, "E-101.dwg")[0];
+                Rewrite(file, "INNH1", "Vald");
+
+                Call(frm, "syncDbFromDwgtoolStripMenuItem1_Click", frm, EventArgs.Empty);
+
+                Assert.Equal("Vald", StoredValue(file, "INNH1"));
+                Assert.Equal("Planlösning", StoredValue(other, "INNH1"));
+            }
+        }
+
+        [Fact]
+        public void DatabaseValuesAreWrittenIntoAllDrawings()
+        {
+            using (frmMain frm = Open())
+            {
+                string file = FileOf(frm, "E-102.dwg");
+                Store(file, "INNH1", "Från databasen");
+
+                Call(frm, "btnSynkdatafromdatabase_Click", frm, EventArgs.Empty);
+
+                Assert.Contains("INNH1=Från databasen", File.ReadAllLines(file));
+            }
+        }
+
+        [Fact]
+        public void DatabaseValuesAreWrittenIntoSelectedDrawings()
+        {
+            using (frmMain frm = Open())
+            {
+                string other = FileOf(frm, "E-102.dwg");
+                Store(other, "INNH1", "Inte vald");
+                string file = Select(frm, "E-101.dwg")[0];
+                Store(file, "INNH1", "Vald");
+
+                Call(frm, "syncFromDatabaseToolStripMenuItem_Click", frm, EventArgs.Empty);
+
+                Assert.Contains("INNH1=Vald", File.ReadAllLines(file));
+                Assert.DoesNotContain("INNH1=Inte vald", File.ReadAllLines(other));
+            }
+        }
+
+        [Fact]
+        public void MovedDrawingsGetTheirNewSearchPath()
+        {
+            using (frmMain frm = Open())
+            {
+                string moved = Path.Combine(GblVal.AppPath, "Flyttad");
+                Directory.CreateDirectory(moved);
+                string first = FileOf(frm, "E-101.dwg"), second = FileOf(frm, "E-102.dwg");
+                File.Move(first, Path.Combine(moved, "E-101.dwg"));
+                File.Move(second, Path.Combine(moved, "E-102.dwg"));
+                WhenShown(f => f is frmSearchPathPage4, f => f.Close());
+                WhenShown(f => f is frmSearchPathPage, f =>
+                {
+                    Click(f, "btnNext");
+                    ListView list = (ListView)f.Controls.Find("page2lstviewMissingFiles", true)[0];
+                    foreach (ListViewItem item in list.Items) item.Checked = item.Text == "E-101.dwg";
+                    ChooseFolder(moved);
+                    Click(f, "btnUpdatePathinDB");
+                    foreach (ListViewItem item in list.Items) item.Checked = true;
+                    ChooseFolder(moved);
+                    Click(f, "btnUpdatePathinDBanddwg");
+                });
+
+                Call(frm, "toolStripMenuItem1_Click", frm, EventArgs.Empty);
+
+                string firstMoved = Path.Combine(moved, "E-101.dwg"), secondMoved = Path.Combine(moved, "E-102.dwg");
+                Assert.Contains(firstMoved, frm.DrawingList.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["dwg_sfilename"].Value)));
+                Assert.NotEqual(0, DataAccess.getDrawinglkey(secondMoved));
+                Assert.DoesNotContain(File.ReadAllLines(firstMoved), l => l.StartsWith("FilNamn=" + firstMoved));
+                Assert.Contains("FilNamn=" + secondMoved, File.ReadAllLines(secondMoved));
+                Assert.Contains("REVD=2024-04-12", File.ReadAllLines(secondMoved));
+            }
+        }
+
+        [Fact]
+        public void MissingDrawingIsRemovedFromTheList()
+        {
+            using (frmMain frm = Open())
+            {
+                File.Delete(FileOf(frm, "E-102.dwg"));
+                WhenShown(f => f is frmSearchPathPage4, f => f.Close());
+                WhenShown(f => f is frmSearchPathPage, f =>
+                {
+                    Click(f, "btnNext");
+                    Click(f, "page2btnNext");
+                    foreach (ListViewItem item in ((ListView)f.Controls.Find("page3lstviewMissingFiles", true)[0]).Items) item.Selected = true;
+                    Click(f, "btnDelete");
+                });
+
+                Call(frm, "toolStripMenuItem1_Click", frm, EventArgs.Empty);
+
+                Assert.Equal(new[] { "E1&EPB01.dwg", "E-101.dwg" }, Listed(frm));
+            }
+        }
+
+        [Fact]
+        public void TestProtocolIsMadeFromAPartsList()
+        {
+            using (frmMain frm = Open())
+            {
+                if (!File.Exists(GblVal.AppPath + "\\BLANKETT25.dwg"))
+                    File.WriteAllLines(GblVal.AppPath + "\\BLANKETT25.dwg", new[] { "BLANKETTYP=", "DOKBET1=" });
+                Select(frm, "E1&EPB01.dwg");
+
+                Call(frm, "skapaProvningsprotoollToolStripMenuItem_Click", frm, EventArgs.Empty);
+
+                string protocol = new FileInfo(GblVal.AppPath + "\\E1&EQA01.dwg").FullName;
+                Assert.Contains("BLANKETTYP=PROVNINGSPROTOKOLL", File.ReadAllLines(protocol));
+                Assert.Contains("E1&EQA01.dwg", Listed(frm));
+                Assert.Equal("PROVNINGSPROTOKOLL", StoredValue(protocol, "BLANKETTYPList"));
+            }
+        }
+
+        [Fact]
+        public void TestProtocolFromAnotherDocumentTypeIsRefused()
+        {
+            using (frmMain frm = Open())
+            {
+                Select(frm, "E-101.dwg");
+
+                Call(frm, "skapaProvningsprotoollToolStripMenuItem_Click", frm, EventArgs.Empty);
+
+                Assert.True(TestHost.MessageShown("Otillåten dokumenttyp"));
+                Assert.Equal(3, Listed(frm).Length);
+            }
+        }
+
+        #region Helpers
+        /// <summary>
+        /// A project of three drawings (one parts list) behind the licence check, opened in a new
+        /// main window as the user's last project.
+        /// </summary>
+        private static frmMain Open(bool telereg = false)
+        {
+            TestHost.NewAppPath();
+            string project = TestHost.NewProject("Ritningar");
+            Register("E1&EPB01", "STYCKLISTA KLASS B", "BLANKETT15", "Stycklista", "2024-03-01", telereg, true);
+            Register("E-101", "RITNING Fasad", "BLANKETT1", "Fasad", "2024-04-10", telereg, false);
+            Register("E-102", "RITNING Plan", "BLANKETT1", "Planlösning", "2024-04-11", telereg, true);
+            DataMap ui = new DataMap();
+            ui.SetParam("CurrentProjectPath", project);
+            IxdeRoTELESettingsBL.saveTELESettings(ui);
+            GblVal.GridVisibleHeaders = new DataMap();
+            GblVal.GridHeaderWidths = new DataMap();
+            GblVal.ColumnDisplaySettingsName = null;
+
+            frmMain frm = new frmMain();
+            frm.Show();
+            Application.DoEvents();
+            return frm;
+        }
+
+        /// <summary>
+        /// A drawing file of TAG=VALUE lines, recorded in the project with the same values.
+        /// </summary>
+        private static void Register(string name, string blankettyp, string template, string innh1, string datum, bool telereg, bool withParent)
+        {
+            DataMap dm = new DataMap();
+            dm.SetParam("BLANKETTYP", blankettyp);
+            dm.SetParam("BLANKETTYPList", blankettyp);
+            dm.SetParam("BLANKETTYPListSelectedValue", template);
+            if (withParent) dm.SetParam("BLANKETTYPListParent", string.Empty);
+            dm.SetParam("INNH1", innh1);
+            dm.SetParam("INNH2", "Tele");
+            dm.SetParam("INNH3", string.Empty);
+            dm.SetParam("DOKBET1", name);
+            dm.SetParam("DATUM", datum);
+            dm.SetParam("REV", "A");
+            dm.SetParam("RevDate", "2024-04-12");
+            dm.SetParam("ANM1", string.Empty);
+            if (telereg) dm.SetParam("DWG_FROM_TELEREG", "YES");
+            string file = new FileInfo(TestHost.NewDrawing(name, dm.Keys.Select(k => k + "=" + dm.GetStrParam(k)).ToArray())).FullName;
+            dm.SetParam("FilNamn", file);
+            DataAccess.updateDrawingData(dm, file);
+        }
+
+        private static string[] Listed(frmMain frm)
+        {
+            return frm.DrawingList.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells["FileName"].Value)).ToArray();
+        }
+
+        private static DataGridViewRow Row(frmMain frm, string fileName)
+        {
+            return frm.DrawingList.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["FileName"].Value) == fileName);
+        }
+
+        private static string FileOf(frmMain frm, string fileName)
+        {
+            return Convert.ToString(Row(frm, fileName).Cells["dwg_sfilename"].Value);
+        }
+
+        /// <summary>
+        /// Selects exactly these rows and returns their files.
+        /// </summary>
+        private static string[] Select(frmMain frm, params string[] fileNames)
+        {
+            frm.DrawingList.ClearSelection();
+            foreach (string fileName in fileNames)
+                Row(frm, fileName).Selected = true;
+            return fileNames.Select(n => FileOf(frm, n)).ToArray();
+        }
+
+        private static void Filter(frmMain frm, string header, string value, bool regex)
+        {
+            Get<CheckBox>(frm, "chkFilter").Checked = true;
+            Call(frm, "chkFilter_CheckedChanged", frm, EventArgs.Empty);
+            ComboBox columns = Get<ComboBox>(frm, "filtercolumnlist");
+            columns.SelectedItem = columns.Items.Cast<FilterColumn>().First(c => c.DisplayMember == header);
+            if (value != null) Get<TextBox>(frm, "filtervalue").Text = value;
+            Get<CheckBox>(frm, "chkRegex").Checked = regex;
+            Call(frm, "btnSearch_Click", frm, EventArgs.Empty);
+        }
+
+        private static string StoredValue(string file, string key)
+        {
+            return DataAccess.getDrawingData(DataAccess.getDrawinglkey(file)).GetStrParam(key);
+        }
+
+        private static void Store(string file, string key, string value)
+        {
+            DataMap dm = new DataMap();
+            dm.SetParam(key, value);
+            DataAccess.updateDrawingData(dm, DataAccess.getDrawinglkey(file));
+        }
+
+        private static void Rewrite(string file, string key, string value)
+        {
+            File.WriteAllLines(file, File.ReadAllLines(file).Select(l => l.StartsWith(key + "=") ? key + "=" + value : l).ToArray());
+        }
+
+        private static T Get<T>(object target, string field)
+        {
+            return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+        }
+
+        private static object Call(object target, string method, params object[] args)
+        {
+            return CallOverload(target, method, args.Length, args);
+        }
+
+        private static object CallOverload(object target, string method, int count, params object[] args)
+        {
+            MethodInfo info = target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .First(m => m.Name == method && m.GetParameters().Length == count);
+            try
+            {
+                return info.Invoke(target, args);
+            }
+            catch (TargetInvocationException ex)
+            {
+                throw ex.InnerException;
+            }
+        }
+
+        private static void Click(Form form, string button)
+        {
+            ((Button)form.Controls.Find(button, true)[0]).PerformClick();
+        }
+
+        /// <summary>
+        /// Answers the folder dialog that opens next with this folder.
+        /// </summary>
+        private static void ChooseFolder(string folder)
+        {
+            WhenShown(f => f.GetType().Name == "DialogForm" && Owner(f) is FolderBrowserDialog, f =>
+            {
+                typeof(FolderBrowserDialog).GetField("selectedPath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Owner(f), folder);
+                f.DialogResult = DialogResult.OK;
+            });
+        }
+
+        private static object Owner(Form dialogForm)
+        {
+            FieldInfo owner = dialogForm.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
+            return owner == null ? null : owner.GetValue(dialogForm);
+        }
+
+        /// <summary>
+        /// Once a form that matches is on screen, runs answer on it on its own thread.
+        /// </summary>
+        private static void WhenShown(Func<Form, bool> match, Action<Form> answer)
+        {
+            int done = 0;
+            System.Threading.Timer timer = null;
+            timer = new System.Threading.Timer(delegate
+            {
+                if (Volatile.Read(ref done) != 0)
+                    return;
+                Form form = Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(f => f.IsHandleCreated && f.Visible && match(f));
+                if (form == null || Interlocked.Exchange(ref done, 1) != 0)
+                    return;
+                timer.Dispose();
+                form.BeginInvoke(new Action(() => answer(form)));
+            }, null, 100, 100);
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,97 @@
+/*
+ * The host's entry points on a fresh machine: RunUI is refused by the licence check and opens no
+ * main window, and the registration form accepts no key (the licence service stand-in refuses).
+ */
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using System.Xml;
+using Microsoft.Win32;
+using Xunit;
+
+namespace ValbeVik.Tests
+{
+    public class EntryTests
+    {
+        /// <summary>
+        /// installed: AppPath holds the product's unregistered config, as after an installation;
+        /// the registry holds no licence, so the check ends in U101. Otherwise the config is
+        /// missing.
+        /// </summary>
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void RunUI_OnAFreshMachine_IsRefusedAndOpensNoMainWindow(bool installed)
+        {
+            string appPath = TestHost.NewAppPath();
+            if (installed)
+                File.WriteAllText(appPath + "\\" + GblVal.eldirektfilename + ".config", "<configuration><appSettings><add key=\"tnewinstall\" value=\"0\" /><add key=\"registered\" value=\"false\" /></appSettings></configuration>");
+            // RunUI reads AppPath from configPath in the add-in's own .dll.config: point it at the
+            // test's folder for this run.
+            string config = typeof(VVSUIClass).Assembly.Location + ".config";
+            string original = File.ReadAllText(config);
+            XmlDocument doc = new XmlDocument();
+            doc.Load(config);
+            ((XmlElement)doc.SelectSingleNode("/configuration/appSettings/add[@key='configPath']")).SetAttribute("value", appPath);
+            doc.Save(config);
+
+            // Records and closes every dialog but the splash form (TestHost answers the message boxes).
+            List<string> seen = new List<string>();
+            HashSet<Form> handled = new HashSet<Form>();
+            System.Threading.Timer closer = new System.Threading.Timer(delegate
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (form is frmSlider || form.GetType().Name == "MessageBoxForm" || !form.IsHandleCreated || !handled.Add(form))
+                        continue;
+                    form.BeginInvoke(new System.Action(() =>
+                    {
+                        lock (seen)
+                            seen.Add(form.GetType().Name + " " + string.Join(" ", form.Controls.Find("lblText", true).Select(c => c.Text)));
+                        form.Close();
+                    }));
+                }
+            }, null, 200, 200);
+            try
+            {
+                Thread ui = new Thread(VVSUIClass.RunUI);
+                ui.SetApartmentState(ApartmentState.STA);
+                ui.Start();
+                Assert.True(ui.Join(60000));
+                Assert.True(GblVal.sliderThread.Join(10000));
+            }
+            finally
+            {
+                closer.Dispose();
+                File.WriteAllText(config, original);
+            }
+            lock (seen)
+            {
+                Assert.DoesNotContain(seen, s => s.StartsWith("frmMain"));
+                if (installed)
+                    Assert.Contains(seen, s => s.StartsWith("frmYesNoRepair") && s.Contains("U101"));
+                else
+                    Assert.True(TestHost.MessageShown("saknas i projektet"));
+            }
+        }
+
+        [Fact]
+        public void Registration_WithAnyKey_IsRefused()
+        {
+            TestHost.NewAppPath();
+            string regPath = "Software\\" + GblVal.eldirektfilename + "\\Settings";
+            using (SecureApp.Form1 form = new SecureApp.Form1("", regPath))
+            {
+                form.Controls.Find("txtUserName", true)[0].Text = "Anna Andersson";
+                form.Controls.Find("txtSerialKey", true)[0].Text = "1234-5678-9ABC-DEF0";
+                Assert.False(form.Register());
+                Assert.NotEqual(DialogResult.OK, form.DialogResult);
+            }
+            Assert.True(TestHost.MessageShown("kunde inte verifieras"));
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(regPath))
+                Assert.True(key == null || (string)key.GetValue("SerialKey") != "1234-5678-9ABC-DEF0");
+        }
+    }
+}

@@ -1,0 +1,537 @@
+/*
+ * Projects, document designations, new drawings and workbooks, own objects and own form types,
+ * run through the main window's own handlers and through frmAddBlanket. The window is created as
+ * RunUI creates it after the licence check; modal dialogs are answered as a user would answer
+ * them, and the folder and file choosers are given the path a user would pick.
+ */
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using iutility;
+using Xunit;
+
+namespace ValbeVik.Tests
+{
+    [Collection("ui")]
+    public class ProjectTests
+    {
+        [Fact]
+        public void NewProjectIsCreatedInTheChosenFolder()
+        {
+            TestHost.NewAppPath();
+            using (frmMain frm = Open(null, false))
+            {
+                string folder = NewFolder();
+                Get<RadioButton>(frm, "radioGallande").Checked = true;
+                frm.PROJECT_NAME.Text = "Kv Eken";
+                frm.PROJNR.Text = "P-7";
+                ChooseFolder(folder);
+
+                Call(frm, "btnBrowse_Click", frm, EventArgs.Empty);
+
+                Assert.True(File.Exists(Path.Combine(folder, "Kv Eken.sqlite")));
+                Assert.EndsWith("Kv Eken.sqlite", GblVal.CurrentProjectPath);
+                Assert.Equal("P-7", DataAccess.getProjectData().GetStrParam("PROJNR"));
+                Assert.Contains("Projekt: Kv Eken", frm.Text);
+            }
+        }
+
+        [Fact]
+        public void ProjectWithoutNameIsRefused()
+        {
+            TestHost.NewAppPath();
+            using (frmMain frm = Open(null, false))
+            {
+                Call(frm, "btnBrowse_Click", frm, EventArgs.Empty);
+
+                Assert.True(TestHost.MessageShown("Felaktigt namn på projekt"));
+                Assert.True(string.IsNullOrEmpty(GblVal.CurrentProjectPath));
+            }
+        }
+
+        [Fact]
+        public void ProjectIsOpenedWithItsStandardDrawingsAndObjects()
+        {
+            TestHost.NewAppPath();
+            string project = NewProject("Tidigare", true);
+            DataAccess.AddObjekt(new OBJEKT { ValueMember = "X1", DisplayMember = "EGET OBJEKT" });
+            string drawing = TestHost.NewDrawing("E-201", "BLANKETTYP=NÄTKARTA");
+            DataMap dm = new DataMap();
+            dm.SetParam("BLANKETTYP", "NÄTKARTA");
+            DataAccess.updateDrawingData(dm, new FileInfo(drawing).FullName);
+            using (frmMain frm = Open(null, true))
+            {
+                ChooseFile(project);
+
+                Call(frm, "btnOpen_Click", frm, EventArgs.Empty);
+
+                Assert.Equal("Tidigare", frm.PROJECT_NAME.Text);
+                Assert.True(Get<RadioButton>(frm, "radioTidigare").Checked);
+                Assert.Equal("P-1", frm.PROJNR.Text);
+                Assert.Equal(new[] { "E-201.dwg" }, Listed(frm));
+                Assert.True(frm.OBJEKT.FindStringExact("11  - ENTRÉSIGNAL") >= 0);
+                Assert.True(frm.OBJEKT.FindStringExact("X1  - EGET OBJEKT") >= 0);
+            }
+        }
+
+        [Fact]
+        public void ProjectIsSavedWithTheEditedValues()
+        {
+            using (frmMain frm = Open("Spara", false))
+            {
+                frm.PROJNR.Text = "P-42";
+
+                Call(frm, "btnSave_Click", frm, EventArgs.Empty);
+
+                Assert.Equal("P-42", DataAccess.getProjectData().GetStrParam("PROJNR"));
+            }
+        }
+
+        [Fact]
+        public void ProjectIsSavedAsACopyUnderTheNewName()
+        {
+            using (frmMain frm = Open("Original", false))
+            {
+                string original = GblVal.CurrentProjectPath;
+                frm.PROJECT_NAME.Text = "Kopia";
+                frm.PROJNR.Text = "P-2";
+
+                Call(frm, "btnSaveAs_Click", frm, EventArgs.Empty);
+
+                Assert.True(File.Exists(Path.Combine(GblVal.AppPath, "Kopia.sqlite")));
+                Assert.EndsWith("Kopia.sqlite", GblVal.CurrentProjectPath);
+                Assert.Contains("Projekt: Kopia", frm.Text);
+                Assert.Equal("P-2", DataAccess.getProjectData().GetStrParam("PROJNR"));
+                DataAccess.connectToDatabase(original);
+                Assert.Equal("P-1", DataAccess.getProjectData().GetStrParam("PROJNR"));
+            }
+        }
+
+        [Fact]
+        public void DesignationIsBuiltUnderTheCurrentStandard()
+        {
+            using (frmMain frm = Open("Gallande", false))
+            {
+                Designate(frm, "Funktionsorienterad =", "C1  - ENTRÉSIGNAL", "&EFA - Nätkarta", "NÄTKARTA", "001", "2");
+
+                Assert.Equal("=C1&EFA001-2", Get<TextBox>(frm, "lblDokumentbeteckningnew").Text);
+                Assert.Equal("=C1&EFA001", frm.DOKBET1.Text);
+                Assert.Equal("NÄTKARTA", frm.BLANKETTYP.Text);
+                Assert.Equal("ENTRÉSIGNAL=C1", frm.OBJEKT1.Text);
+                Assert.True(frm.btnCreateDWG.Enabled);
+            }
+        }
+
+        [Fact]
+        public void DesignationIsBuiltUnderTheEarlierStandard()
+        {
+            using (frmMain frm = Open("Tidigare", true))
+            {
+                Designate(frm, null, "11  - ENTRÉSIGNAL", "&EFA - Nätkarta", "NÄTSCHEMA", "001", null);
+
+                Assert.Equal("E64-11&EFA-001", Get<TextBox>(frm, "lblDokumentbeteckningnew").Text);
+                Assert.Equal("E64-11&EFA-001", frm.DOKBET1.Text);
+                Assert.Equal("NÄTSCHEMA", frm.BLANKETTYP.Text);
+                Assert.Equal("11 - ENTRÉSIGNAL", frm.OBJEKT1.Text);
+                Assert.True(frm.btnCreateDWG.Enabled);
+            }
+        }
+
+        [Fact]
+        public void DrawingIsCreatedFromItsTemplateAndListed()
+        {
+            using (frmMain frm = Open("Ritningar", false))
+            {
+                string file = CreateDrawing(frm);
+
+                Assert.Contains("BLANKETTYP=NÄTKARTA", File.ReadAllLines(file));
+                Assert.Contains("DOKBET1=-C1&EFA001", File.ReadAllLines(file));
+                Assert.Contains("-C1&EFA001.dwg", Listed(frm));
+                Assert.EndsWith("-C1&EFA001.dwg", GblVal.CurrentDWGPath);
+            }
+        }
+
+        [Fact]
+        public void WorkbookIsCreatedFromItsTemplateAndListed()
+        {
+            using (frmMain frm = Open("Arbetsbok", false))
+            {
+                Designate(frm, "Produktorienterad –", "C1  - ENTRÉSIGNAL", "&EPB - Stycklista", "STYCKLISTA Klass B - xls", "002", null);
+                WhenShown(f => f is frmskapafiler, f => ((frmskapafiler)f).btnOK.PerformClick());
+
+                Call(frm, "btnCreateDWG_Click", frm, EventArgs.Empty);
+
+                ExcelDocument workbook = new ExcelDocument(Path.Combine(GblVal.AppPath, "-C1&EPB002.xlsm"));
+                Assert.Equal("STYCKLISTA Klass B", workbook.ReadCell("Startsida", "C17").Text);
+                Assert.Equal("-C1&EPB002", workbook.ReadCell("Startsida", "C22").Text);
+                Assert.Contains("-C1&EPB002.xlsm", Listed(frm));
+            }
+        }
+
+        [Fact]
+        public void CurrentFileIsCopiedUnderANewName()
+        {
+            using (frmMain frm = Open("Kopiera", false))
+            {
+                CreateDrawing(frm);
+                string copy = Path.Combine(GblVal.AppPath, "Kopia.dwg");
+                ChooseFile(copy);
+
+                Call(frm, "btnCreateDWDAs_Click", frm, EventArgs.Empty);
+
+                Assert.Contains("BLANKETTYP=NÄTKARTA", File.ReadAllLines(copy));
+                Assert.Equal(new[] { "-C1&EFA001.dwg", "Kopia.dwg" }, Listed(frm).OrderBy(n => n, StringComparer.Ordinal).ToArray());
+                Assert.Equal("NÄTKARTA", DataAccess.getDrawingData(DataAccess.getDrawinglkey(GblVal.CurrentDWGPath)).GetStrParam("BLANKETTYP"));
+            }
+        }
+
+        [Fact]
+        public void OwnObjectIsAddedToTheProject()
+        {
+            using (frmMain frm = Open("Objekt", false))
+            {
+                WhenShown(f => f is AddOBJEKT, f =>
+                {
+                    ((AddOBJEKT)f).txtKod.Text = "X1";
+                    ((AddOBJEKT)f).txtBenamning.Text = "EGET OBJEKT";
+                    ((AddOBJEKT)f).btnOK.PerformClick();
+                });
+
+                Choose(frm.OBJEKT, GblVal.AddOBJEKT);
+
+                Assert.Contains(DataAccess.GetObjekt(), o => o.ValueMember == "X1" && o.DisplayMember == "EGET OBJEKT");
+                Assert.True(frm.OBJEKT.FindStringExact("X1  - EGET OBJEKT") >= 0);
+            }
+        }
+
+        [Fact]
+        public void OwnFormTypeIsAddedFromTheMainWindow()
+        {
+            using (frmMain frm = Open("Blanketter", false))
+            {
+                File.WriteAllText(Path.Combine(GblVal.AppPath, "MIN.dwg"), string.Empty);
+                frm.TabControl1.SelectedIndex = 1;
+                WhenShown(f => f is frmAddBlanket, f =>
+                {
+                    Find<TextBox>(f, "BlanketTypeDisplayName").Text = "Min blankett";
+                    Find<TextBox>(f, "ValueName").Text = "MIN";
+                    Choose(Find<ComboBox>(f, "BlankettList"), "NÄTKARTA");
+                    Find<Button>(f, "btnAddBlankett").PerformClick();
+                    Find<Button>(f, "btnOK").PerformClick();
+                });
+
+                Choose(frm.BLANKETTYPList, "Skapa / Lägg till egen Blankett");
+
+                BLANKETTYP own = Assert.Single(OwnFormTypes());
+                Assert.Equal("MIN", own.ValueMember);
+                Assert.Equal("NÄTKARTA", own.ParentBlankett);
+                Assert.False(own.IsTidigare);
+                Assert.True(frm.BLANKETTYPList.FindStringExact("Min blankett") >= 0);
+                Assert.True(TestHost.MessageShown("Egen blankett är nu inlagd i listan"));
+            }
+        }
+
+        [Fact]
+        public void OwnFormTypeIsEditedWithADrawingFromAnotherFolder()
+        {
+            TestHost.NewAppPath();
+            BLANKETTYP seeded = SeedOwnFormType("Min blankett", "MIN");
+            string drawing = Path.Combine(NewFolder(), "NY.dwg");
+            File.WriteAllText(drawing, "X=1");
+            using (frmAddBlanket frm = ShowAddBlanket())
+            {
+                WhenShown(f => f is frmEditBlankett, f =>
+                {
+                    Choose(Find<ComboBox>(f, "BlankettList"), "Min blankett");
+                    Find<TextBox>(f, "BlanketTypeDisplayName").Text = "Min nya blankett";
+                    ChooseFile(drawing);
+                    Find<Button>(f, "BrowseFileName").PerformClick();
+                    Find<Button>(f, "btnAddBlankett").PerformClick();
+                    Find<Button>(f, "btnClose").PerformClick();
+                });
+
+                Find<Button>(frm, "btnEditBlankett").PerformClick();
+
+                BLANKETTYP own = Assert.Single(OwnFormTypes());
+                Assert.Equal(seeded.Id, own.Id);
+                Assert.Equal("Min nya blankett", own.DisplayMember);
+                Assert.Equal("NY", own.ValueMember);
+                Assert.Equal("NÄTKARTA", own.ParentBlankett);
+                Assert.Equal("X=1", File.ReadAllText(Path.Combine(GblVal.AppPath, "NY.dwg")));
+            }
+        }
+
+        [Fact]
+        public void OwnFormTypesAreExportedToAZip()
+        {
+            TestHost.NewAppPath();
+            SeedOwnFormType("Min blankett", "MIN");
+            string folder = NewFolder();
+            string[] offered = null;
+            using (frmAddBlanket frm = ShowAddBlanket())
+            {
+                WhenShown(f => f.Text == "Exportera blankett", f =>
+                {
+                    CheckedListBox list = Find<CheckedListBox>(f, "SettingName");
+                    offered = list.Items.Cast<string>().ToArray();
+                    for (int i = 0; i < list.Items.Count; i++)
+                        list.SetItemChecked(i, true);
+                    Find<Button>(f, "okButton").PerformClick();
+                });
+                ChooseFile(Path.Combine(folder, "export.config"));
+
+                Find<Button>(frm, "btnExport").PerformClick();
+
+                Assert.Equal(new[] { "Min blankett" }, offered);
+                string zip = Encoding.UTF8.GetString(File.ReadAllBytes(Path.Combine(folder, "export.zip")));
+                Assert.Contains("export.config", zip);
+                Assert.Contains("MIN.dwg", zip);
+                Assert.False(File.Exists(Path.Combine(folder, "export.config")));
+                Assert.True(TestHost.MessageShown("Export av Egna Blanketter är utförd"));
+            }
+        }
+
+        [Fact]
+        public void OwnFormTypeIsImportedFromAList()
+        {
+            TestHost.NewAppPath();
+            File.WriteAllText(Path.Combine(GblVal.AppPath, "MIN.dwg"), string.Empty);
+            string config = Path.Combine(NewFolder(), "import.config");
+            BLANKETTYP imported = new BLANKETTYP { DisplayMember = "Importerad", ValueMember = "MIN", IsCustom = true, ParentBlankett = "KABELLISTA", Id = Guid.NewGuid() };
+            GblVal.SerialiseObject(new BLANKETTYPS { BLANKETTYPList = new[] { imported } }, config);
+            using (frmAddBlanket frm = ShowAddBlanket())
+            {
+                ChooseFile(config);
+                Find<Button>(frm, "BrowseConfigFileName").PerformClick();
+
+                Find<Button>(frm, "btnImportBlankett").PerformClick();
+
+                BLANKETTYP own = Assert.Single(OwnFormTypes());
+                Assert.Equal(imported.Id, own.Id);
+                Assert.Equal("Importerad", own.DisplayMember);
+                Assert.True(TestHost.MessageShown("Egen blankett importerad till listan"));
+            }
+        }
+
+        [Fact]
+        public void OwnFormTypeIsDeleted()
+        {
+            TestHost.NewAppPath();
+            SeedOwnFormType("Min blankett", "MIN");
+            int standard = ListFile().BLANKETTYPList.Count(b => !b.IsCustom);
+            string[] offered = null;
+            using (frmAddBlanket frm = ShowAddBlanket())
+            {
+                WhenShown(f => f.Text == "Radera egen blankett", f =>
+                {
+                    CheckedListBox list = Find<CheckedListBox>(f, "SettingName");
+                    offered = list.Items.Cast<string>().ToArray();
+                    list.SetItemChecked(0, true);
+                    Find<Button>(f, "okButton").PerformClick();
+                });
+
+                Find<Button>(frm, "DeleteBlankett").PerformClick();
+
+                Assert.Equal(new[] { "Min blankett" }, offered);
+                Assert.Empty(OwnFormTypes());
+                Assert.Equal(standard, ListFile().BLANKETTYPList.Count(b => !b.IsCustom));
+                Assert.True(TestHost.MessageShown("Min blankett Blankett tagits bort"));
+            }
+        }
+
+        #region Helpers
+        /// <summary>
+        /// A new main window behind the licence check. With a project name, a new AppPath holds
+        /// that project (of the chosen standard, project number P-1) as the user's last project,
+        /// which the window opens; without one, the window opens with no project in the AppPath
+        /// set up before.
+        /// </summary>
+        private static frmMain Open(string project, bool tidigare)
+        {
+            if (project != null)
+            {
+                TestHost.NewAppPath();
+                DataMap ui = new DataMap();
+                ui.SetParam("CurrentProjectPath", NewProject(project, tidigare));
+                IxdeRoTELESettingsBL.saveTELESettings(ui);
+            }
+            GblVal.CurrentProjectPath = null;
+            GblVal.GridVisibleHeaders = new DataMap();
+            GblVal.GridHeaderWidths = new DataMap();
+            GblVal.ColumnDisplaySettingsName = null;
+            frmMain frm = new frmMain();
+            frm.Show();
+            Application.DoEvents();
+            return frm;
+        }
+
+        private static string NewProject(string name, bool tidigare)
+        {
+            string project = TestHost.NewProject(name);
+            GroupBox projectdata = new GroupBox();
+            projectdata.Controls.Add(new TextBox { Name = "PROJNR", Text = "P-1" });
+            GroupBox standards = new GroupBox();
+            standards.Controls.Add(new RadioButton { Name = "radioGallande", Checked = !tidigare });
+            standards.Controls.Add(new RadioButton { Name = "radioTidigare", Checked = tidigare });
+            DataAccess.updateProjectProperties(projectdata, standards, new GroupBox(), new GroupBox());
+            return new FileInfo(project).FullName;
+        }
+
+        private static string NewFolder()
+        {
+            string folder = Path.Combine(GblVal.AppPath, "mapp" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+
+        /// <summary>
+        /// Fills the create tab; a null aspect or page is left as it is.
+        /// </summary>
+        private static void Designate(frmMain frm, string aspekt, string objekt, string kod, string blankett, string lopnummer, string sida)
+        {
+            frm.TabControl1.SelectedIndex = 1;
+            if (aspekt != null) Choose(frm.ASPEKT, aspekt);
+            Choose(frm.OBJEKT, objekt);
+            Choose(frm.Dokumentklassifiseringskod, kod);
+            Choose(frm.BLANKETTYPList, blankett);
+            frm.Lopnummer.Text = lopnummer;
+            if (sida != null) frm.txtSida.Text = sida;
+        }
+
+        /// <summary>
+        /// Creates the drawing -C1&amp;EFA001.dwg (NÄTKARTA) and returns its file.
+        /// </summary>
+        private static string CreateDrawing(frmMain frm)
+        {
+            Designate(frm, "Produktorienterad –", "C1  - ENTRÉSIGNAL", "&EFA - Nätkarta", "NÄTKARTA", "001", null);
+            WhenShown(f => f is frmskapafiler, f => ((frmskapafiler)f).btnOK.PerformClick());
+            Call(frm, "btnCreateDWG_Click", frm, EventArgs.Empty);
+            return Path.Combine(GblVal.AppPath, "-C1&EFA001.dwg");
+        }
+
+        private static frmAddBlanket ShowAddBlanket()
+        {
+            frmAddBlanket frm = new frmAddBlanket();
+            frm.Show();
+            Application.DoEvents();
+            return frm;
+        }
+
+        private static BLANKETTYPS ListFile()
+        {
+            return GblVal.DeserialiseObject<BLANKETTYPS>(Path.Combine(GblVal.AppPath, GblVal.IxdeRoTELE_BlankettList));
+        }
+
+        private static BLANKETTYP[] OwnFormTypes()
+        {
+            return ListFile().BLANKETTYPList.Where(b => b.IsCustom).ToArray();
+        }
+
+        /// <summary>
+        /// An own form type of the current standard made from NÄTKARTA, with its drawing in AppPath.
+        /// </summary>
+        private static BLANKETTYP SeedOwnFormType(string text, string file)
+        {
+            File.WriteAllText(Path.Combine(GblVal.AppPath, file + ".dwg"), string.Empty);
+            BLANKETTYP own = new BLANKETTYP { DisplayMember = text, ValueMember = file, IsCustom = true, ParentBlankett = "NÄTKARTA", Id = Guid.NewGuid() };
+            BLANKETTYPS list = ListFile();
+            list.BLANKETTYPList = list.BLANKETTYPList.Concat(new[] { own }).ToArray();
+            GblVal.SerialiseObject(list, Path.Combine(GblVal.AppPath, GblVal.IxdeRoTELE_BlankettList));
+            return own;
+        }
+
+        private static string[] Listed(frmMain frm)
+        {
+            return frm.DrawingList.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells["FileName"].Value)).ToArray();
+        }
+
+        private static void Choose(ComboBox combo, string text)
+        {
+            int index = combo.FindStringExact(text);
+            Assert.True(index >= 0, text);
+            combo.SelectedIndex = index;
+        }
+
+        private static T Find<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        private static T Get<T>(object target, string field)
+        {
+            return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+        }
+
+        private static object Call(object target, string method, params object[] args)
+        {
+            MethodInfo info = target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .First(m => m.Name == method && m.GetParameters().Length == args.Length);
+            try
+            {
+                return info.Invoke(target, args);
+            }
+            catch (TargetInvocationException ex)
+            {
+                throw ex.InnerException;
+            }
+        }
+
+        /// <summary>
+        /// Answers the folder dialog that opens next with this folder.
+        /// </summary>
+        private static void ChooseFolder(string folder)
+        {
+            WhenShown(f => Owner(f) is FolderBrowserDialog, f =>
+            {
+                typeof(FolderBrowserDialog).GetField("selectedPath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Owner(f), folder);
+                f.DialogResult = DialogResult.OK;
+            });
+        }
+
+        /// <summary>
+        /// Answers the open or save dialog that opens next by typing this file and accepting.
+        /// </summary>
+        private static void ChooseFile(string file)
+        {
+            WhenShown(f => Owner(f) is FileDialog, f =>
+            {
+                FileDialog dialog = (FileDialog)Owner(f);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = file;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
+            });
+        }
+
+        private static object Owner(Form dialogForm)
+        {
+            FieldInfo owner = dialogForm.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+            return owner == null ? null : owner.GetValue(dialogForm);
+        }
+
+        /// <summary>
+        /// Once a form that matches is on screen (within 30 s), runs answer on it on its own
+        /// thread.
+        /// </summary>
+        private static void WhenShown(Func<Form, bool> match, Action<Form> answer)
+        {
+            int done = 0;
+            DateTime until = DateTime.Now.AddSeconds(30);
+            System.Threading.Timer timer = null;
+            timer = new System.Threading.Timer(delegate
+            {
+                if (Volatile.Read(ref done) != 0)
+                    return;
+                Form form = DateTime.Now > until ? null : Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(f => f.IsHandleCreated && f.Visible && match(f));
+                if ((form == null && DateTime.Now <= until) || Interlocked.Exchange(ref done, 1) != 0)
+                    return;
+                timer.Dispose();
+                if (form != null)
+                    form.BeginInvoke(new Action(() => answer(form)));
+            }, null, 100, 100);
+        }
+        #endregion
+    }
+}
