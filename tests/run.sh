@@ -3,11 +3,11 @@
 set -eo pipefail
 cd "$(dirname "$0")/.."
 dotnet build tests/Tests.csproj -nologo -v q
+runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 export MONO_IOMAP=all
 export MONO_REGISTRY_PATH="$(mktemp -d)"
 export CADHOST_STATE="$(mktemp -d)"
 export HOME="$(mktemp -d)"
-runner="$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 set +e
 xvfb-run -a mono "$runner" build/ValbeVik.Tests.dll -parallel none -noshadow "$@" 2>&1 | tee build/xunit.out
 code=${PIPESTATUS[0]}
