@@ -375,10 +375,10 @@ namespace ValbeVik.Tests
                 {
                     Click(f, "btnNext");
                     ListView list = (ListView)f.Controls.Find("page2lstviewMissingFiles", true)[0];
-                    foreach (ListViewItem item in list.Items) item.Checked = item.Text == "E-101.dwg";
+                    foreach (ListViewItem item in list.Items) item.Selected = item.Text == "E-101.dwg";
                     ChooseFolder(moved);
                     Click(f, "btnUpdatePathinDB");
-                    foreach (ListViewItem item in list.Items) item.Checked = true;
+                    foreach (ListViewItem item in list.Items) item.Selected = true;
                     ChooseFolder(moved);
                     Click(f, "btnUpdatePathinDBanddwg");
                 });

@@ -4,9 +4,9 @@
  * Three group boxes sit at the same spot and act as wizard pages, switched by toggling Visible:
  * page1 is an intro, page2 lists missing files for a path change, and page3 lists them for
  * deletion. Each list is rebuilt from frmMain.DrawingList on every load, and check marks survive a
- * rebuild through the saved checked and unchecked text lists. Actions work on the checked rows of
- * page2 and the highlighted rows of page3, select every grid row, and then match rows to those
- * files by full path. The frmMain property must be set before any page loads.
+ * rebuild through the saved checked and unchecked text lists. Actions work on the highlighted list
+ * rows, select every grid row, and then match rows to those files by full path. The frmMain
+ * property must be set before any page loads.
  */
 using System;
 using System.Collections.Generic;
@@ -161,7 +161,7 @@ namespace ValbeVik
         /// </summary>
         public List<FileInfo> page2MissingFiles { get; set; }
         /// <summary>
-        /// Full paths rebuilt from page2's checked rows by the last update action.
+        /// Full paths rebuilt from page2's highlighted rows by the last update action.
         /// </summary>
         public List<FileInfo> page2SelectedFiles { get; set; }
         /// <summary>
@@ -286,14 +286,13 @@ namespace ValbeVik
 
 
         /// <summary>
-        /// Returns to page2, whose list is rebuilt.
+        /// Returns to page1, not page2.
         /// </summary>
         private void page3btnBack_Click(object sender, EventArgs e)
         {
             savepage3CheckednUnChecked();
             page3.Visible = false;
-            page2.Visible = true;
-            this.page2loadFiles();
+            page1.Visible = true;
         }
 
         /// <summary>
@@ -356,15 +355,15 @@ namespace ValbeVik
         }
 
         /// <summary>
-        /// Updates database paths only, for the checked rows. It rebuilds each full path, selects
-        /// every grid row, logs the choice, runs the update under a wait cursor, and reloads the
-        /// list.
+        /// Updates database paths only, for rows the user has highlighted rather than checked. It
+        /// rebuilds each full path, selects every grid row, logs the choice, runs the update under
+        /// a wait cursor, and reloads the list.
         /// </summary>
         private void btnUpdatePathinDB_Click(object sender, EventArgs e)
         {
             page2SelectedFiles = new List<FileInfo>();
                 
-            foreach (ListViewItem item in page2lstviewMissingFiles.CheckedItems)
+            foreach (ListViewItem item in page2lstviewMissingFiles.SelectedItems)
             {
                 if (page2chkMissingFiles.Checked)
                 {
@@ -402,7 +401,7 @@ namespace ValbeVik
         {
             page2SelectedFiles = new List<FileInfo>();
                 
-            foreach (ListViewItem item in page2lstviewMissingFiles.CheckedItems)
+            foreach (ListViewItem item in page2lstviewMissingFiles.SelectedItems)
             {
                 if (page2chkMissingFiles.Checked)
                 {
