@@ -30,7 +30,7 @@ namespace iutility
         };
         private static readonly Dictionary<string, string> environment = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         private static readonly List<string> textStyles = new List<string> { "Standard" };
-        private static readonly List<string> lineTypes = new List<string> { "ByLayer", "ByBlock", "Continuous", "DASHED", "HIDDEN", "CENTER" };
+        private static readonly List<string> lineTypes = new List<string> { "ByLayer", "ByBlock", "Continuous", "Dashed_4", "DASHED", "HIDDEN", "CENTER" };
         private static readonly List<string> supportPaths = new List<string>();
         private static readonly List<string> openDrawings = new List<string>();
         private static readonly Dictionary<string, string[]> papers = new Dictionary<string, string[]>
@@ -51,6 +51,7 @@ namespace iutility
             if (File.Exists(EnvFile))
                 foreach (KeyValuePair<string, string> attribute in Parse(File.ReadAllLines(EnvFile, Encoding.UTF8)))
                     environment[attribute.Key] = attribute.Value;
+            AppDomain.CurrentDomain.ProcessExit += delegate { SaveEnvironment(); };
         }
 
         private static string EnvFile
@@ -128,13 +129,19 @@ namespace iutility
         }
 
         /// <summary>
-        /// Sets a host environment variable and saves all of them to the state file.
+        /// Sets a host environment variable; all of them are saved to the state file when the
+        /// host ends.
         /// </summary>
         public static void SetEnvironment(string name, string value)
         {
             lock (sync)
-            {
                 environment[name] = OneLine(value);
+        }
+
+        private static void SaveEnvironment()
+        {
+            lock (sync)
+            {
                 Directory.CreateDirectory(Path.GetDirectoryName(EnvFile));
                 File.WriteAllLines(EnvFile, environment.Select(e => e.Key + "=" + e.Value), new UTF8Encoding(false));
             }

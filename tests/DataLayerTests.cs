@@ -91,13 +91,13 @@ namespace ValbeVik.Tests
             File.Copy(template, workbook);
             DataMap dm = new DataMap();
             dm.SetParam("INNH1", "Kabelförteckning");
-            dm.SetParam("PROJNR", "P-7");
+            dm.SetParam("PROJNR", "P&7");
 
             ExcelDataBL.UpdateExcelData(workbook, dm);
 
             DataMap read = ExcelDataBL.ReadExcelData(workbook, new DataMap());
             Assert.Equal("Kabelförteckning", read.GetStrParam("INNH1"));
-            Assert.Equal("P-7", read.GetStrParam("PROJNR"));
+            Assert.Equal("P&7", read.GetStrParam("PROJNR"));
         }
 
         [Fact]

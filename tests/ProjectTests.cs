@@ -92,6 +92,19 @@ namespace ValbeVik.Tests
         }
 
         [Fact]
+        public void ProjectIsSavedWhenItsTabIsLeft()
+        {
+            using (frmMain frm = Open("Flik", false))
+            {
+                frm.PROJNR.Text = "P-5";
+
+                frm.TabControl1.SelectedIndex = 1;
+
+                Assert.Equal("P-5", DataAccess.getProjectData().GetStrParam("PROJNR"));
+            }
+        }
+
+        [Fact]
         public void ProjectIsSavedAsACopyUnderTheNewName()
         {
             using (frmMain frm = Open("Original", false))

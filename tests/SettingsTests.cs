@@ -146,14 +146,15 @@ namespace ValbeVik.Tests
         }
 
         /// <summary>
-        /// A new session: a fresh AppPath and settings database, and no system or tab kept in
-        /// GblVal from an earlier window.
+        /// A new session: a fresh AppPath and settings database, and no system, tab or colour
+        /// coupling kept in GblVal from an earlier window.
         /// </summary>
         private static void NewSession()
         {
             TestHost.NewAppPath();
             GblVal.activesystemkey = null;
             GblVal.TabControl1SelectedIndex = 0;
+            GblVal.TKOPPLAChecked = false;
         }
 
         /// <summary>

@@ -11,6 +11,7 @@ namespace ValbeVik
     public class AcColorComboBox : ComboBox
     {
         private static readonly Color[] standardColors = { Color.Red, Color.Yellow, Color.Lime, Color.Cyan, Color.Blue, Color.Magenta, Color.White, Color.Gray, Color.LightGray };
+        private static readonly string[] standardNames = { "Red", "Yellow", "Green", "Cyan", "Blue", "Magenta", "White" };
 
         public AcColorComboBox()
         {
@@ -37,7 +38,26 @@ namespace ValbeVik
                 return 0;
             if (string.Equals(value, "ByLayer", System.StringComparison.OrdinalIgnoreCase))
                 return 256;
+            int named = System.Array.FindIndex(standardNames, n => string.Equals(n, value, System.StringComparison.OrdinalIgnoreCase));
+            if (named >= 0)
+                return named + 1;
             return int.TryParse(value, out index) && index >= 1 && index <= 255 ? index : -1;
+        }
+
+        /// <summary>
+        /// A stored colour may be a name (White) or an index (7): either chooses its entry.
+        /// </summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                int index = IndexOf(value);
+                if (index >= 0)
+                    ColorIndex = index;
+                else
+                    base.Text = value;
+            }
         }
 
         protected override void OnDrawItem(DrawItemEventArgs e)

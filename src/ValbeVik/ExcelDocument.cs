@@ -160,7 +160,7 @@ namespace ValbeVik
 
                 SharedStringTablePart sharedStrings = excelDoc.WorkbookPart.SharedStringTablePart;
 
-                string value = cell.CellValue.InnerXml;
+                string value = cell.CellValue.InnerText;
 
                 // In a shared-string cell the stored value is an index into the shared string
                 // table, so "3" returns the text of the table's fourth item. Other cells,

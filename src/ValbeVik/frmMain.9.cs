@@ -83,10 +83,10 @@ namespace ValbeVik
         /// Fills the ten system pages from savedata for the current chapter, Tele until a chapter
         /// button is pressed, and names each page after its system. A key in savedata carries the
         /// chapter number and the page (TSysName6432 is TSysName on page 2 of Data 643), a control
-        /// only the plain name. Every control of the pages and of the six panels is registered in
-        /// GblVal.ControlsCollection under its key, where OK and Apply look up its Tag to check the
-        /// value. manual stays set while the pages are filled, so SaveValues does not write half
-        /// filled pages back.
+        /// only the plain name. The controls of the six panels, and those of the pages under the
+        /// chapter's keys, are registered in GblVal.ControlsCollection, where OK and Apply look up
+        /// a control's Tag to check its value. manual stays set while the pages are filled, so
+        /// SaveValues does not write half filled pages back.
         /// </summary>
         private void klasstabControl_SelectedIndexChanged(object sender, EventArgs e)
         {

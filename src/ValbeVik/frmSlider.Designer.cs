@@ -35,7 +35,6 @@ namespace ValbeVik
             this.progressBar1.Location = new System.Drawing.Point(12, 50);
             this.progressBar1.Name = "progressBar1";
             this.progressBar1.Size = new System.Drawing.Size(325, 20);
-            this.progressBar1.Style = System.Windows.Forms.ProgressBarStyle.Marquee;
             this.progressBar1.TabIndex = 1;
             // 
             // timer1

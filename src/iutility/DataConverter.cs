@@ -18,14 +18,20 @@ namespace iutility
             return map;
         }
 
+        /// <summary>
+        /// A control named T_… takes the value stored as T-… when the map has no T_… key: the
+        /// settings store layer codes with a dash, which a control name cannot hold.
+        /// </summary>
         public static void DataMapToCtls(DataMap map, Control.ControlCollection controls)
         {
             if (map == null)
                 return;
+            string[] keys = map.Keys;
             foreach (Control ctl in controls)
             {
-                if (!string.IsNullOrEmpty(ctl.Name) && map.Keys.Contains(ctl.Name) && !(ctl is GroupBox) && !(ctl is Panel) && !(ctl is TabControl) && !(ctl is TabPage) && !(ctl is Label) && !(ctl is Button))
-                    SetValue(ctl, map.GetStrParam(ctl.Name) ?? string.Empty);
+                string key = keys.Contains(ctl.Name) ? ctl.Name : ctl.Name.Replace('_', '-');
+                if (!string.IsNullOrEmpty(ctl.Name) && keys.Contains(key) && !(ctl is GroupBox) && !(ctl is Panel) && !(ctl is TabControl) && !(ctl is TabPage) && !(ctl is Label) && !(ctl is Button))
+                    SetValue(ctl, map.GetStrParam(key) ?? string.Empty);
                 if (ctl.HasChildren)
                     DataMapToCtls(map, ctl.Controls);
             }
