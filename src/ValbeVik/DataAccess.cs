@@ -68,6 +68,9 @@ namespace ValbeVik
             // semicolon.
             m_dbConnection = new SQLiteConnection("Data Source=" + dbfullfilename + ";Version=3;");
             m_dbConnection.Open();
+            // The writers that open their own connection use CurrentProjectPath; the import
+            // wizard connects a new database through this method alone.
+            GblVal.CurrentProjectPath = dbfullfilename;
         }
         //creating
         public static void createNewDatabase(string dbfullfilename)
@@ -487,9 +490,8 @@ namespace ValbeVik
 
             }
             // Deleting first makes the property set equal to dm exactly, so keys missing from this
-            // import disappear. This runs on m_dbConnection, but the inserts use a connection to
-            // GblVal.CurrentProjectPath, so both act on the same rows only when those point to the
-            // same file.
+            // import disappear. This runs on m_dbConnection, the inserts on a connection to
+            // GblVal.CurrentProjectPath, which connectToDatabase sets to the same file.
             sql = "delete from tdrawingproperties where dwp_dwg_lkey =" + dwg_lkey;
             command = new SQLiteCommand(sql, m_dbConnection);
             command.ExecuteNonQuery();
