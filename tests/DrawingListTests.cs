@@ -9,12 +9,11 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using DocumentFormat.OpenXml.Packaging;
 using iutility;
 using Xunit;
+using static ValbeVik.Tests.TestHost;
 using X = DocumentFormat.OpenXml.Spreadsheet;
 
 namespace ValbeVik.Tests
@@ -65,13 +64,13 @@ namespace ValbeVik.Tests
         {
             using (frmMain frm = Open())
             {
-                Get<DateTimePicker>(frm, "dateTimePicker1").Value = new DateTime(2024, 4, 11);
+                Field<DateTimePicker>(frm, "dateTimePicker1").Value = new DateTime(2024, 4, 11);
                 Call(frm, "dateTimePicker1_ValueChanged", frm, EventArgs.Empty);
                 Filter(frm, "Datum", null, false);
 
                 Assert.Equal(new[] { "E-102.dwg" }, Listed(frm));
 
-                Get<CheckBox>(frm, "chkFilter").Checked = false;
+                Field<CheckBox>(frm, "chkFilter").Checked = false;
                 Call(frm, "chkFilter_CheckedChanged", frm, EventArgs.Empty);
                 Assert.Equal(3, Listed(frm).Length);
             }
@@ -99,18 +98,18 @@ namespace ValbeVik.Tests
             using (frmMain frm = Open())
             {
                 frm.DrawingList.Columns["INNH1"].Visible = false;
-                WhenShown(f => f.Text == "Ange namn för kolumninställning", f => { f.Controls.Find("SettingName", true)[0].Text = "Vy1"; Click(f, "okButton"); });
+                WhenShown(f => f.Text == "Ange namn för kolumninställning", f => { Find<Control>(f, "SettingName").Text = "Vy1"; Click(f, "okButton"); });
                 Call(frm, "saveColumnDisplayToolStripMenuItem_Click", frm, EventArgs.Empty);
 
-                WhenShown(f => f.Text == "Välj namn för att aktivera kolumninställning", f => { f.Controls.Find("SettingName", true)[0].Text = "STANDARD"; Click(f, "okButton"); });
+                WhenShown(f => f.Text == "Välj namn för att aktivera kolumninställning", f => { Find<Control>(f, "SettingName").Text = "STANDARD"; Click(f, "okButton"); });
                 Call(frm, "restoreColumnDisplayToolStripMenuItem_Click", frm, EventArgs.Empty);
                 Assert.True(frm.DrawingList.Columns["INNH1"].Visible);
 
-                WhenShown(f => f.Text == "Välj namn för att aktivera kolumninställning", f => { f.Controls.Find("SettingName", true)[0].Text = "Vy1"; Click(f, "okButton"); });
+                WhenShown(f => f.Text == "Välj namn för att aktivera kolumninställning", f => { Find<Control>(f, "SettingName").Text = "Vy1"; Click(f, "okButton"); });
                 Call(frm, "restoreColumnDisplayToolStripMenuItem_Click", frm, EventArgs.Empty);
                 Assert.False(frm.DrawingList.Columns["INNH1"].Visible);
 
-                WhenShown(f => f.Text == "Radera namn för kolumninställning", f => { CheckedListBox list = (CheckedListBox)f.Controls.Find("SettingName", true)[0]; list.SetItemChecked(list.Items.IndexOf("Vy1"), true); Click(f, "okButton"); });
+                WhenShown(f => f.Text == "Radera namn för kolumninställning", f => { CheckedListBox list = Find<CheckedListBox>(f, "SettingName"); list.SetItemChecked(list.Items.IndexOf("Vy1"), true); Click(f, "okButton"); });
                 Call(frm, "raderaVisningslageToolStripMenuItem_Click", frm, EventArgs.Empty);
 
                 Assert.DoesNotContain("Vy1", IxdeRoTELESettingsBL.ReadColumnSaveNames("Ritningar", new FileInfo(GblVal.ixderotelesettingsfilename), "tcolumndisplay"));
@@ -187,7 +186,7 @@ namespace ValbeVik.Tests
             using (frmMain frm = Open())
             {
                 string file = Select(frm, "E-101.dwg")[0];
-                WhenShown(f => f is ritningdata, f => { f.Controls.Find("INNH3", true)[0].Text = "Ny rad 3"; Click(f, "btnOK"); });
+                WhenShown(f => f is ritningdata, f => { Find<Control>(f, "INNH3").Text = "Ny rad 3"; Click(f, "btnOK"); });
 
                 Call(frm, "DrawingList_CellDoubleClick", frm.DrawingList, new DataGridViewCellEventArgs(1, 0));
 
@@ -206,7 +205,7 @@ namespace ValbeVik.Tests
                 object shown = null;
                 WhenShown(f => f is frmEditAttribute, f =>
                 {
-                    DataGridView grid = (DataGridView)f.Controls.Find("attributes", true)[0];
+                    DataGridView grid = Find<DataGridView>(f, "attributes");
                     shown = grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "INNH1").Cells[1].Value;
                     grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[0].Value == "ANM1").Cells[1].Value = "Gemensam";
                     Click(f, "btnOK");
@@ -228,16 +227,15 @@ namespace ValbeVik.Tests
             {
                 string file = Select(frm, "E-101.dwg")[0];
                 string name = null;
-                WhenShown(f => f is frmRename, f =>
+                WhenShown<frmRename>(rename =>
                 {
-                    frmRename rename = (frmRename)f;
                     rename.BLANKETTYPList.SelectedIndex = 1;
                     rename.ASPEKT.SelectedIndex = 1;
                     rename.OBJEKT.SelectedIndex = 1;
                     rename.Dokumentklassifiseringskod.SelectedIndex = 1;
                     rename.Lopnummer.Text = "7";
                     name = rename.lblDokumentbeteckning.Text.Replace("&&", "&");
-                    Click(f, "btnOK");
+                    Click(rename, "btnOK");
                 });
 
                 Call(frm, "renameSelectedDrawingToolStripMenuItem_Click", frm, EventArgs.Empty);
@@ -374,7 +372,7 @@ namespace ValbeVik.Tests
                 WhenShown(f => f is frmSearchPathPage, f =>
                 {
                     Click(f, "btnNext");
-                    ListView list = (ListView)f.Controls.Find("page2lstviewMissingFiles", true)[0];
+                    ListView list = Find<ListView>(f, "page2lstviewMissingFiles");
                     foreach (ListViewItem item in list.Items) item.Selected = item.Text == "E-101.dwg";
                     ChooseFolder(moved);
                     Click(f, "btnUpdatePathinDB");
@@ -405,7 +403,7 @@ namespace ValbeVik.Tests
                 {
                     Click(f, "btnNext");
                     Click(f, "page2btnNext");
-                    foreach (ListViewItem item in ((ListView)f.Controls.Find("page3lstviewMissingFiles", true)[0]).Items) item.Selected = true;
+                    foreach (ListViewItem item in Find<ListView>(f, "page3lstviewMissingFiles").Items) item.Selected = true;
                     Click(f, "btnDelete");
                 });
 
@@ -459,17 +457,7 @@ namespace ValbeVik.Tests
             Register("E1&EPB01", "STYCKLISTA KLASS B", "BLANKETT15", "Stycklista", "2024-03-01", telereg, true);
             Register("E-101", "RITNING Fasad", "BLANKETT1", "Fasad", "2024-04-10", telereg, false);
             Register("E-102", "RITNING Plan", "BLANKETT1", "Planlösning", "2024-04-11", telereg, true);
-            DataMap ui = new DataMap();
-            ui.SetParam("CurrentProjectPath", project);
-            IxdeRoTELESettingsBL.saveTELESettings(ui);
-            GblVal.GridVisibleHeaders = new DataMap();
-            GblVal.GridHeaderWidths = new DataMap();
-            GblVal.ColumnDisplaySettingsName = null;
-
-            frmMain frm = new frmMain();
-            frm.Show();
-            Application.DoEvents();
-            return frm;
+            return OpenMain(project);
         }
 
         /// <summary>
@@ -496,11 +484,6 @@ namespace ValbeVik.Tests
             DataAccess.updateDrawingData(dm, file);
         }
 
-        private static string[] Listed(frmMain frm)
-        {
-            return frm.DrawingList.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells["FileName"].Value)).ToArray();
-        }
-
         private static DataGridViewRow Row(frmMain frm, string fileName)
         {
             return frm.DrawingList.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells["FileName"].Value) == fileName);
@@ -524,12 +507,12 @@ namespace ValbeVik.Tests
 
         private static void Filter(frmMain frm, string header, string value, bool regex)
         {
-            Get<CheckBox>(frm, "chkFilter").Checked = true;
+            Field<CheckBox>(frm, "chkFilter").Checked = true;
             Call(frm, "chkFilter_CheckedChanged", frm, EventArgs.Empty);
-            ComboBox columns = Get<ComboBox>(frm, "filtercolumnlist");
+            ComboBox columns = Field<ComboBox>(frm, "filtercolumnlist");
             columns.SelectedItem = columns.Items.Cast<FilterColumn>().First(c => c.DisplayMember == header);
-            if (value != null) Get<TextBox>(frm, "filtervalue").Text = value;
-            Get<CheckBox>(frm, "chkRegex").Checked = regex;
+            if (value != null) Field<TextBox>(frm, "filtervalue").Text = value;
+            Field<CheckBox>(frm, "chkRegex").Checked = regex;
             Call(frm, "btnSearch_Click", frm, EventArgs.Empty);
         }
 
@@ -548,72 +531,6 @@ namespace ValbeVik.Tests
         private static void Rewrite(string file, string key, string value)
         {
             File.WriteAllLines(file, File.ReadAllLines(file).Select(l => l.StartsWith(key + "=") ? key + "=" + value : l).ToArray());
-        }
-
-        private static T Get<T>(object target, string field)
-        {
-            return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
-        }
-
-        private static object Call(object target, string method, params object[] args)
-        {
-            return CallOverload(target, method, args.Length, args);
-        }
-
-        private static object CallOverload(object target, string method, int count, params object[] args)
-        {
-            MethodInfo info = target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-                .First(m => m.Name == method && m.GetParameters().Length == count);
-            try
-            {
-                return info.Invoke(target, args);
-            }
-            catch (TargetInvocationException ex)
-            {
-                throw ex.InnerException;
-            }
-        }
-
-        private static void Click(Form form, string button)
-        {
-            ((Button)form.Controls.Find(button, true)[0]).PerformClick();
-        }
-
-        /// <summary>
-        /// Answers the folder dialog that opens next with this folder.
-        /// </summary>
-        private static void ChooseFolder(string folder)
-        {
-            WhenShown(f => f.GetType().Name == "DialogForm" && Owner(f) is FolderBrowserDialog, f =>
-            {
-                typeof(FolderBrowserDialog).GetField("selectedPath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Owner(f), folder);
-                f.DialogResult = DialogResult.OK;
-            });
-        }
-
-        private static object Owner(Form dialogForm)
-        {
-            FieldInfo owner = dialogForm.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
-            return owner == null ? null : owner.GetValue(dialogForm);
-        }
-
-        /// <summary>
-        /// Once a form that matches is on screen, runs answer on it on its own thread.
-        /// </summary>
-        private static void WhenShown(Func<Form, bool> match, Action<Form> answer)
-        {
-            int done = 0;
-            System.Threading.Timer timer = null;
-            timer = new System.Threading.Timer(delegate
-            {
-                if (Volatile.Read(ref done) != 0)
-                    return;
-                Form form = Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(f => f.IsHandleCreated && f.Visible && match(f));
-                if (form == null || Interlocked.Exchange(ref done, 1) != 0)
-                    return;
-                timer.Dispose();
-                form.BeginInvoke(new Action(() => answer(form)));
-            }, null, 100, 100);
         }
         #endregion
     }

@@ -7,9 +7,9 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using System.Xml;
 using Microsoft.Win32;
 using Xunit;
+using static ValbeVik.Tests.TestHost;
 
 namespace ValbeVik.Tests
 {
@@ -28,19 +28,13 @@ namespace ValbeVik.Tests
             string appPath = TestHost.NewAppPath();
             if (installed)
                 File.WriteAllText(appPath + "\\" + GblVal.eldirektfilename + ".config", "<configuration><appSettings><add key=\"tnewinstall\" value=\"0\" /><add key=\"registered\" value=\"false\" /></appSettings></configuration>");
-            // RunUI reads AppPath from configPath in the add-in's own .dll.config: point it at the
-            // test's folder for this run.
-            string config = typeof(VVSUIClass).Assembly.Location + ".config";
-            string original = File.ReadAllText(config);
-            XmlDocument doc = new XmlDocument();
-            doc.Load(config);
-            ((XmlElement)doc.SelectSingleNode("/configuration/appSettings/add[@key='configPath']")).SetAttribute("value", appPath);
-            doc.Save(config);
-
             // Records and closes every dialog but the splash form (TestHost answers the message boxes).
             List<string> seen = new List<string>();
             HashSet<Form> handled = new HashSet<Form>();
-            System.Threading.Timer closer = new System.Threading.Timer(delegate
+            // RunUI reads AppPath from configPath in the add-in's own .dll.config: point it at the
+            // test's folder for this run.
+            using (PointConfigAt(appPath))
+            using (new System.Threading.Timer(delegate
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
                 {
@@ -53,19 +47,13 @@ namespace ValbeVik.Tests
                         form.Close();
                     }));
                 }
-            }, null, 200, 200);
-            try
+            }, null, 200, 200))
             {
                 Thread ui = new Thread(VVSUIClass.RunUI);
                 ui.SetApartmentState(ApartmentState.STA);
                 ui.Start();
                 Assert.True(ui.Join(60000));
                 Assert.True(GblVal.sliderThread.Join(10000));
-            }
-            finally
-            {
-                closer.Dispose();
-                File.WriteAllText(config, original);
             }
             lock (seen)
             {
@@ -84,8 +72,8 @@ namespace ValbeVik.Tests
             string regPath = "Software\\" + GblVal.eldirektfilename + "\\Settings";
             using (SecureApp.Form1 form = new SecureApp.Form1("", regPath))
             {
-                form.Controls.Find("txtUserName", true)[0].Text = "Anna Andersson";
-                form.Controls.Find("txtSerialKey", true)[0].Text = "1234-5678-9ABC-DEF0";
+                Find<TextBox>(form, "txtUserName").Text = "Anna Andersson";
+                Find<TextBox>(form, "txtSerialKey").Text = "1234-5678-9ABC-DEF0";
                 Assert.False(form.Register());
                 Assert.NotEqual(DialogResult.OK, form.DialogResult);
             }

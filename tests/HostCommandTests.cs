@@ -8,13 +8,12 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using System.Xml;
 using iutility;
 using Xunit;
+using static ValbeVik.Tests.TestHost;
 
 namespace ValbeVik.Tests
 {
@@ -54,8 +53,11 @@ namespace ValbeVik.Tests
         public void BatchPlotSettingsAreSavedReadBackAndDeleted()
         {
             string appPath = TestHost.NewAppPath();
+            bool shown = false;
+            WhenShown<IxdeRoBatchPlot.frmBatchPlot>(f => { shown = true; f.Close(); });
             using (PointConfigAt(appPath))
-                CloseWhenShown<IxdeRoBatchPlot.frmBatchPlot>(() => VVSUIClass.Command4());
+                VVSUIClass.Command4();
+            Assert.True(shown);
             DataMap settings = new DataMap();
             settings.SetParam("PlotDevice", "DWG To PDF.pc3");
             settings.SetParam("PaperSize", "ISO A3 (420.00 x 297.00 mm)");
@@ -89,54 +91,6 @@ namespace ValbeVik.Tests
             DLLWraper.InvokeacedGetEnv("TSysName6412", host);
             Assert.Equal(value, host.ToString());
             Assert.Equal(1, GblVal.SetDefualt);
-        }
-
-        /// <summary>
-        /// Runs a command that shows a form of type T modally and closes that form once it is up.
-        /// </summary>
-        private static void CloseWhenShown<T>(Action command) where T : Form
-        {
-            bool shown = false;
-            using (new System.Threading.Timer(delegate
-            {
-                T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.IsHandleCreated && f.Visible);
-                if (form != null && !shown)
-                {
-                    shown = true;
-                    form.BeginInvoke(new Action(form.Close));
-                }
-            }, null, 200, 200))
-                command();
-            Assert.True(shown);
-        }
-
-        /// <summary>
-        /// Points configPath in the add-in's .dll.config at appPath until disposed.
-        /// </summary>
-        private static IDisposable PointConfigAt(string appPath)
-        {
-            string config = typeof(VVSUIClass).Assembly.Location + ".config";
-            string original = File.ReadAllText(config);
-            XmlDocument doc = new XmlDocument();
-            doc.Load(config);
-            ((XmlElement)doc.SelectSingleNode("/configuration/appSettings/add[@key='configPath']")).SetAttribute("value", appPath);
-            doc.Save(config);
-            return new Restore(() => File.WriteAllText(config, original));
-        }
-
-        private class Restore : IDisposable
-        {
-            private readonly Action restore;
-
-            public Restore(Action restore)
-            {
-                this.restore = restore;
-            }
-
-            public void Dispose()
-            {
-                restore();
-            }
         }
     }
 }

@@ -7,12 +7,11 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using iutility;
 using Xunit;
+using static ValbeVik.Tests.TestHost;
 
 namespace ValbeVik.Tests
 {
@@ -26,7 +25,7 @@ namespace ValbeVik.Tests
             using (frmMain frm = Open(null, false))
             {
                 string folder = NewFolder();
-                Get<RadioButton>(frm, "radioGallande").Checked = true;
+                Field<RadioButton>(frm, "radioGallande").Checked = true;
                 frm.PROJECT_NAME.Text = "Kv Eken";
                 frm.PROJNR.Text = "P-7";
                 ChooseFolder(folder);
@@ -70,7 +69,7 @@ namespace ValbeVik.Tests
                 Call(frm, "btnOpen_Click", frm, EventArgs.Empty);
 
                 Assert.Equal("Tidigare", frm.PROJECT_NAME.Text);
-                Assert.True(Get<RadioButton>(frm, "radioTidigare").Checked);
+                Assert.True(Field<RadioButton>(frm, "radioTidigare").Checked);
                 Assert.Equal("P-1", frm.PROJNR.Text);
                 Assert.Equal(new[] { "E-201.dwg" }, Listed(frm));
                 Assert.True(frm.OBJEKT.FindStringExact("11  - ENTRÉSIGNAL") >= 0);
@@ -131,7 +130,7 @@ namespace ValbeVik.Tests
             {
                 Designate(frm, "Funktionsorienterad =", "C1  - ENTRÉSIGNAL", "&EFA - Nätkarta", "NÄTKARTA", "001", "2");
 
-                Assert.Equal("=C1&EFA001-2", Get<TextBox>(frm, "lblDokumentbeteckningnew").Text);
+                Assert.Equal("=C1&EFA001-2", Field<TextBox>(frm, "lblDokumentbeteckningnew").Text);
                 Assert.Equal("=C1&EFA001", frm.DOKBET1.Text);
                 Assert.Equal("NÄTKARTA", frm.BLANKETTYP.Text);
                 Assert.Equal("ENTRÉSIGNAL=C1", frm.OBJEKT1.Text);
@@ -146,7 +145,7 @@ namespace ValbeVik.Tests
             {
                 Designate(frm, null, "11  - ENTRÉSIGNAL", "&EFA - Nätkarta", "NÄTSCHEMA", "001", null);
 
-                Assert.Equal("E64-11&EFA-001", Get<TextBox>(frm, "lblDokumentbeteckningnew").Text);
+                Assert.Equal("E64-11&EFA-001", Field<TextBox>(frm, "lblDokumentbeteckningnew").Text);
                 Assert.Equal("E64-11&EFA-001", frm.DOKBET1.Text);
                 Assert.Equal("NÄTSCHEMA", frm.BLANKETTYP.Text);
                 Assert.Equal("11 - ENTRÉSIGNAL", frm.OBJEKT1.Text);
@@ -174,7 +173,7 @@ namespace ValbeVik.Tests
             using (frmMain frm = Open("Arbetsbok", false))
             {
                 Designate(frm, "Produktorienterad –", "C1  - ENTRÉSIGNAL", "&EPB - Stycklista", "STYCKLISTA Klass B - xls", "002", null);
-                WhenShown(f => f is frmskapafiler, f => ((frmskapafiler)f).btnOK.PerformClick());
+                WhenShown<frmskapafiler>(f => f.btnOK.PerformClick());
 
                 Call(frm, "btnCreateDWG_Click", frm, EventArgs.Empty);
 
@@ -207,11 +206,11 @@ namespace ValbeVik.Tests
         {
             using (frmMain frm = Open("Objekt", false))
             {
-                WhenShown(f => f is AddOBJEKT, f =>
+                WhenShown<AddOBJEKT>(f =>
                 {
-                    ((AddOBJEKT)f).txtKod.Text = "X1";
-                    ((AddOBJEKT)f).txtBenamning.Text = "EGET OBJEKT";
-                    ((AddOBJEKT)f).btnOK.PerformClick();
+                    f.txtKod.Text = "X1";
+                    f.txtBenamning.Text = "EGET OBJEKT";
+                    f.btnOK.PerformClick();
                 });
 
                 Choose(frm.OBJEKT, GblVal.AddOBJEKT);
@@ -228,13 +227,13 @@ namespace ValbeVik.Tests
             {
                 File.WriteAllText(Path.Combine(GblVal.AppPath, "MIN.dwg"), string.Empty);
                 frm.TabControl1.SelectedIndex = 1;
-                WhenShown(f => f is frmAddBlanket, f =>
+                WhenShown<frmAddBlanket>(f =>
                 {
                     Find<TextBox>(f, "BlanketTypeDisplayName").Text = "Min blankett";
                     Find<TextBox>(f, "ValueName").Text = "MIN";
                     Choose(Find<ComboBox>(f, "BlankettList"), "NÄTKARTA");
-                    Find<Button>(f, "btnAddBlankett").PerformClick();
-                    Find<Button>(f, "btnOK").PerformClick();
+                    Click(f, "btnAddBlankett");
+                    Click(f, "btnOK");
                 });
 
                 Choose(frm.BLANKETTYPList, "Skapa / Lägg till egen Blankett");
@@ -257,17 +256,17 @@ namespace ValbeVik.Tests
             File.WriteAllText(drawing, "X=1");
             using (frmAddBlanket frm = ShowAddBlanket())
             {
-                WhenShown(f => f is frmEditBlankett, f =>
+                WhenShown<frmEditBlankett>(f =>
                 {
                     Choose(Find<ComboBox>(f, "BlankettList"), "Min blankett");
                     Find<TextBox>(f, "BlanketTypeDisplayName").Text = "Min nya blankett";
                     ChooseFile(drawing);
-                    Find<Button>(f, "BrowseFileName").PerformClick();
-                    Find<Button>(f, "btnAddBlankett").PerformClick();
-                    Find<Button>(f, "btnClose").PerformClick();
+                    Click(f, "BrowseFileName");
+                    Click(f, "btnAddBlankett");
+                    Click(f, "btnClose");
                 });
 
-                Find<Button>(frm, "btnEditBlankett").PerformClick();
+                Click(frm, "btnEditBlankett");
 
                 BLANKETTYP own = Assert.Single(OwnFormTypes());
                 Assert.Equal(seeded.Id, own.Id);
@@ -293,11 +292,11 @@ namespace ValbeVik.Tests
                     offered = list.Items.Cast<string>().ToArray();
                     for (int i = 0; i < list.Items.Count; i++)
                         list.SetItemChecked(i, true);
-                    Find<Button>(f, "okButton").PerformClick();
+                    Click(f, "okButton");
                 });
                 ChooseFile(Path.Combine(folder, "export.config"));
 
-                Find<Button>(frm, "btnExport").PerformClick();
+                Click(frm, "btnExport");
 
                 Assert.Equal(new[] { "Min blankett" }, offered);
                 string zip = Encoding.UTF8.GetString(File.ReadAllBytes(Path.Combine(folder, "export.zip")));
@@ -319,9 +318,9 @@ namespace ValbeVik.Tests
             using (frmAddBlanket frm = ShowAddBlanket())
             {
                 ChooseFile(config);
-                Find<Button>(frm, "BrowseConfigFileName").PerformClick();
+                Click(frm, "BrowseConfigFileName");
 
-                Find<Button>(frm, "btnImportBlankett").PerformClick();
+                Click(frm, "btnImportBlankett");
 
                 BLANKETTYP own = Assert.Single(OwnFormTypes());
                 Assert.Equal(imported.Id, own.Id);
@@ -344,10 +343,10 @@ namespace ValbeVik.Tests
                     CheckedListBox list = Find<CheckedListBox>(f, "SettingName");
                     offered = list.Items.Cast<string>().ToArray();
                     list.SetItemChecked(0, true);
-                    Find<Button>(f, "okButton").PerformClick();
+                    Click(f, "okButton");
                 });
 
-                Find<Button>(frm, "DeleteBlankett").PerformClick();
+                Click(frm, "DeleteBlankett");
 
                 Assert.Equal(new[] { "Min blankett" }, offered);
                 Assert.Empty(OwnFormTypes());
@@ -365,33 +364,13 @@ namespace ValbeVik.Tests
         /// </summary>
         private static frmMain Open(string project, bool tidigare)
         {
+            string last = null;
             if (project != null)
             {
                 TestHost.NewAppPath();
-                DataMap ui = new DataMap();
-                ui.SetParam("CurrentProjectPath", NewProject(project, tidigare));
-                IxdeRoTELESettingsBL.saveTELESettings(ui);
+                last = NewProject(project, tidigare);
             }
-            GblVal.CurrentProjectPath = null;
-            GblVal.GridVisibleHeaders = new DataMap();
-            GblVal.GridHeaderWidths = new DataMap();
-            GblVal.ColumnDisplaySettingsName = null;
-            frmMain frm = new frmMain();
-            frm.Show();
-            Application.DoEvents();
-            return frm;
-        }
-
-        private static string NewProject(string name, bool tidigare)
-        {
-            string project = TestHost.NewProject(name);
-            GroupBox projectdata = new GroupBox();
-            projectdata.Controls.Add(new TextBox { Name = "PROJNR", Text = "P-1" });
-            GroupBox standards = new GroupBox();
-            standards.Controls.Add(new RadioButton { Name = "radioGallande", Checked = !tidigare });
-            standards.Controls.Add(new RadioButton { Name = "radioTidigare", Checked = tidigare });
-            DataAccess.updateProjectProperties(projectdata, standards, new GroupBox(), new GroupBox());
-            return new FileInfo(project).FullName;
+            return OpenMain(last);
         }
 
         private static string NewFolder()
@@ -421,7 +400,7 @@ namespace ValbeVik.Tests
         private static string CreateDrawing(frmMain frm)
         {
             Designate(frm, "Produktorienterad –", "C1  - ENTRÉSIGNAL", "&EFA - Nätkarta", "NÄTKARTA", "001", null);
-            WhenShown(f => f is frmskapafiler, f => ((frmskapafiler)f).btnOK.PerformClick());
+            WhenShown<frmskapafiler>(f => f.btnOK.PerformClick());
             Call(frm, "btnCreateDWG_Click", frm, EventArgs.Empty);
             return Path.Combine(GblVal.AppPath, "-C1&EFA001.dwg");
         }
@@ -457,93 +436,11 @@ namespace ValbeVik.Tests
             return own;
         }
 
-        private static string[] Listed(frmMain frm)
-        {
-            return frm.DrawingList.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells["FileName"].Value)).ToArray();
-        }
-
         private static void Choose(ComboBox combo, string text)
         {
             int index = combo.FindStringExact(text);
             Assert.True(index >= 0, text);
             combo.SelectedIndex = index;
-        }
-
-        private static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true)[0];
-        }
-
-        private static T Get<T>(object target, string field)
-        {
-            return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
-        }
-
-        private static object Call(object target, string method, params object[] args)
-        {
-            MethodInfo info = target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
-                .First(m => m.Name == method && m.GetParameters().Length == args.Length);
-            try
-            {
-                return info.Invoke(target, args);
-            }
-            catch (TargetInvocationException ex)
-            {
-                throw ex.InnerException;
-            }
-        }
-
-        /// <summary>
-        /// Answers the folder dialog that opens next with this folder.
-        /// </summary>
-        private static void ChooseFolder(string folder)
-        {
-            WhenShown(f => Owner(f) is FolderBrowserDialog, f =>
-            {
-                typeof(FolderBrowserDialog).GetField("selectedPath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Owner(f), folder);
-                f.DialogResult = DialogResult.OK;
-            });
-        }
-
-        /// <summary>
-        /// Answers the open or save dialog that opens next by typing this file and accepting.
-        /// </summary>
-        private static void ChooseFile(string file)
-        {
-            WhenShown(f => Owner(f) is FileDialog, f =>
-            {
-                FileDialog dialog = (FileDialog)Owner(f);
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = file;
-                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
-            });
-        }
-
-        private static object Owner(Form dialogForm)
-        {
-            FieldInfo owner = dialogForm.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-            return owner == null ? null : owner.GetValue(dialogForm);
-        }
-
-        /// <summary>
-        /// Once a form that matches is on screen (within 30 s), runs answer on it on its own
-        /// thread.
-        /// </summary>
-        private static void WhenShown(Func<Form, bool> match, Action<Form> answer)
-        {
-            int done = 0;
-            DateTime until = DateTime.Now.AddSeconds(30);
-            System.Threading.Timer timer = null;
-            timer = new System.Threading.Timer(delegate
-            {
-                if (Volatile.Read(ref done) != 0)
-                    return;
-                Form form = DateTime.Now > until ? null : Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(f => f.IsHandleCreated && f.Visible && match(f));
-                if ((form == null && DateTime.Now <= until) || Interlocked.Exchange(ref done, 1) != 0)
-                    return;
-                timer.Dispose();
-                if (form != null)
-                    form.BeginInvoke(new Action(() => answer(form)));
-            }, null, 100, 100);
         }
         #endregion
     }

@@ -1,15 +1,16 @@
 /*
  * The main window and its settings jobs, each from a window made as RunUI makes it after the
  * licence check: the load from the settings database, a chapter button and its system pages, OK
- * and Apply, the reset of the layer settings, the text options and scale factor, the TKOPPLA
- * coupling and the kontrolleradb toggle, and an empty layer name that OK refuses.
+ * and Apply, the reset of the layer settings and their export to and import from a .layer file,
+ * the text options and scale factor, the TKOPPLA coupling, the kontrolleradb toggle, the company
+ * logo, and an empty layer name that OK refuses.
  */
 using System;
-using System.Linq;
-using System.Reflection;
+using System.IO;
 using System.Windows.Forms;
 using iutility;
 using Xunit;
+using static ValbeVik.Tests.TestHost;
 
 namespace ValbeVik.Tests
 {
@@ -22,7 +23,7 @@ namespace ValbeVik.Tests
             NewSession();
             IxdeRoTELESettingsBL.saveChkMenuitemSettings("TMTEXTHOJD", "Texthöjd 5,0 mm");
 
-            using (frmMain frm = Open())
+            using (frmMain frm = OpenMain())
             {
                 Assert.Equal("Texthöjd 5,0 mm", Find<ComboBox>(frm, "TMTEXTHOJD").Text);
                 Assert.Equal("E-64321----", Find<TextBox>(frm, "T_64321").Text);
@@ -34,7 +35,7 @@ namespace ValbeVik.Tests
         public void SystemPageChosenAndEditedIsThereWhenTheWindowOpensAgain()
         {
             NewSession();
-            using (frmMain frm = Open())
+            using (frmMain frm = OpenMain())
             {
                 Click(Field<Button>(frm, "btnData"));
                 TabControl pages = Field<TabControl>(frm, "klasstabControl");
@@ -47,7 +48,7 @@ namespace ValbeVik.Tests
             }
 
             GblVal.activesystemkey = null;
-            using (frmMain frm = Open())
+            using (frmMain frm = OpenMain())
             {
                 Assert.Equal("DA2 Ny", Find<TextBox>(Field<TabControl>(frm, "klasstabControl").TabPages[2], "TSysName").Text);
                 Assert.Equal("E-64321-NY", Find<TextBox>(frm, "T_64321").Text);
@@ -58,7 +59,7 @@ namespace ValbeVik.Tests
         public void LayerSettingsResetBringsBackTheStandard()
         {
             NewSession();
-            using (frmMain frm = Open())
+            using (frmMain frm = OpenMain())
             {
                 TextBox layer = Find<TextBox>(frm, "T_64321");
                 layer.Text = "E-64321-NY";
@@ -70,11 +71,38 @@ namespace ValbeVik.Tests
             }
         }
 
+        /// <summary>
+        /// The file dialogs of export and import are Windows-only: the test runs what the two
+        /// handlers do once their dialog has given the file.
+        /// </summary>
+        [Fact]
+        public void LayerSettingsExportedToAFileComeBackByImport()
+        {
+            NewSession();
+            string file = Path.Combine(GblVal.AppPath, "Egen.layer");
+            using (frmMain frm = OpenMain())
+            {
+                TextBox layer = Find<TextBox>(frm, "T_64321");
+                layer.Text = "E-64321-NY";
+                Assert.True((bool)Call(frm, "CaptureLayerSettings"));
+                DataAccess.BulkInsert(GblVal.CurrentProperties, new FileInfo(file), true);
+                layer.Text = "E-64321-ANNAN";
+
+                Assert.True(IxdeRoTELESettingsBL.TableExists("tenvproperties", new FileInfo(file)));
+                IxdeRoTELESettingsBL.connectToDatabase(file);
+                GblVal.CurrentProperties = IxdeRoTELESettingsBL.getCurrentSettings();
+                Call(frm, "DataMapToCtrls");
+                IxdeRoTELESettingsBL.connectToDatabase(GblVal.ixderotelesettingsfilename);
+
+                Assert.Equal("E-64321-NY", layer.Text);
+            }
+        }
+
         [Fact]
         public void TextOptionsAndScaleFactorAreSavedByApply()
         {
             NewSession();
-            using (frmMain frm = Open())
+            using (frmMain frm = OpenMain())
             {
                 Find<CheckBox>(frm, "chkRegion").Checked = true;
                 Find<TextBox>(frm, "txtRegion").Text = "Syd";
@@ -91,7 +119,7 @@ namespace ValbeVik.Tests
 
             Assert.Equal("2.5", IxdeRoTELESettingsBL.getCurrentSettings().GetStrParam("TLTSCALEFACTOR"));
             Assert.Equal("Syd", IxdeRoTELESettingsBL.getTELESettings().GetStrParam("TELEReferencsbeteckning"));
-            using (frmMain frm = Open())
+            using (frmMain frm = OpenMain())
                 Assert.Equal("Syd", Find<TextBox>(frm, "txtRegion").Text);
         }
 
@@ -99,7 +127,7 @@ namespace ValbeVik.Tests
         public void TKOPPLACouplesTheDetailColoursToTheLayerColours()
         {
             NewSession();
-            using (frmMain frm = Open())
+            using (frmMain frm = OpenMain())
             {
                 frm.TKOPPLA.Checked = true;
                 Find<ComboBox>(frm, "TMLayCol").SelectedIndex = 4;
@@ -117,22 +145,42 @@ namespace ValbeVik.Tests
         public void KontrolleradbToggleIsReadBackByTheNextWindow()
         {
             NewSession();
-            using (frmMain frm = Open())
+            using (frmMain frm = OpenMain())
             {
                 ToolStripMenuItem item = Field<ToolStripMenuItem>(frm, "kontrolleradbMenuItem");
                 Assert.True(item.Checked);
                 Click(item);
             }
 
-            using (frmMain frm = Open())
+            using (frmMain frm = OpenMain())
                 Assert.False(Field<ToolStripMenuItem>(frm, "kontrolleradbMenuItem").Checked);
+        }
+
+        [Fact]
+        public void LogoChosenIsSavedWithTheProject()
+        {
+            NewSession();
+            string logo = Path.Combine(GblVal.AppPath, "Logga.dwg");
+            File.WriteAllText(logo, string.Empty);
+            using (frmMain frm = OpenMain(NewProject("Foretag", false)))
+            {
+                Field<CheckBox>(frm, "chklogga").Checked = true;
+                Assert.True(frm.BrowseLogo.Enabled && frm.LogoFileName.Enabled);
+                ChooseFile(logo);
+
+                Click(frm.BrowseLogo);
+
+                Assert.Equal(logo, frm.LogoFileName.Text);
+                Call(frm, "btnSave_Click", frm, EventArgs.Empty);
+                Assert.Equal(logo, DataAccess.getProjectData().GetStrParam("LogoFileName"));
+            }
         }
 
         [Fact]
         public void EmptyLayerNameIsRefusedAndNothingSaved()
         {
             NewSession();
-            using (frmMain frm = Open())
+            using (frmMain frm = OpenMain())
             {
                 Click(Field<Button>(frm, "btnData"));
                 Find<TextBox>(frm, "T_64321").Text = string.Empty;
@@ -155,51 +203,6 @@ namespace ValbeVik.Tests
             GblVal.activesystemkey = null;
             GblVal.TabControl1SelectedIndex = 0;
             GblVal.TKOPPLAChecked = false;
-        }
-
-        /// <summary>
-        /// The main window as RunUI opens it after the licence check; showing it runs the load.
-        /// </summary>
-        private static frmMain Open()
-        {
-            frmMain frm = new frmMain();
-            frm.Show();
-            return frm;
-        }
-
-        private static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true).First();
-        }
-
-        private static T Field<T>(frmMain frm, string name)
-        {
-            return (T)typeof(frmMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(frm);
-        }
-
-        /// <summary>
-        /// Raises the Click event the designer hooked, whichever tab page shows the item.
-        /// </summary>
-        private static void Click(object item)
-        {
-            item.GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(EventArgs) }, null).Invoke(item, new object[] { EventArgs.Empty });
-        }
-
-        /// <summary>
-        /// Answers the next dialog of type T from inside its modal loop.
-        /// </summary>
-        private static void WhenShown<T>(Action<T> answer) where T : Form
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += delegate
-            {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault();
-                if (dialog == null)
-                    return;
-                timer.Dispose();
-                answer(dialog);
-            };
-            timer.Start();
         }
     }
 }

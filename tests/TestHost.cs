@@ -1,7 +1,9 @@
 /*
  * What every test needs: a fresh AppPath with the shipped data files and settings set up as RunUI
  * sets them after the licence check, and a watcher that answers the message boxes the code shows
- * (recording their texts) so that a test never waits on one.
+ * (recording their texts) so that a test never waits on one. Also the main window as RunUI opens
+ * it, and the reach into a form a user has: its controls, its handlers, and dialogs answered as a
+ * user answers them, the folder and file choosers included.
  */
 using System;
 using System.Collections.Generic;
@@ -10,6 +12,8 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using System.Xml;
+using iutility;
 
 namespace ValbeVik.Tests
 {
@@ -71,6 +75,185 @@ namespace ValbeVik.Tests
             return file;
         }
 
+        /// <summary>
+        /// A new project of the chosen standard with project number P-1, its properties saved as
+        /// the main window saves them; returns its full path.
+        /// </summary>
+        public static string NewProject(string name, bool tidigare)
+        {
+            string project = NewProject(name);
+            GroupBox projectdata = new GroupBox();
+            projectdata.Controls.Add(new TextBox { Name = "PROJNR", Text = "P-1" });
+            GroupBox standards = new GroupBox();
+            standards.Controls.Add(new RadioButton { Name = "radioGallande", Checked = !tidigare });
+            standards.Controls.Add(new RadioButton { Name = "radioTidigare", Checked = tidigare });
+            DataAccess.updateProjectProperties(projectdata, standards, new GroupBox(), new GroupBox());
+            return new FileInfo(project).FullName;
+        }
+
+        /// <summary>
+        /// A new main window as RunUI opens it after the licence check, with no column view kept
+        /// from an earlier window; a project given is stored as the user's last project, which the
+        /// window opens.
+        /// </summary>
+        public static frmMain OpenMain(string lastProject = null)
+        {
+            if (lastProject != null)
+            {
+                DataMap ui = new DataMap();
+                ui.SetParam("CurrentProjectPath", lastProject);
+                IxdeRoTELESettingsBL.saveTELESettings(ui);
+            }
+            GblVal.CurrentProjectPath = null;
+            GblVal.GridVisibleHeaders = new DataMap();
+            GblVal.GridHeaderWidths = new DataMap();
+            GblVal.ColumnDisplaySettingsName = null;
+            frmMain frm = new frmMain();
+            frm.Show();
+            Application.DoEvents();
+            return frm;
+        }
+
+        /// <summary>
+        /// The file names the drawing list of the main window shows, top to bottom.
+        /// </summary>
+        public static string[] Listed(frmMain frm)
+        {
+            return frm.DrawingList.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => Convert.ToString(r.Cells["FileName"].Value)).ToArray();
+        }
+
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+
+        public static T Field<T>(object target, string name)
+        {
+            return (T)target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(target);
+        }
+
+        /// <summary>
+        /// Calls the method of that name that takes as many arguments as given, and throws what it
+        /// throws.
+        /// </summary>
+        public static object Call(object target, string method, params object[] args)
+        {
+            return CallOverload(target, method, args.Length, args);
+        }
+
+        /// <summary>
+        /// Calls the overload of that name that takes count parameters (optional ones left out of
+        /// args).
+        /// </summary>
+        public static object CallOverload(object target, string method, int count, params object[] args)
+        {
+            MethodInfo info = target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .First(m => m.Name == method && m.GetParameters().Length == count);
+            try
+            {
+                return info.Invoke(target, args);
+            }
+            catch (TargetInvocationException ex)
+            {
+                throw ex.InnerException;
+            }
+        }
+
+        /// <summary>
+        /// Raises the Click event the designer hooked, whichever tab page shows the item.
+        /// </summary>
+        public static void Click(object item)
+        {
+            item.GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(EventArgs) }, null).Invoke(item, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Clicks the button of that name on the form, as a user does.
+        /// </summary>
+        public static void Click(Control parent, string button)
+        {
+            Find<Button>(parent, button).PerformClick();
+        }
+
+        /// <summary>
+        /// Once a form that matches is on screen (within 30 s), runs answer on it on its own
+        /// thread.
+        /// </summary>
+        public static void WhenShown(Func<Form, bool> match, Action<Form> answer)
+        {
+            int done = 0;
+            DateTime until = DateTime.Now.AddSeconds(30);
+            System.Threading.Timer timer = null;
+            timer = new System.Threading.Timer(delegate
+            {
+                if (Volatile.Read(ref done) != 0)
+                    return;
+                Form form = DateTime.Now > until ? null : Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(f => f.IsHandleCreated && f.Visible && match(f));
+                if ((form == null && DateTime.Now <= until) || Interlocked.Exchange(ref done, 1) != 0)
+                    return;
+                timer.Dispose();
+                if (form != null)
+                    form.BeginInvoke(new Action(() => answer(form)));
+            }, null, 100, 100);
+        }
+
+        /// <summary>
+        /// Answers the next form of type T once it is on screen.
+        /// </summary>
+        public static void WhenShown<T>(Action<T> answer) where T : Form
+        {
+            WhenShown(f => f is T, f => answer((T)f));
+        }
+
+        /// <summary>
+        /// Answers the folder dialog that opens next with this folder.
+        /// </summary>
+        public static void ChooseFolder(string folder)
+        {
+            WhenShown(f => Owner(f) is FolderBrowserDialog, f =>
+            {
+                typeof(FolderBrowserDialog).GetField("selectedPath", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Owner(f), folder);
+                f.DialogResult = DialogResult.OK;
+            });
+        }
+
+        /// <summary>
+        /// Answers the open or save dialog that opens next by typing this file and accepting.
+        /// </summary>
+        public static void ChooseFile(string file)
+        {
+            WhenShown(f => Owner(f) is FileDialog, f =>
+            {
+                FileDialog dialog = (FileDialog)Owner(f);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).Text = file;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
+            });
+        }
+
+        /// <summary>
+        /// The common dialog (folder or file chooser) that Mono's managed dialog form shows.
+        /// </summary>
+        private static object Owner(Form dialogForm)
+        {
+            FieldInfo owner = dialogForm.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+            return owner == null ? null : owner.GetValue(dialogForm);
+        }
+
+        /// <summary>
+        /// Points configPath in the add-in's .dll.config at appPath until disposed; the host's
+        /// commands and RunUI read AppPath from there.
+        /// </summary>
+        public static IDisposable PointConfigAt(string appPath)
+        {
+            string config = typeof(VVSUIClass).Assembly.Location + ".config";
+            string original = File.ReadAllText(config);
+            XmlDocument doc = new XmlDocument();
+            doc.Load(config);
+            ((XmlElement)doc.SelectSingleNode("/configuration/appSettings/add[@key='configPath']")).SetAttribute("value", appPath);
+            doc.Save(config);
+            return new Restore(() => File.WriteAllText(config, original));
+        }
+
         public static bool MessageShown(string part)
         {
             lock (Messages)
@@ -96,6 +279,21 @@ namespace ValbeVik.Tests
                     form.BeginInvoke(new Action(() => form.Close()));
                 }
             }, null, 100, 100);
+        }
+
+        private class Restore : IDisposable
+        {
+            private readonly Action restore;
+
+            public Restore(Action restore)
+            {
+                this.restore = restore;
+            }
+
+            public void Dispose()
+            {
+                restore();
+            }
         }
     }
 }
