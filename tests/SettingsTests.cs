@@ -47,12 +47,31 @@ namespace ValbeVik.Tests
                 Click(Field<Button>(frm, "btnOK"));
             }
 
+            System.Text.StringBuilder host = new System.Text.StringBuilder();
+            DLLWraper.InvokeacedGetEnv("T-64321", host);
+            Assert.Equal("E-64321-NY", host.ToString());
             GblVal.activesystemkey = null;
             using (frmMain frm = OpenMain())
             {
                 Assert.Equal("DA2 Ny", Find<TextBox>(Field<TabControl>(frm, "klasstabControl").TabPages[2], "TSysName").Text);
                 Assert.Equal("E-64321-NY", Find<TextBox>(frm, "T_64321").Text);
             }
+        }
+
+        [Fact]
+        public void CancelSavesNoLayerSetting()
+        {
+            NewSession();
+            using (frmMain frm = OpenMain())
+            {
+                Click(Field<Button>(frm, "btnData"));
+                Find<TextBox>(frm, "T_64321").Text = "E-64321-NY";
+
+                Click(Field<Button>(frm, "btnCancel"));
+
+                Assert.False(frm.Visible);
+            }
+            Assert.Equal("E-64321----", IxdeRoTELESettingsBL.getCurrentSettings().GetStrParam("T-64321"));
         }
 
         [Fact]
