@@ -267,6 +267,10 @@ namespace ValbeVik.Tests
         {
             if (watcher != null)
                 return;
+            // The pointer leaves the middle of the screen, where the forms open: Mono shares one
+            // hover timer between the UI threads, and windows that open under the pointer on two
+            // threads at once (RunUI's splash beside its dialogs) race on it.
+            Cursor.Position = new System.Drawing.Point(0, 0);
             watcher = new System.Threading.Timer(delegate
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())

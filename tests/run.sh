@@ -8,9 +8,19 @@ export MONO_IOMAP=all
 export MONO_REGISTRY_PATH="$(mktemp -d)"
 export CADHOST_STATE="$(mktemp -d)"
 export HOME="$(mktemp -d)"
+run() {
+  xvfb-run -a mono "$runner" build/ValbeVik.Tests.dll -parallel none -noshadow "$@" 2>&1 | tee build/xunit.out
+  return ${PIPESTATUS[0]}
+}
 set +e
-xvfb-run -a mono "$runner" build/ValbeVik.Tests.dll -parallel none -noshadow "$@" 2>&1 | tee build/xunit.out
-code=${PIPESTATUS[0]}
+run "$@"; code=$?
+# Mono's WinForms now and then aborts natively (exit 134 or 139) when two UI threads draw at once,
+# as RunUI's splash thread does beside the licence dialogs; such a run has no results and is made
+# once more. A failing test ends the run with exit 1 and is not run again.
+if [ $code -ge 128 ]; then
+  echo "mono aborted (exit $code); the tests run once more"
+  run "$@"; code=$?
+fi
 set -e
 # xunit ends with "Total: N, Errors: E, Failed: F, Skipped: S"; say it as "N passed, N failed".
 python3 - <<'PY'

@@ -18,7 +18,6 @@ namespace ValbeVik
         {
             this.components = new System.ComponentModel.Container();
             this.lblText = new System.Windows.Forms.Label();
-            this.progressBar1 = new System.Windows.Forms.ProgressBar();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
             // 
@@ -30,13 +29,6 @@ namespace ValbeVik
             this.lblText.TabIndex = 0;
             this.lblText.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // progressBar1
-            // 
-            this.progressBar1.Location = new System.Drawing.Point(12, 50);
-            this.progressBar1.Name = "progressBar1";
-            this.progressBar1.Size = new System.Drawing.Size(325, 20);
-            this.progressBar1.TabIndex = 1;
-            // 
             // timer1
             // 
             this.timer1.Interval = 200;
@@ -45,8 +37,7 @@ namespace ValbeVik
             // frmSlider
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.ClientSize = new System.Drawing.Size(349, 90);
-            this.Controls.Add(this.progressBar1);
+            this.ClientSize = new System.Drawing.Size(349, 60);
             this.Controls.Add(this.lblText);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.ControlBox = false;
@@ -59,7 +50,6 @@ namespace ValbeVik
         #endregion
 
         private System.Windows.Forms.Label lblText;
-        private System.Windows.Forms.ProgressBar progressBar1;
         private System.Windows.Forms.Timer timer1;
     }
 }

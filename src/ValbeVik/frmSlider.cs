@@ -18,13 +18,11 @@ namespace ValbeVik
         }
 
         /// <summary>
-        /// The form is created on RunUI's thread but shown on the splash thread, so the timer and
-        /// the marquee (whose own timer starts when the style is set) are started here, where
-        /// their ticks arrive on the splash thread's message loop.
+        /// The form is created on RunUI's thread but shown on the splash thread, so the timer is
+        /// started here, where its ticks arrive on the splash thread's message loop.
         /// </summary>
         private void frmSlider_Load(object sender, EventArgs e)
         {
-            progressBar1.Style = ProgressBarStyle.Marquee;
             timer1.Start();
         }
 
