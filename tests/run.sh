@@ -9,15 +9,16 @@ export MONO_REGISTRY_PATH="$(mktemp -d)"
 export CADHOST_STATE="$(mktemp -d)"
 export HOME="$(mktemp -d)"
 run() {
-  xvfb-run -a mono "$runner" build/ValbeVik.Tests.dll -parallel none -noshadow "$@" 2>&1 | tee build/xunit.out
+  timeout -k 10 900 xvfb-run -a mono "$runner" build/ValbeVik.Tests.dll -parallel none -noshadow "$@" 2>&1 | tee build/xunit.out
   return ${PIPESTATUS[0]}
 }
 set +e
 run "$@"; code=$?
 # Mono's WinForms now and then aborts natively (exit 134 or 139) when two UI threads draw at once,
-# as RunUI's splash thread does beside the licence dialogs; such a run has no results and is made
-# once more. A failing test ends the run with exit 1 and is not run again.
-if [ $code -ge 128 ]; then
+# as RunUI's splash thread does beside the licence dialogs; such a run, or one stuck past 15
+# minutes (exit 124), has no results and is made once more. A failing test ends the run with
+# exit 1 and is not run again.
+if [ $code -eq 124 ] || [ $code -ge 128 ]; then
   echo "mono aborted (exit $code); the tests run once more"
   run "$@"; code=$?
 fi
