@@ -261,7 +261,8 @@ namespace ValbeVik.Tests
         }
 
         /// <summary>
-        /// Every 100 ms: each open message box is recorded and answered with its default button.
+        /// Once, before any form opens: the pointer is moved aside. Then every 100 ms: each open
+        /// message box is recorded and answered with its default button.
         /// </summary>
         private static void StartWatcher()
         {

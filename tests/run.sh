@@ -19,7 +19,7 @@ run "$@"; code=$?
 # minutes (exit 124), has no results and is made once more. A failing test ends the run with
 # exit 1 and is not run again.
 if [ $code -eq 124 ] || [ $code -ge 128 ]; then
-  echo "mono aborted (exit $code); the tests run once more"
+  echo "mono ended without results (exit $code); the tests run once more"
   run "$@"; code=$?
 fi
 set -e
