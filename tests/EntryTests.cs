@@ -36,7 +36,7 @@ namespace ValbeVik.Tests
             using (PointConfigAt(appPath))
             using (new System.Threading.Timer(delegate
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                foreach (Form form in TestHost.OpenForms())
                 {
                     if (form is frmSlider || form.GetType().Name == "MessageBoxForm" || !form.IsHandleCreated || !handled.Add(form))
                         continue;

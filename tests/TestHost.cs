@@ -188,7 +188,7 @@ namespace ValbeVik.Tests
             {
                 if (Volatile.Read(ref done) != 0)
                     return;
-                Form form = DateTime.Now > until ? null : Application.OpenForms.Cast<Form>().ToArray().FirstOrDefault(f => f.IsHandleCreated && f.Visible && match(f));
+                Form form = DateTime.Now > until ? null : OpenForms().FirstOrDefault(f => f.IsHandleCreated && f.Visible && match(f));
                 if ((form == null && DateTime.Now <= until) || Interlocked.Exchange(ref done, 1) != 0)
                     return;
                 timer.Dispose();
@@ -264,6 +264,28 @@ namespace ValbeVik.Tests
         /// Once, before any form opens: the pointer is moved aside. Then every 100 ms: each open
         /// message box is recorded and answered with its default button.
         /// </summary>
+        /// <summary>
+        /// The open forms, as a timer's thread reads them while a UI thread may open or close one.
+        /// </summary>
+        public static Form[] OpenForms()
+        {
+            while (true)
+            {
+                try
+                {
+                    return Application.OpenForms.Cast<Form>().ToArray();
+                }
+                catch (InvalidOperationException)
+                {
+                    // The collection changed meanwhile: read it again.
+                }
+                catch (ArgumentException)
+                {
+                    // It shrank while it was read: read it again.
+                }
+            }
+        }
+
         private static void StartWatcher()
         {
             if (watcher != null)
@@ -274,14 +296,21 @@ namespace ValbeVik.Tests
             Cursor.Position = new System.Drawing.Point(0, 0);
             watcher = new System.Threading.Timer(delegate
             {
-                foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                try
                 {
-                    if (form.GetType().Name != "MessageBoxForm" || !form.IsHandleCreated)
-                        continue;
-                    FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    lock (Messages)
-                        Messages.Add(text == null ? form.Text : (string)text.GetValue(form));
-                    form.BeginInvoke(new Action(() => form.Close()));
+                    foreach (Form form in OpenForms())
+                    {
+                        if (form.GetType().Name != "MessageBoxForm" || !form.IsHandleCreated)
+                            continue;
+                        FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        lock (Messages)
+                            Messages.Add(text == null ? form.Text : (string)text.GetValue(form));
+                        form.BeginInvoke(new Action(() => form.Close()));
+                    }
+                }
+                catch (InvalidOperationException)
+                {
+                    // The box closed meanwhile; the next tick looks again.
                 }
             }, null, 100, 100);
         }

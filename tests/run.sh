@@ -16,9 +16,9 @@ set +e
 run "$@"; code=$?
 # Mono's WinForms now and then aborts natively (exit 134 or 139) when two UI threads draw at once,
 # as RunUI's splash thread does beside the licence dialogs; such a run, or one stuck past 15
-# minutes (exit 124), has no results and is made once more. A failing test ends the run with
-# exit 1 and is not run again.
-if [ $code -eq 124 ] || [ $code -ge 128 ]; then
+# minutes (exit 124), ends without xunit's totals and is made once more. A failing test ends the
+# run with its totals and is not run again.
+if [ $code -ne 0 ] && ! grep -q "Total: " build/xunit.out; then
   echo "mono ended without results (exit $code); the tests run once more"
   run "$@"; code=$?
 fi
