@@ -9,14 +9,14 @@ export MONO_REGISTRY_PATH="$(mktemp -d)"
 export CADHOST_STATE="$(mktemp -d)"
 export HOME="$(mktemp -d)"
 run() {
-  timeout -k 10 900 xvfb-run -a mono "$runner" build/ValbeVik.Tests.dll -parallel none -noshadow "$@" 2>&1 | tee build/xunit.out
+  xvfb-run -a timeout -s KILL 900 mono "$runner" build/ValbeVik.Tests.dll -parallel none -noshadow "$@" 2>&1 | tee build/xunit.out
   return ${PIPESTATUS[0]}
 }
 set +e
 run "$@"; code=$?
-# Mono's WinForms now and then aborts natively (exit 134 or 139) when two UI threads draw at once,
-# as RunUI's splash thread does beside the licence dialogs; such a run, or one stuck past 15
-# minutes (exit 124), ends without xunit's totals and is made once more. A failing test ends the
+# Mono's WinForms now and then aborts natively (exit 134 or 139, a double free in libgdiplus) and
+# may then hang; such a run, killed after 15 minutes, ends without xunit's totals and is made once
+# more. A failing test ends the
 # run with its totals and is not run again.
 if [ $code -ne 0 ] && ! grep -q "Total: " build/xunit.out; then
   echo "mono ended without results (exit $code); the tests run once more"
