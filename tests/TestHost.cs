@@ -261,10 +261,6 @@ namespace ValbeVik.Tests
         }
 
         /// <summary>
-        /// Once, before any form opens: the pointer is moved aside. Then every 100 ms: each open
-        /// message box is recorded and answered with its default button.
-        /// </summary>
-        /// <summary>
         /// The open forms, as a timer's thread reads them while a UI thread may open or close one.
         /// </summary>
         public static Form[] OpenForms()
@@ -286,6 +282,10 @@ namespace ValbeVik.Tests
             }
         }
 
+        /// <summary>
+        /// Once, before any form opens: the pointer is moved aside. Then every 100 ms: each open
+        /// message box is recorded and answered with its default button.
+        /// </summary>
         private static void StartWatcher()
         {
             if (watcher != null)

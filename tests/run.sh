@@ -16,8 +16,7 @@ set +e
 run "$@"; code=$?
 # Mono's WinForms now and then aborts natively (exit 134 or 139, a double free in libgdiplus) and
 # may then hang; such a run, killed after 15 minutes, ends without xunit's totals and is made once
-# more. A failing test ends the
-# run with its totals and is not run again.
+# more. A failing test ends the run with its totals and is not run again.
 if [ $code -ne 0 ] && ! grep -q "Total: " build/xunit.out; then
   echo "mono ended without results (exit $code); the tests run once more"
   run "$@"; code=$?
