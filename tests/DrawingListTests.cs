@@ -26,6 +26,11 @@ namespace ValbeVik.Tests
         {
             using (frmMain frm = Open())
             {
+                // Filled while "Projekt" showed; the grid binds again when its tab is first shown.
+                Assert.True(Field<Button>(frm, "btnsynkdatafromdrawing").Enabled);
+                Assert.True(Field<Button>(frm, "btnSynkdatafromdatabase").Enabled);
+                frm.TabControl1.SelectedIndex = 2;
+
                 Assert.Equal(new[] { "E1&EPB01.dwg", "E-101.dwg", "E-102.dwg" }, Listed(frm));
                 Assert.Equal("Ritningsnamn", frm.DrawingList.Columns["DrawingName"].HeaderText);
                 Assert.False(frm.DrawingList.Columns["dwg_lkey"].Visible);
@@ -86,6 +91,7 @@ namespace ValbeVik.Tests
                 Call(frm, "DrawingList_Leave", frm.DrawingList, EventArgs.Empty);
 
                 frm.UpdateDrawingList();
+                frm.TabControl1.SelectedIndex = 2;
 
                 Assert.False(frm.DrawingList.Columns["INNH2"].Visible);
                 Assert.Equal(177, frm.DrawingList.Columns["INNH1"].Width);
@@ -221,33 +227,6 @@ namespace ValbeVik.Tests
         }
 
         [Fact]
-        public void DrawingIsRenamed()
-        {
-            using (frmMain frm = Open())
-            {
-                string file = Select(frm, "E-101.dwg")[0];
-                string name = null;
-                WhenShown<frmRename>(rename =>
-                {
-                    rename.BLANKETTYPList.SelectedIndex = 1;
-                    rename.ASPEKT.SelectedIndex = 1;
-                    rename.OBJEKT.SelectedIndex = 1;
-                    rename.Dokumentklassifiseringskod.SelectedIndex = 1;
-                    rename.Lopnummer.Text = "7";
-                    name = rename.lblDokumentbeteckning.Text.Replace("&&", "&");
-                    Click(rename, "btnOK");
-                });
-
-                Call(frm, "renameSelectedDrawingToolStripMenuItem_Click", frm, EventArgs.Empty);
-
-                string renamed = new FileInfo(GblVal.AppPath + "\\" + name + ".dwg").FullName;
-                Assert.False(File.Exists(file));
-                Assert.True(File.Exists(renamed));
-                Assert.NotEqual(0, DataAccess.getDrawinglkey(renamed));
-            }
-        }
-
-        [Fact]
         public void RenameWithoutChoicesKeepsTheDialogOpenAndTheFile()
         {
             using (frmMain frm = Open())
@@ -334,6 +313,14 @@ namespace ValbeVik.Tests
             {
                 string file = FileOf(frm, "E-102.dwg");
                 Store(file, "INNH1", "Från databasen");
+                string[] lines = File.ReadAllLines(file);
+                File.Delete(file);
+
+                Call(frm, "btnSynkdatafromdatabase_Click", frm, EventArgs.Empty);
+
+                Assert.True(TestHost.MessageShown("Fil E-102.dwg finns hittas inte"));
+                Assert.False(TestHost.MessageShown("Filen är öppen"));
+                File.WriteAllLines(file, lines);
 
                 Call(frm, "btnSynkdatafromdatabase_Click", frm, EventArgs.Empty);
 

@@ -1,7 +1,8 @@
 /*
  * The host's commands that hand the add-in's own code to the maker's modules: the import wizard's
  * delegates import drawings into a new project database, the batch plot delegates save, read back
- * and delete plot settings, and the stored settings are pushed to the host through frmProgress.
+ * and delete plot settings, and the stored settings are pushed to the host through frmProgress;
+ * the manual asks for a PDF reader when none is installed.
  * The commands read AppPath from configPath in the add-in's .dll.config, which each test points at
  * its own folder for the call.
  */
@@ -12,6 +13,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using iutility;
+using Microsoft.Win32;
 using Xunit;
 using static ValbeVik.Tests.TestHost;
 
@@ -91,6 +93,18 @@ namespace ValbeVik.Tests
             DLLWraper.InvokeacedGetEnv("TSysName6412", host);
             Assert.Equal(value, host.ToString());
             Assert.Equal(1, GblVal.SetDefualt);
+        }
+
+        [Fact]
+        public void ManualWithoutAPdfReaderAsksForOne()
+        {
+            TestHost.NewAppPath();
+            // The uninstall lists of a Windows machine, with no PDF reader in them.
+            Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall").Close();
+            Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall").Close();
+
+            Assert.Equal(0, VVSUIClass.Command5());
+            Assert.True(TestHost.MessageShown("behöver datorn en PDF läsare"));
         }
     }
 }

@@ -1,6 +1,7 @@
 /*
- * Projects, document designations, new drawings and workbooks, own objects and own form types,
- * run through the main window's own handlers and through frmAddBlanket. The window is created as
+ * Projects, document designations, new drawings and workbooks (and the rename of one made here),
+ * own objects and own form types, run through the main window's own handlers and through
+ * frmAddBlanket. The window is created as
  * RunUI creates it after the licence check; modal dialogs are answered as a user would answer
  * them, and the folder and file choosers are given the path a user would pick.
  */
@@ -164,6 +165,32 @@ namespace ValbeVik.Tests
                 Assert.Contains("DOKBET1=-C1&EFA001", File.ReadAllLines(file));
                 Assert.Contains("-C1&EFA001.dwg", Listed(frm));
                 Assert.EndsWith("-C1&EFA001.dwg", GblVal.CurrentDWGPath);
+            }
+        }
+
+        [Fact]
+        public void DrawingIsRenamedKeepingItsStoredChoices()
+        {
+            using (frmMain frm = Open("Byt namn", false))
+            {
+                string file = CreateDrawing(frm);
+                frm.TabControl1.SelectedIndex = 2;
+                frm.DrawingList.Rows[0].Selected = true;
+                string[] chosen = null;
+                WhenShown<frmRename>(rename =>
+                {
+                    chosen = new[] { rename.BLANKETTYPList.Text, rename.ASPEKT.Text, rename.OBJEKT.Text, rename.Dokumentklassifiseringskod.Text };
+                    rename.Lopnummer.Text = "002";
+                    Click(rename, "btnOK");
+                    if (rename.DialogResult != DialogResult.OK) Click(rename, "btnCancel");
+                });
+
+                Call(frm, "renameSelectedDrawingToolStripMenuItem_Click", frm, EventArgs.Empty);
+
+                Assert.Equal(new[] { "NÄTKARTA", "Produktorienterad –", "ENTRÉSIGNAL", "Nätkarta" }, chosen);
+                Assert.False(File.Exists(file));
+                Assert.True(File.Exists(Path.Combine(GblVal.AppPath, "-C1&EFA002.dwg")));
+                Assert.Equal(new[] { "-C1&EFA002.dwg" }, Listed(frm));
             }
         }
 

@@ -80,9 +80,7 @@ namespace ManagedClasses
         {
             try
             {
-                // The host is read first, as RunUI has it: isPcad is true only for icad.
-                ValbeVik.GblVal.ParentModuleName = ConfigurationManager.OpenExeConfiguration(Assembly.GetExecutingAssembly().Location).AppSettings.Settings["ParentModuleName"].Value;
-                return ValbeVik.VVSUIClass.ValidateLicenseTELE(ValbeVik.GblVal.ParentModuleName.ToLower().Equals("icad"));
+                return ValbeVik.VVSUIClass.ValidateLicenseTELE(true);
             }
             catch (System.Exception ex)
             {

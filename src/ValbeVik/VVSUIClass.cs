@@ -686,9 +686,10 @@ namespace ValbeVik
             catch (Exception e)
             {
             }
-            // Each value of the key is read through RFunct.ReadValueHKUser for that SID and
-            // written under the same name in HKEY_CURRENT_USER.
-            string[] names = cnk.GetValueNames();
+            // Each name returned by GetSubKeyNames is used as a value name: its value is read
+            // through RFunct.ReadValueHKUser for that SID and written under the same name in
+            // HKEY_CURRENT_USER.
+            string[] names = cnk.GetSubKeyNames();
             foreach (string name in names)
             {
                 string val = name;

@@ -158,6 +158,9 @@ namespace ValbeVik
         private void btnSynkdatafromdatabase_Click(object sender, EventArgs e)
         {
             DataTable dwglistdt = DataAccess.GetDrawingList();
+            // A missing file is reported as for the selected drawings, over every listed one.
+            DrawingList.SelectAll();
+            if (!ValidateDrawingExists()) return;
             if (!ValidateAllDrawingsClosed(dwglistdt)) return;
             DatabaseDrawingSyncBL.Synkdatafromdatabase(dwglistdt);
         }

@@ -602,38 +602,15 @@ namespace ValbeVik
         {
             DataTable dt = DataAccess.GetDrawingList();
             DrawingList.DataSource = dt;
-            // With rows, filtering, the context menu items and both sync buttons are enabled, and
-            // saved per-column settings are applied. An empty list disables them but still
-            // attaches the menu and runs the header pass.
+            // With rows, filtering, the context menu items and both sync buttons are enabled; the
+            // binding has applied the saved per-column settings (DrawingList_DataBindingComplete).
+            // An empty list disables them but still attaches the menu and runs the header pass.
             if (DrawingList.RowCount != 0)
             {
                 chkFilter.Enabled = true;
                 ShowContextMenuItems(true);
                 DrawingList.ContextMenuStrip = contextMenuStrip1;
                 UpdateDrawListHeaders();
-                // Saved visibility and widths are looked up by header text, so they must run after
-                // UpdateDrawListHeaders has renamed the headers. A key must therefore read "Datum"
-                // to match the Date column.
-                if (GblVal.GridVisibleHeaders != null)
-                {
-                    for (int i = 0; i < DrawingList.Columns.Count; i++)
-                    {
-                        if (GblVal.GridVisibleHeaders.Keys.Contains(DrawingList.Columns[i].HeaderText))
-                        {
-                            DrawingList.Columns[i].Visible = GblVal.GridVisibleHeaders.GetBoolParam(DrawingList.Columns[i].HeaderText);
-                        }
-                    }
-                }
-                if (GblVal.GridHeaderWidths != null)
-                {
-                    for (int i = 0; i < DrawingList.Columns.Count; i++)
-                    {
-                        if (GblVal.GridHeaderWidths.Keys.Contains(DrawingList.Columns[i].HeaderText))
-                        {
-                            DrawingList.Columns[i].Width = GblVal.GridHeaderWidths.GetIntParam(DrawingList.Columns[i].HeaderText);
-                        }
-                    }
-                }
 
                 btnsynkdatafromdrawing.Enabled = true;
                 btnSynkdatafromdatabase.Enabled = true;

@@ -39,8 +39,37 @@ namespace ValbeVik
         {
             e.ToolTipText = "Välj Rita och Högerklicka för att öppna / Radera";
         }
+        /// <summary>
+        /// Each binding makes the grid's columns anew, also the one when the grid is first shown
+        /// after it was filled on another tab, so the headers and saved per-column settings are
+        /// applied here.
+        /// </summary>
         private void DrawingList_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
+            UpdateDrawListHeaders();
+            // Saved visibility and widths are looked up by header text, so they must run after
+            // UpdateDrawListHeaders has renamed the headers. A key must therefore read "Datum"
+            // to match the Date column.
+            if (GblVal.GridVisibleHeaders != null)
+            {
+                for (int i = 0; i < DrawingList.Columns.Count; i++)
+                {
+                    if (GblVal.GridVisibleHeaders.Keys.Contains(DrawingList.Columns[i].HeaderText))
+                    {
+                        DrawingList.Columns[i].Visible = GblVal.GridVisibleHeaders.GetBoolParam(DrawingList.Columns[i].HeaderText);
+                    }
+                }
+            }
+            if (GblVal.GridHeaderWidths != null)
+            {
+                for (int i = 0; i < DrawingList.Columns.Count; i++)
+                {
+                    if (GblVal.GridHeaderWidths.Keys.Contains(DrawingList.Columns[i].HeaderText))
+                    {
+                        DrawingList.Columns[i].Width = GblVal.GridHeaderWidths.GetIntParam(DrawingList.Columns[i].HeaderText);
+                    }
+                }
+            }
         }
 
         /// <summary>

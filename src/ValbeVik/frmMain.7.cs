@@ -643,6 +643,8 @@ namespace ValbeVik
             DataGridViewRow[] selectedrows = new DataGridViewRow[DrawingList.SelectedRows.Count];
             DrawingList.SelectedRows.CopyTo(selectedrows, 0);
             RenameSelectedDrawing();
+            // The list is read again so the renamed drawing shows its new name, still selected.
+            RestoreSelectedDrawing(selectedrows.Select(r => Convert.ToInt32(r.Cells["dwg_lkey"].Value)).ToList());
         }
 
         private void RenameSelectedDrawing()

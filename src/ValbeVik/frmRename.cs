@@ -1120,13 +1120,13 @@ namespace ValbeVik
 
             if (ritningtitel.Keys.Contains("OBJEKT"))
             {
-                OBJEKT.Text = ritningtitel.GetStrParam("OBJEKT");
+                OBJEKT.Text = ItemName(ritningtitel.GetStrParam("OBJEKT"));
             }
             else if (OBJEKT.Items.Count > 0) OBJEKT.SelectedIndex = 0;
 
             if (ritningtitel.Keys.Contains("Dokumentklassifiseringskod"))
             {
-                Dokumentklassifiseringskod.Text = ritningtitel.GetStrParam("Dokumentklassifiseringskod");
+                Dokumentklassifiseringskod.Text = ItemName(ritningtitel.GetStrParam("Dokumentklassifiseringskod"));
             }
             else if (Dokumentklassifiseringskod.Items.Count > 0) Dokumentklassifiseringskod.SelectedIndex = 0;
 
@@ -1146,6 +1146,16 @@ namespace ValbeVik
             {
             }
 
+        }
+
+        /// <summary>
+        /// The main window stores the object and classification as "code - name", for example
+        /// "E1  - TELEFON" or "&amp;EMB - Kabellista"; the lists here show the name alone.
+        /// </summary>
+        private static string ItemName(string text)
+        {
+            int i = text.IndexOf(" - ");
+            return i < 0 ? text : text.Substring(i + 3);
         }
 
         /// <summary>
