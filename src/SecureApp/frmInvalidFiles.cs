@@ -84,6 +84,7 @@ namespace SecureApp
         {
             InitializeComponent();
             this.prompt = prompt;
+            lblPrompt.Text = prompt;
         }
 
         private void frmRepair_Load(object sender, EventArgs e)
