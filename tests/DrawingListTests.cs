@@ -346,6 +346,54 @@ namespace ValbeVik.Tests
         }
 
         [Fact]
+        public void SelectedDrawingsAreWrittenPastARowGoneFromTheDatabaseAndAFailingFile()
+        {
+            using (frmMain frm = Open())
+            {
+                Unreadable(frm, "E-109");
+                string[] files = Select(frm, "E-101.dwg", "E-109.xlsx", "E-102.dwg");
+                Store(files[2], "INNH1", "Vald");
+                DataAccess.deleteDrawingFromList(DataAccess.getDrawinglkey(files[0]), files[0]);
+
+                Call(frm, "syncFromDatabaseToolStripMenuItem_Click", frm, EventArgs.Empty);
+
+                Assert.Contains("INNH1=Vald", File.ReadAllLines(files[2]));
+                Assert.False(Application.UseWaitCursor);
+            }
+        }
+
+        [Fact]
+        public void SelectedDrawingsAreReadPastARowGoneFromTheDatabase()
+        {
+            using (frmMain frm = Open())
+            {
+                string[] files = Select(frm, "E-101.dwg", "E-102.dwg");
+                Rewrite(files[1], "INNH1", "Vald");
+                DataAccess.deleteDrawingFromList(DataAccess.getDrawinglkey(files[0]), files[0]);
+
+                Call(frm, "syncDbFromDwgtoolStripMenuItem1_Click", frm, EventArgs.Empty);
+
+                Assert.Equal("Vald", StoredValue(files[1], "INNH1"));
+                Assert.False(Application.UseWaitCursor);
+            }
+        }
+
+        [Fact]
+        public void FailingFileEndsTheSyncsOfAllDrawingsWithoutWaitCursor()
+        {
+            using (frmMain frm = Open())
+            {
+                Unreadable(frm, "E-109");
+
+                Call(frm, "btnSynkdatafromdatabase_Click", frm, EventArgs.Empty);
+                Assert.False(Application.UseWaitCursor);
+
+                Call(frm, "btnsynkdatafromdrawing_Click", frm, EventArgs.Empty);
+                Assert.False(Application.UseWaitCursor);
+            }
+        }
+
+        [Fact]
         public void MovedDrawingsGetTheirNewSearchPath()
         {
             using (frmMain frm = Open())
@@ -469,6 +517,17 @@ namespace ValbeVik.Tests
             string file = new FileInfo(TestHost.NewDrawing(name, dm.Keys.Select(k => k + "=" + dm.GetStrParam(k)).ToArray())).FullName;
             dm.SetParam("FilNamn", file);
             DataAccess.updateDrawingData(dm, file);
+        }
+
+        /// <summary>
+        /// A workbook listed in the project whose file cannot be read as a workbook.
+        /// </summary>
+        private static void Unreadable(frmMain frm, string name)
+        {
+            string file = new FileInfo(GblVal.AppPath + "\\" + name + ".xlsx").FullName;
+            File.WriteAllText(file, string.Empty);
+            DataAccess.updateDrawingData(new DataMap(), file);
+            frm.UpdateDrawingList();
         }
 
         private static DataGridViewRow Row(frmMain frm, string fileName)

@@ -114,14 +114,17 @@ namespace ValbeVik
                     // progress.
                     dwg = Synkdatafromdatabase(rw);
                 }
-                frmMain.getInstance().Cursor = System.Windows.Forms.Cursors.Arrow;
-                frmMain.getInstance().UseWaitCursor = false;
-                System.Windows.Forms.Application.UseWaitCursor = false;
             }
             catch (Exception ex)
             {
                 GblVal.AppendLog("Error: Synkdatafromdatabase " + dwg + " " + ex.Message + " " + ex.StackTrace);
                 DLLWraper.WriteMessage("Error: Synkdatafromdatabase " + dwg + " " + ex.Message + " " + ex.StackTrace);
+            }
+            finally
+            {
+                frmMain.getInstance().Cursor = System.Windows.Forms.Cursors.Arrow;
+                frmMain.getInstance().UseWaitCursor = false;
+                System.Windows.Forms.Application.UseWaitCursor = false;
             }
         }
 
@@ -234,14 +237,17 @@ namespace ValbeVik
                             DLLWraper.WriteMessage("Error: Synkdatabasefromdwg file not found" + dwg);
                         }
                     }
-                    frmMain.getInstance().Cursor = System.Windows.Forms.Cursors.Arrow;
-                    frmMain.getInstance().UseWaitCursor = false;
-                    System.Windows.Forms.Application.UseWaitCursor = false;
                 }
                 catch (Exception ex)
                 {
                     GblVal.AppendLog("Error: Synkdatabasefromdwg " + dwg + " " + ex.Message + " " + ex.StackTrace);
                     DLLWraper.WriteMessage("Error: Synkdatabasefromdwg " + dwg + " " + ex.Message + " " + ex.StackTrace);
+                }
+                finally
+                {
+                    frmMain.getInstance().Cursor = System.Windows.Forms.Cursors.Arrow;
+                    frmMain.getInstance().UseWaitCursor = false;
+                    System.Windows.Forms.Application.UseWaitCursor = false;
                 }
             };
             invoke();
@@ -325,11 +331,19 @@ namespace ValbeVik
                         tmp++;
                         int sdrow = Convert.ToInt32(row.Cells[0].Value);
                         DataRowCollection drcol = DataAccess.GetDrawingDataRow(sdrow).Rows;
-                        // This return leaves the whole lambda, so any selected rows after an ID
-                        // with no database row are not processed.
+                        // An ID with no database row is skipped, and a file that fails is
+                        // reported; either way the selected rows after it are still processed.
                         if (drcol.Count == 0)
-                            return;
-                        Synkdatafromdatabase(drcol[0]);
+                            continue;
+                        try
+                        {
+                            Synkdatafromdatabase(drcol[0]);
+                        }
+                        catch (Exception ex)
+                        {
+                            GblVal.AppendLog("Error: Synkdatafromdatabase " + drcol[0]["dwg_sfilename"] + " " + ex.Message + " " + ex.StackTrace);
+                            DLLWraper.WriteMessage("Error: Synkdatafromdatabase " + drcol[0]["dwg_sfilename"] + " " + ex.Message + " " + ex.StackTrace);
+                        }
 
                     }
                     frmMain.getInstance().Cursor = System.Windows.Forms.Cursors.Arrow;
@@ -360,7 +374,7 @@ namespace ValbeVik
                         int sdrow = Convert.ToInt32(row.Cells[0].Value);
                         DataRowCollection drcol = DataAccess.GetDrawingDataRow(sdrow).Rows;
                         if (drcol.Count == 0)
-                            return;
+                            continue;
                         Synkdatabasefromdwg(drcol[0]);
                         // The ID is added after the single-row call returns. That call catches its
                         // own errors, so the ID is recorded even when the file was missing or
