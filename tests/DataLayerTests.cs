@@ -8,8 +8,10 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using DocumentFormat.OpenXml.Packaging;
 using iutility;
 using Xunit;
+using X = DocumentFormat.OpenXml.Spreadsheet;
 
 namespace ValbeVik.Tests
 {
@@ -98,6 +100,26 @@ namespace ValbeVik.Tests
             DataMap read = ExcelDataBL.ReadExcelData(workbook, new DataMap());
             Assert.Equal("Kabelförteckning", read.GetStrParam("INNH1"));
             Assert.Equal("P&7", read.GetStrParam("PROJNR"));
+        }
+
+        [Fact]
+        public void WorkbookRowMissingIsWrittenInRowOrder()
+        {
+            string appPath = TestHost.NewAppPath();
+            string workbook = Path.Combine(appPath, "Arbetsbok.xlsm");
+            File.Copy(Directory.GetFiles(appPath, "*.xlsm").First(), workbook);
+            // A spreadsheet application leaves out a row that holds no cell, here row 17.
+            using (SpreadsheetDocument doc = SpreadsheetDocument.Open(workbook, true))
+                doc.WorkbookPart.WorksheetParts.First().Worksheet.Descendants<X.Row>().First().Remove();
+
+            ExcelDataBL.UpdateExcelData(workbook, new DataMap());
+
+            using (SpreadsheetDocument doc = SpreadsheetDocument.Open(workbook, false))
+            {
+                uint[] rows = doc.WorkbookPart.WorksheetParts.First().Worksheet.Descendants<X.Row>().Select(r => r.RowIndex.Value).ToArray();
+                Assert.Equal(17u, rows[0]);
+                Assert.Equal(rows.OrderBy(r => r), rows);
+            }
         }
 
         [Fact]

@@ -194,8 +194,8 @@ namespace ValbeVik
 
 
 
-            // An existing row with this index is reused; otherwise a new row is appended at the
-            // end of SheetData.
+            // An existing row with this index is reused; otherwise a new row is inserted before
+            // the first row with a higher index, or at the end of SheetData when there is none.
             if (sheetData.Elements<Row>().Where(r => r.RowIndex == rowIndex).Count() != 0)
             {
                 row = sheetData.Elements<Row>().Where(r => r.RowIndex == rowIndex).First();
@@ -203,7 +203,7 @@ namespace ValbeVik
             else
             {
                 row = new Row() { RowIndex = rowIndex };
-                sheetData.Append(row);
+                sheetData.InsertBefore(row, sheetData.Elements<Row>().FirstOrDefault(r => r.RowIndex > rowIndex));
             }
 
 
