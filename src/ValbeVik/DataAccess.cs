@@ -32,8 +32,8 @@ namespace ValbeVik
         /// </summary>
         private static string productcaption = "IxdeRo TELE";
         /// <summary>
-        /// Null until connectToDatabase opens it; replaced, not closed, when another database is
-        /// connected, and never closed in this class.
+        /// Null until connectToDatabase opens it; closed and replaced when another database is
+        /// connected.
         /// </summary>
         private static SQLiteConnection m_dbConnection;
         /// <summary>
@@ -64,6 +64,7 @@ namespace ValbeVik
             // project's connection, or null.
             if (!validateDBFileExists(dbfullfilename))
                 return;
+            if (m_dbConnection != null) m_dbConnection.Close();
             // The path is put into the connection string as is, so it must not contain a
             // semicolon.
             m_dbConnection = new SQLiteConnection("Data Source=" + dbfullfilename + ";Version=3;");
@@ -711,7 +712,7 @@ namespace ValbeVik
                         // IS_DWG_FROM_TELEREG looks at every drawing in the database and runs
                         // again for each key. When it is true, a row named after the mapped tag is
                         // updated too; e.g. with INNH1 → X, the row named X gets the INNH1 value.
-                        // Errors here are swallowed, so they never change the result.
+                        // An error here makes the method return false, as elsewhere.
                         if (predefDataMap.Keys.Contains(key) && IS_DWG_FROM_TELEREG())
                         {
                             sql = "update tdrawingproperties set dwp_svalue = @value where dwp_dwg_lkey = " + dwg_lkey.ToString() + " and dwp_sname = @name";
@@ -722,7 +723,7 @@ namespace ValbeVik
                         }
                     }
                     catch (Exception ex)
-                    { }
+                    { return false; }
                     #endregion
                 }
 
@@ -867,17 +868,19 @@ namespace ValbeVik
         {
             if (!validateDBFileExists(filename))           
                 return null;
-            SQLiteConnection connection = new SQLiteConnection("Data Source=" + filename + ";Version=3;");
-            connection.Open();
-            string sql = "select dwp_sname, dwp_svalue from tdrawingproperties where dwp_sname='BLANKETTYPListSelectedValue' and dwp_dwg_lkey =" + dwg_lkey.ToString();
-            SQLiteCommand command = new SQLiteCommand(sql, connection);
-            SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
-            DataTable dt = new DataTable();
-            adapter.Fill(dt);
+            using (SQLiteConnection connection = new SQLiteConnection("Data Source=" + filename + ";Version=3;"))
+            {
+                connection.Open();
+                string sql = "select dwp_sname, dwp_svalue from tdrawingproperties where dwp_sname='BLANKETTYPListSelectedValue' and dwp_dwg_lkey =" + dwg_lkey.ToString();
+                SQLiteCommand command = new SQLiteCommand(sql, connection);
+                SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
+                DataTable dt = new DataTable();
+                adapter.Fill(dt);
 
-            iutility.DataMap dm = new iutility.DataMap(dt);
+                iutility.DataMap dm = new iutility.DataMap(dt);
 
-            return dm;
+                return dm;
+            }
         }
 
         /// <summary>
@@ -1019,25 +1022,27 @@ namespace ValbeVik
                 return null;
 
             SQLiteConnection m_dbConnection2;
-            m_dbConnection2 = new SQLiteConnection("Data Source=" + dbfullfilename + ";Version=3;");
-            m_dbConnection2.Open();
+            using (m_dbConnection2 = new SQLiteConnection("Data Source=" + dbfullfilename + ";Version=3;"))
+            {
+                m_dbConnection2.Open();
 
-            string sql = "select dwg_lkey,dwg_sfilename,dwg_SearchPath SearchPath, ";
-            sql += "                dwg_FileName FileName, ";
-            sql += "                dwg_CreationDate CreationDate, ";
-            sql += "                BLANKETTYP, ";
-            sql += "                replace(dwg_FileName,'.dwg','') DrawingName, ";
-            sql += "                INNH1,INNH2, ";
-            sql += "                Date,";
-            sql += "                RevDate ";
-            sql += "            from tdrawinglist order by dwg_lkey";
+                string sql = "select dwg_lkey,dwg_sfilename,dwg_SearchPath SearchPath, ";
+                sql += "                dwg_FileName FileName, ";
+                sql += "                dwg_CreationDate CreationDate, ";
+                sql += "                BLANKETTYP, ";
+                sql += "                replace(dwg_FileName,'.dwg','') DrawingName, ";
+                sql += "                INNH1,INNH2, ";
+                sql += "                Date,";
+                sql += "                RevDate ";
+                sql += "            from tdrawinglist order by dwg_lkey";
 
-            SQLiteCommand command = new SQLiteCommand(sql, m_dbConnection2);
+                SQLiteCommand command = new SQLiteCommand(sql, m_dbConnection2);
 
-            SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
-            DataTable dt = new DataTable();
-            adapter.Fill(dt);
-            return dt;
+                SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
+                DataTable dt = new DataTable();
+                adapter.Fill(dt);
+                return dt;
+            }
         }
 
         /// <summary>
