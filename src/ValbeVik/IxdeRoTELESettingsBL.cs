@@ -1342,17 +1342,19 @@ namespace ValbeVik
             FileInfo sqlitedbfilename = new FileInfo(ValbeVik.GblVal.ixderotelesettingsfilename);
             if (!(TableExists(tablename, sqlitedbfilename))) return new string[0];
             string sql = "select distinct(col_fsname) from " + tablename??"";
-            var connection = new SQLiteConnection("Data Source=" + sqlitedbfilename.FullName + ";Version=3;");
-            connection.Open();
-            var command = new SQLiteCommand(sql, connection);
-            var adapter = new SQLiteDataAdapter(command);
-            var propertiesdata = new DataTable();
-            adapter.Fill(propertiesdata);
-            if (propertiesdata.Rows.Count == 0)
+            using (var connection = new SQLiteConnection("Data Source=" + sqlitedbfilename.FullName + ";Version=3;"))
             {
-                return new string[0];
+                connection.Open();
+                var command = new SQLiteCommand(sql, connection);
+                var adapter = new SQLiteDataAdapter(command);
+                var propertiesdata = new DataTable();
+                adapter.Fill(propertiesdata);
+                if (propertiesdata.Rows.Count == 0)
+                {
+                    return new string[0];
+                }
+                return propertiesdata.Rows.Cast<DataRow>().Select(row => row[0].ToString()).ToArray();
             }
-            return propertiesdata.Rows.Cast<DataRow>().Select(row => row[0].ToString()).ToArray();
         }
     }
 }
