@@ -26,6 +26,10 @@ namespace ValbeVik
             {
                 return null;
             }
+            finally
+            {
+                regKey.Close();
+            }
         }
         public static string ReadValue
             (RegistryKey regGroup, string subKey, string keyName)
@@ -42,6 +46,10 @@ namespace ValbeVik
             {
                 return null;
             }
+            finally
+            {
+                regKey.Close();
+            }
         }
         public static void WriteDWordValue
             (RegistryKey regGroup, string subKey,
@@ -54,10 +62,13 @@ namespace ValbeVik
             try
             {
                 regKey.SetValue(KeyName, Value, RegistryValueKind.DWord);
-                regKey.Close();
             }
             catch
             { }
+            finally
+            {
+                regKey.Close();
+            }
         }
         public static void WriteValue
             (RegistryKey regGroup, string subKey,
@@ -69,10 +80,13 @@ namespace ValbeVik
             try
             {
                 regKey.SetValue(KeyName, Value);
-                regKey.Close();
             }
             catch
             { }
+            finally
+            {
+                regKey.Close();
+            }
 
         }
 
@@ -84,7 +98,11 @@ namespace ValbeVik
                 // The tree is deleted only when the full path can be opened, so a missing key is
                 // not treated as an error.
                 var res1 = prodKey.OpenSubKey(subKey + "\\" + keyName);
-                if (res1 != null) prodKey.DeleteSubKeyTree(subKey + "\\" + keyName);
+                if (res1 != null)
+                {
+                    res1.Close();
+                    prodKey.DeleteSubKeyTree(subKey + "\\" + keyName);
+                }
             }
             catch (Exception)
             {
@@ -109,12 +127,15 @@ namespace ValbeVik
             try
             {
                 var res = regKey.GetValue(keyName).ToString();
-                regKey.Close();
                 return res;
             }
             catch
             {
                 return null;
+            }
+            finally
+            {
+                regKey.Close();
             }
         }
     }
