@@ -195,6 +195,31 @@ namespace ValbeVik.Tests
         }
 
         [Fact]
+        public void DrawingIsRenamedWithTheChoicesMadeInTheDialog()
+        {
+            using (frmMain frm = Open("Nya val", false))
+            {
+                CreateDrawing(frm);
+                Rename(frm, rename =>
+                {
+                    Choose(rename.OBJEKT, "PERSONSÖKNING");
+                    Find<TextBox>(rename, "txtNation").Text = "SE";
+                    Find<CheckBox>(rename, "chkNation").Checked = true;
+                    rename.Lopnummer.Text = "002";
+                    Find<CheckBox>(rename, "chkNation").Checked = false;
+                    Click(rename, "btnOK");
+                    if (rename.DialogResult != DialogResult.OK) Click(rename, "btnCancel");
+                });
+                string reopened = null;
+
+                Rename(frm, rename => { reopened = rename.OBJEKT.Text; Click(rename, "btnCancel"); });
+
+                Assert.Equal(new[] { "-C3&EFA002.dwg" }, Listed(frm));
+                Assert.Equal("PERSONSÖKNING", reopened);
+            }
+        }
+
+        [Fact]
         public void WorkbookIsCreatedFromItsTemplateAndListed()
         {
             using (frmMain frm = Open("Arbetsbok", false))
@@ -244,6 +269,29 @@ namespace ValbeVik.Tests
 
                 Assert.Contains(DataAccess.GetObjekt(), o => o.ValueMember == "X1" && o.DisplayMember == "EGET OBJEKT");
                 Assert.True(frm.OBJEKT.FindStringExact("X1  - EGET OBJEKT") >= 0);
+            }
+        }
+
+        [Fact]
+        public void OwnObjectIsAddedFromTheRenameDialog()
+        {
+            using (frmMain frm = Open("Objekt vid namnbyte", false))
+            {
+                CreateDrawing(frm);
+                WhenShown<AddOBJEKT>(f =>
+                {
+                    f.txtKod.Text = "X1";
+                    f.txtBenamning.Text = "EGET OBJEKT";
+                    f.btnOK.PerformClick();
+                });
+
+                Rename(frm, rename =>
+                {
+                    Choose(rename.OBJEKT, GblVal.AddOBJEKT);
+                    Click(rename, "btnCancel");
+                });
+
+                Assert.Contains(DataAccess.GetObjekt(), o => o.ValueMember == "X1" && o.DisplayMember == "EGET OBJEKT");
             }
         }
 
@@ -430,6 +478,17 @@ namespace ValbeVik.Tests
             WhenShown<frmskapafiler>(f => f.btnOK.PerformClick());
             Call(frm, "btnCreateDWG_Click", frm, EventArgs.Empty);
             return Path.Combine(GblVal.AppPath, "-C1&EFA001.dwg");
+        }
+
+        /// <summary>
+        /// Opens the rename dialog on the first row of the drawing list and answers it.
+        /// </summary>
+        private static void Rename(frmMain frm, Action<frmRename> answer)
+        {
+            frm.TabControl1.SelectedIndex = 2;
+            frm.DrawingList.Rows[0].Selected = true;
+            WhenShown(answer);
+            Call(frm, "renameSelectedDrawingToolStripMenuItem_Click", frm, EventArgs.Empty);
         }
 
         private static frmAddBlanket ShowAddBlanket()

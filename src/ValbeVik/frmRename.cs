@@ -647,8 +647,8 @@ namespace ValbeVik
 
         /// <summary>
         /// Holds the text of the checked location fields joined with no separator, written by
-        /// UpdateTextOptions. It is null until a checked box yields text, and a null value
-        /// concatenates as empty in UpdateDrawingName.
+        /// UpdateTextOptions. It is null until the first rebuild, and a null value concatenates
+        /// as empty in UpdateDrawingName.
         /// </summary>
         public System.String TextOptions { get; set; }
 
@@ -702,6 +702,7 @@ namespace ValbeVik
                 iutility.DataMap map = new iutility.DataMap();
                 map.SetParam("BLANKETTYPList", BLANKETTYPList.Text);
                 map.SetParam("ASPEKT", ASPEKT.Text);
+                map.SetParam("OBJEKT", OBJEKT.Text);
                 map.SetParam("Dokumentklassifiseringskod", Dokumentklassifiseringskod.Text);
                 map.SetParam("Lopnummer", Lopnummer.Text);
                 map.SetParam("lblDokumentbeteckning", lblDokumentbeteckning.Text);
@@ -787,9 +788,9 @@ namespace ValbeVik
         private void OBJEKT_SelectedIndexChanged(System.Object sender, System.EventArgs e)
         {
             // The cast relies on LoadOBJEKT having bound OBJEKT items. A null SelectedValue leaves
-            // lblOBJEKT unchanged.
+            // lblOBJEKT unchanged, except for the add entry.
             OBJEKT selOBJEKT = (OBJEKT)OBJEKT.SelectedItem;
-            if (selOBJEKT != null && OBJEKT.SelectedValue != null)
+            if (selOBJEKT != null && (OBJEKT.SelectedValue != null || selOBJEKT.DisplayMember == GblVal.AddOBJEKT))
             {
                 // The entry whose display text equals GblVal.AddOBJEKT is compared by display
                 // text, because its value is null like the placeholder's.
@@ -835,7 +836,7 @@ namespace ValbeVik
             objekts.Add(new OBJEKT() { DisplayMember = "KALLELSESIGNAL", ValueMember = "C2" });
             // ValueMember strings are copied into lblOBJEKT exactly as written, so every character
             // here ends up in the designation.
-            objekts.Add(new OBJEKT() { DisplayMember = "PERSONSÖKNING", ValueMember = "C3 " });
+            objekts.Add(new OBJEKT() { DisplayMember = "PERSONSÖKNING", ValueMember = "C3" });
             objekts.Add(new OBJEKT() { DisplayMember = "UPPTAGETMARKERING", ValueMember = "C4" });
 
             objekts.Add(new OBJEKT() { DisplayMember = "STYRNING, ÖVERVAKNING OCH INDIKERING", ValueMember = "D" });
@@ -864,7 +865,7 @@ namespace ValbeVik
             objekts.Add(new OBJEKT() { DisplayMember = "BRANDLARM", ValueMember = "H1" });
             objekts.Add(new OBJEKT() { DisplayMember = "INBROTTSLARM", ValueMember = "H2" });
             objekts.Add(new OBJEKT() { DisplayMember = "ÖVERFALLSLARM", ValueMember = "H3" });
-            objekts.Add(new OBJEKT() { DisplayMember = "PASSERKONTROLL", ValueMember = "H4 " });
+            objekts.Add(new OBJEKT() { DisplayMember = "PASSERKONTROLL", ValueMember = "H4" });
             objekts.Add(new OBJEKT() { DisplayMember = "NÖDSIGNAL", ValueMember = "H5" });
             objekts.Add(new OBJEKT() { DisplayMember = "UTRYMNINGSLARM", ValueMember = "H6" });
             objekts.Add(new OBJEKT() { DisplayMember = "BRANDDÖRRKONTROLL, SLÄCKSYSTEM MM", ValueMember = "H7" });
@@ -878,9 +879,8 @@ namespace ValbeVik
 
             objekts.Add(new OBJEKT() { DisplayMember = "ANNAT", ValueMember = "U" });
 
-            // At load this runs before BLANKETTYPList has a data source, so its SelectedValue is
-            // null. Stored objects are then appended whenever a project path is set.
-            if (GblVal.CurrentProjectPath != null && GblVal.CurrentProjectPath != String.Empty && BLANKETTYPList.SelectedValue == null)
+            // Stored objects are appended whenever a project path is set.
+            if (GblVal.CurrentProjectPath != null && GblVal.CurrentProjectPath != String.Empty)
             {
                 OBJEKT[] objektData = DataAccess.GetObjekt();
                 // Only a non-empty result is appended. The code assumes GetObjekt returns an
@@ -933,11 +933,8 @@ namespace ValbeVik
             // textoptions group. For example, with only chkNation ("SE") and chkByggnad ("B2")
             // checked, the result is "SEB2".
             string txt = string.Join(string.Empty, chk.Where(c => c.Checked == true).Select(c => this.Controls.Find("txt" + c.Name.Replace("chk", string.Empty), true).FirstOrDefault().Text).ToArray());
-            // An empty result leaves TextOptions at its previous value.
-            if (txt != string.Empty)
-            {
-                TextOptions = txt;
-            }
+            // With no box checked the result is empty, which clears the codes.
+            TextOptions = txt;
         }
 
         /// <summary>
@@ -947,8 +944,6 @@ namespace ValbeVik
         /// </summary>
         private void frmRename_Load(object sender, System.EventArgs e)
         {
-            // LoadOBJEKT runs before BLANKETTYPList is bound; see the stored-object condition
-            // inside it.
             LoadOBJEKT();
 
             // Several entries share a code and differ only in display text. That text is what
