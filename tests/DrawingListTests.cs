@@ -380,6 +380,34 @@ namespace ValbeVik.Tests
         }
 
         [Fact]
+        public void TwoRowsOfOneMovedDrawingBothGetItsNewSearchPath()
+        {
+            using (frmMain frm = Open())
+            {
+                string moved = Path.Combine(GblVal.AppPath, "Flyttad");
+                Directory.CreateDirectory(moved);
+                string first = FileOf(frm, "E-101.dwg");
+                DataAccess.UpdateDrawingPath(new FileInfo(first), Convert.ToInt32(Row(frm, "E-102.dwg").Cells["dwg_lkey"].Value));
+                File.Move(first, Path.Combine(moved, "E-101.dwg"));
+                WhenShown(f => f is frmSearchPathPage4, f => f.Close());
+                WhenShown(f => f is frmSearchPathPage, f =>
+                {
+                    Click(f, "btnNext");
+                    foreach (ListViewItem item in Find<ListView>(f, "page2lstviewMissingFiles").Items) item.Selected = true;
+                    ChooseFolder(moved);
+                    // A failed update leaves the wizard open, so the test closes it.
+                    try { Click(f, "btnUpdatePathinDB"); }
+                    catch (InvalidOperationException) { f.Close(); }
+                });
+
+                Call(frm, "toolStripMenuItem1_Click", frm, EventArgs.Empty);
+
+                string[] paths = frm.DrawingList.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["dwg_sfilename"].Value)).ToArray();
+                Assert.Equal(2, paths.Count(p => p == Path.Combine(moved, "E-101.dwg")));
+            }
+        }
+
+        [Fact]
         public void MissingDrawingIsRemovedFromTheList()
         {
             using (frmMain frm = Open())

@@ -452,9 +452,9 @@ namespace ValbeVik
                 {
                     var dwgkey = Convert.ToInt32(r.Cells["dwg_lkey"].Value);
                     var dwgf = new FileInfo(Convert.ToString(r.Cells["dwg_sfilename"].Value));
-                    // SingleOrDefault throws if filestochange holds the same path twice. That
-                    // happens when two rows store one path and both are ticked.
-                    var dwgffile = filestochange.Where(f => f.FullName.ToLower() == dwgf.FullName.ToLower()).SingleOrDefault();
+                    // filestochange holds the same path twice when two rows store one path and
+                    // both are ticked.
+                    var dwgffile = filestochange.Where(f => f.FullName.ToLower() == dwgf.FullName.ToLower()).FirstOrDefault();
                     if (dwgffile == null)
                     {
                         continue;
@@ -516,7 +516,7 @@ namespace ValbeVik
                 {
                     var dwgkey = Convert.ToInt32(r.Cells["dwg_lkey"].Value);
                     var dwgf = new FileInfo(Convert.ToString(r.Cells["dwg_sfilename"].Value));
-                    var dwgffile = filestochange.Where(f => f.FullName.ToLower() == dwgf.FullName.ToLower()).SingleOrDefault();
+                    var dwgffile = filestochange.Where(f => f.FullName.ToLower() == dwgf.FullName.ToLower()).FirstOrDefault();
                     if (dwgffile == null)
                     {
                         continue;

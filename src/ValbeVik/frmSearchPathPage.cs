@@ -450,9 +450,8 @@ namespace ValbeVik
                     var i = Convert.ToInt32(row.Cells["dwg_lkey"].Value);
                     var dwgf = new FileInfo(Convert.ToString(row.Cells["dwg_sfilename"].Value));
 
-                    // SingleOrDefault throws InvalidOperationException when more than one entry
-                    // matches the same path.
-                    var file = filestochange.SingleOrDefault(f => f.FullName.ToLower() == dwgf.FullName.ToLower());
+                    // Two rows can store one path, so the chosen files can hold it twice.
+                    var file = filestochange.FirstOrDefault(f => f.FullName.ToLower() == dwgf.FullName.ToLower());
                     if (file == null)
                         continue;
 
@@ -511,7 +510,7 @@ namespace ValbeVik
                     var i = Convert.ToInt32(row.Cells["dwg_lkey"].Value);
                     var dwgf = new FileInfo(Convert.ToString(row.Cells["dwg_sfilename"].Value));
 
-                    var file = filestochange.SingleOrDefault(f => f.FullName.ToLower() == dwgf.FullName.ToLower());
+                    var file = filestochange.FirstOrDefault(f => f.FullName.ToLower() == dwgf.FullName.ToLower());
                     if (file == null)
                         continue;
 
