@@ -180,8 +180,8 @@ namespace ValbeVik
             iutility.GblVal.acadexe = GblVal.acadexe;
             iutility.GblVal.ParentModuleName = GblVal.ParentModuleName;
 
-            LTCForm.frmLTC ltc = new LTCForm.frmLTC();
-            ltc.ShowDialog();
+            using (LTCForm.frmLTC ltc = new LTCForm.frmLTC())
+                ltc.ShowDialog();
 
             DLLWraper.SetSystemVariable("FILEDIA", FILEDIAOrg);
         }
@@ -203,8 +203,8 @@ namespace ValbeVik
             iutility.GblVal.acadexe = GblVal.acadexe;
             iutility.GblVal.ParentModuleName = GblVal.ParentModuleName;
 
-            frmAddBlanket ltc = new frmAddBlanket();
-            ltc.ShowDialog();
+            using (frmAddBlanket ltc = new frmAddBlanket())
+                ltc.ShowDialog();
 
             DLLWraper.SetSystemVariable("FILEDIA", FILEDIAOrg);
         }

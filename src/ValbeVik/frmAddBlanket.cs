@@ -802,8 +802,10 @@ namespace ValbeVik
 
             DialogResult result = inputBox.ShowDialog();
             // CheckedItems is read after ShowDialog returns; a form shown with ShowDialog is
-            // hidden rather than disposed on close, so its controls can still be read here.
+            // hidden rather than disposed on close, so its controls can still be read here,
+            // before it is disposed.
             checklist = textBox.CheckedItems.Cast<string>().ToList();
+            inputBox.Dispose();
 
             return result;
 
@@ -911,6 +913,7 @@ namespace ValbeVik
 
             DialogResult result = inputBox.ShowDialog();
             checklist = textBox.CheckedItems.Cast<string>().ToList();
+            inputBox.Dispose();
             return result;
         }
 

@@ -148,8 +148,8 @@ namespace ValbeVik
             if (page2MissingFiles.Count == 0)
             {
                 this.Hide();
-                 frmSearchPathPage4 page4=new frmSearchPathPage4();
-                 page4.ShowDialog();
+                 using (frmSearchPathPage4 page4=new frmSearchPathPage4())
+                     page4.ShowDialog();
                 Close();
             }
 
@@ -248,8 +248,8 @@ namespace ValbeVik
             if (page3MissingFiles.Count == 0)
             {
                 this.Hide();
-                frmSearchPathPage4 page4 = new frmSearchPathPage4();
-                page4.ShowDialog();
+                using (frmSearchPathPage4 page4 = new frmSearchPathPage4())
+                    page4.ShowDialog();
                 Close();
             }
         }
@@ -485,6 +485,7 @@ namespace ValbeVik
                     this.frmMain.UpdateDrawingList();
                 }
             }
+            fb.Dispose();
         }
 
         /// <summary>
@@ -550,6 +551,7 @@ namespace ValbeVik
                     this.frmMain.UpdateDrawingList();
                 }
             }
+            fb.Dispose();
         }
         /// <summary>
         /// Removes from the drawing list each grid row whose path matches a highlighted page3 row,
