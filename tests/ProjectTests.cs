@@ -323,6 +323,27 @@ namespace ValbeVik.Tests
         }
 
         [Fact]
+        public void OwnFormTypeIsNotSavedOverAListThatCannotBeRead()
+        {
+            TestHost.NewAppPath();
+            string list = Path.Combine(GblVal.AppPath, GblVal.IxdeRoTELE_BlankettList);
+            string cut = File.ReadAllText(list).Substring(0, 200);
+            File.WriteAllText(list, cut);
+            File.WriteAllText(Path.Combine(GblVal.AppPath, "MIN.dwg"), string.Empty);
+            using (frmAddBlanket frm = ShowAddBlanket())
+            {
+                Find<TextBox>(frm, "BlanketTypeDisplayName").Text = "Min blankett";
+                Find<TextBox>(frm, "ValueName").Text = "MIN";
+                Choose(Find<ComboBox>(frm, "BlankettList"), "NÄTKARTA");
+
+                Click(frm, "btnAddBlankett");
+
+                Assert.Equal(cut, File.ReadAllText(list));
+                Assert.False(TestHost.MessageShown("Egen blankett är nu inlagd i listan"));
+            }
+        }
+
+        [Fact]
         public void OwnFormTypeIsEditedWithADrawingFromAnotherFolder()
         {
             TestHost.NewAppPath();

@@ -283,8 +283,8 @@ namespace ValbeVik
 
         /// <summary>
         /// A missing file yields an empty BLANKETTYPS. A file that cannot be read or deserialized
-        /// is ignored without a message; XmlData is replaced by an empty object only when it was
-        /// still null, so on a reload after a failed read the previous in-memory list is kept.
+        /// is reported and leaves XmlData as it was: null on the first load, so that no save
+        /// writes an empty list over the file, and the previous in-memory list on a reload.
         /// </summary>
         private void loadBlanketts()
         {
@@ -306,10 +306,7 @@ namespace ValbeVik
                 }
                 catch (Exception ex)
                 {
-                    if (XmlData == null)
-                    {
-                        XmlData = new BLANKETTYPS();
-                    }
+                    MessageBox.Show(ex.Message + " " + ex.StackTrace);
                 }
                 finally
                 {
@@ -499,11 +496,13 @@ namespace ValbeVik
                 if (bImp != null && bImp.BLANKETTYPList != null)
                 {
 
-                    // XmlData can be null here only if the form's load failed before loadBlanketts
-                    // ran, so the merge starts from an empty list in that case.
+                    // XmlData is null here if the form's load failed or could not read the list
+                    // file; the file is read again, and the import stops rather than write a list
+                    // without its entries.
                     if (XmlData == null)
                     {
-                        XmlData = new BLANKETTYPS();
+                        loadBlanketts();
+                        if (XmlData == null) return;
                     }
 
                     if (XmlData.BLANKETTYPList == null)
