@@ -192,9 +192,12 @@ namespace ValbeVik {
         /// falls back to 1.
         /// </summary>
         private void timer1_Tick() {
-            frmMain.getInstance().Cursor = Cursors.WaitCursor;
-            frmMain.getInstance ().UseWaitCursor = true;
-            Application.UseWaitCursor = true;
+            // The cursors belong to the windows of the UI thread, so they are set there.
+            this.Invoke(new Action(() => {
+                frmMain.getInstance().Cursor = Cursors.WaitCursor;
+                frmMain.getInstance ().UseWaitCursor = true;
+                Application.UseWaitCursor = true;
+            }));
             while (!GblVal.ThreadCompleted) {
                 int percentage = 1;
                 try {
@@ -218,11 +221,13 @@ namespace ValbeVik {
 
                 Application.DoEvents();
             }
-            // Wait cursors are restored before closing so the main window is not left in the busy
-            // state.
-            frmMain.getInstance().Cursor = Cursors.Arrow;
-            frmMain.getInstance ().UseWaitCursor = false;
-            Application.UseWaitCursor = false;
+            // Wait cursors are restored on the UI thread before closing so the main window is not
+            // left in the busy state.
+            this.Invoke(new Action(() => {
+                frmMain.getInstance().Cursor = Cursors.Arrow;
+                frmMain.getInstance ().UseWaitCursor = false;
+                Application.UseWaitCursor = false;
+            }));
             this.DialogResult = System.Windows.Forms.DialogResult.OK;
             // Close is marshalled to the UI thread the same way as the bar updates.
             if (this.InvokeRequired) {
