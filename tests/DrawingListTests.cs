@@ -236,7 +236,7 @@ namespace ValbeVik.Tests
                 WhenShown(f => f is frmRename, f =>
                 {
                     Click(f, "btnOK");
-                    stayedOpen = f.Visible && !f.IsDisposed;
+                    stayedOpen = f.Visible && !f.IsDisposed && f.DialogResult == DialogResult.None;
                     Click(f, "btnCancel");
                 });
 
