@@ -148,8 +148,8 @@ namespace ValbeVik
             if (page2MissingFiles.Count == 0)
             {
                 this.Hide();
-                 frmSearchPathPage4 page4=new frmSearchPathPage4();
-                 page4.ShowDialog();
+                 using (frmSearchPathPage4 page4=new frmSearchPathPage4())
+                     page4.ShowDialog();
                 Close();
             }
 
@@ -248,8 +248,8 @@ namespace ValbeVik
             if (page3MissingFiles.Count == 0)
             {
                 this.Hide();
-                frmSearchPathPage4 page4 = new frmSearchPathPage4();
-                page4.ShowDialog();
+                using (frmSearchPathPage4 page4 = new frmSearchPathPage4())
+                    page4.ShowDialog();
                 Close();
             }
         }
@@ -450,9 +450,8 @@ namespace ValbeVik
                     var i = Convert.ToInt32(row.Cells["dwg_lkey"].Value);
                     var dwgf = new FileInfo(Convert.ToString(row.Cells["dwg_sfilename"].Value));
 
-                    // SingleOrDefault throws InvalidOperationException when more than one entry
-                    // matches the same path.
-                    var file = filestochange.SingleOrDefault(f => f.FullName.ToLower() == dwgf.FullName.ToLower());
+                    // Two rows can store one path, so the chosen files can hold it twice.
+                    var file = filestochange.FirstOrDefault(f => f.FullName.ToLower() == dwgf.FullName.ToLower());
                     if (file == null)
                         continue;
 
@@ -486,6 +485,7 @@ namespace ValbeVik
                     this.frmMain.UpdateDrawingList();
                 }
             }
+            fb.Dispose();
         }
 
         /// <summary>
@@ -511,7 +511,7 @@ namespace ValbeVik
                     var i = Convert.ToInt32(row.Cells["dwg_lkey"].Value);
                     var dwgf = new FileInfo(Convert.ToString(row.Cells["dwg_sfilename"].Value));
 
-                    var file = filestochange.SingleOrDefault(f => f.FullName.ToLower() == dwgf.FullName.ToLower());
+                    var file = filestochange.FirstOrDefault(f => f.FullName.ToLower() == dwgf.FullName.ToLower());
                     if (file == null)
                         continue;
 
@@ -551,6 +551,7 @@ namespace ValbeVik
                     this.frmMain.UpdateDrawingList();
                 }
             }
+            fb.Dispose();
         }
         /// <summary>
         /// Removes from the drawing list each grid row whose path matches a highlighted page3 row,
