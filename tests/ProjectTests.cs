@@ -211,6 +211,31 @@ namespace ValbeVik.Tests
             }
         }
 
+        [Theory]
+        [InlineData("NÄTSCHEMA", ".dwg")]
+        [InlineData("Egen lista - xls", ".xlsm")]
+        public void FileIsCreatedUnderTheEarlierStandardWithNoObjectChosen(string blankett, string extension)
+        {
+            TestHost.NewAppPath();
+            SeedOwnFormType("Egen lista - xls", "BLANKETT15", true);
+            string next = NewProject("Nästa", true);
+            string first = NewProject("Första", true);
+            DataAccess.AddObjekt(new OBJEKT { ValueMember = "X1", DisplayMember = "EGET OBJEKT" });
+            using (frmMain frm = OpenMain(first))
+            {
+                // The own object of the first project is no item of the next project's list.
+                Designate(frm, null, "X1  - EGET OBJEKT", "&EFA - Nätkarta", blankett, "001", null);
+                ChooseFile(next);
+                Call(frm, "btnOpen_Click", frm, EventArgs.Empty);
+                Designate(frm, null, null, "&EFA - Nätkarta", blankett, "001", null);
+                WhenShown<frmskapafiler>(f => f.btnOK.PerformClick());
+
+                Call(frm, "btnCreateDWG_Click", frm, EventArgs.Empty);
+
+                Assert.Equal(new[] { "E64&EFA-001" + extension }, Listed(frm));
+            }
+        }
+
         [Fact]
         public void CurrentFileIsCopiedUnderANewName()
         {
@@ -408,13 +433,13 @@ namespace ValbeVik.Tests
         }
 
         /// <summary>
-        /// Fills the create tab; a null aspect or page is left as it is.
+        /// Fills the create tab; a null aspect, object or page is left as it is.
         /// </summary>
         private static void Designate(frmMain frm, string aspekt, string objekt, string kod, string blankett, string lopnummer, string sida)
         {
             frm.TabControl1.SelectedIndex = 1;
             if (aspekt != null) Choose(frm.ASPEKT, aspekt);
-            Choose(frm.OBJEKT, objekt);
+            if (objekt != null) Choose(frm.OBJEKT, objekt);
             Choose(frm.Dokumentklassifiseringskod, kod);
             Choose(frm.BLANKETTYPList, blankett);
             frm.Lopnummer.Text = lopnummer;
@@ -451,12 +476,13 @@ namespace ValbeVik.Tests
         }
 
         /// <summary>
-        /// An own form type of the current standard made from NÄTKARTA, with its drawing in AppPath.
+        /// An own form type of the current (or the earlier) standard made from NÄTKARTA, with its
+        /// drawing in AppPath.
         /// </summary>
-        private static BLANKETTYP SeedOwnFormType(string text, string file)
+        private static BLANKETTYP SeedOwnFormType(string text, string file, bool tidigare = false)
         {
             File.WriteAllText(Path.Combine(GblVal.AppPath, file + ".dwg"), string.Empty);
-            BLANKETTYP own = new BLANKETTYP { DisplayMember = text, ValueMember = file, IsCustom = true, ParentBlankett = "NÄTKARTA", Id = Guid.NewGuid() };
+            BLANKETTYP own = new BLANKETTYP { DisplayMember = text, ValueMember = file, IsCustom = true, IsTidigare = tidigare, ParentBlankett = "NÄTKARTA", Id = Guid.NewGuid() };
             BLANKETTYPS list = ListFile();
             list.BLANKETTYPList = list.BLANKETTYPList.Concat(new[] { own }).ToArray();
             GblVal.SerialiseObject(list, Path.Combine(GblVal.AppPath, GblVal.IxdeRoTELE_BlankettList));

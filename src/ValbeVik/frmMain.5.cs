@@ -230,16 +230,17 @@ namespace ValbeVik
             pdata.SetParam("OBJEKT", OBJEKT.Text);
 
             // The chosen standard is written onto the selected OBJEKT item itself: "new" when
-            // radioGallande is checked, otherwise "old".
-            OBJEKT objobj = (OBJEKT)OBJEKT.SelectedItem;
+            // radioGallande is checked, otherwise "old". With no item chosen, which the earlier
+            // standard allows, an empty item stands in for it.
+            OBJEKT objobj = (OBJEKT)OBJEKT.SelectedItem ?? new OBJEKT();
             objobj.Standard = radioGallande.Checked ? "new" : "old";
             pdata.SetParam("OBJEKTStandard", objobj.Standard);
-            pdata.SetParam("OBJEKTDisplayMember", ((OBJEKT)OBJEKT.SelectedItem).HiddenDisplayMember);
+            pdata.SetParam("OBJEKTDisplayMember", objobj.HiddenDisplayMember);
             // A null ValueMember is stored as an empty string, so the key always exists in the
             // map.
-            if (((OBJEKT)OBJEKT.SelectedItem).ValueMember != null)
+            if (objobj.ValueMember != null)
             {
-                pdata.SetParam("OBJEKTValueMember", ((OBJEKT)OBJEKT.SelectedItem).ValueMember);
+                pdata.SetParam("OBJEKTValueMember", objobj.ValueMember);
             }
             else
             {
@@ -460,13 +461,13 @@ namespace ValbeVik
             pdata.SetParam("ASPEKT", ASPEKT.Text);
             pdata.SetParam("OBJEKT", OBJEKT.Text);
 
-            OBJEKT objobj = (OBJEKT)OBJEKT.SelectedItem;
+            OBJEKT objobj = (OBJEKT)OBJEKT.SelectedItem ?? new OBJEKT();
             objobj.Standard = radioGallande.Checked ? "new" : "old";
             pdata.SetParam("OBJEKTStandard", objobj.Standard);
-            pdata.SetParam("OBJEKTDisplayMember", ((OBJEKT)OBJEKT.SelectedItem).HiddenDisplayMember);
-            if (((OBJEKT)OBJEKT.SelectedItem).ValueMember != null)
+            pdata.SetParam("OBJEKTDisplayMember", objobj.HiddenDisplayMember);
+            if (objobj.ValueMember != null)
             {
-                pdata.SetParam("OBJEKTValueMember", ((OBJEKT)OBJEKT.SelectedItem).ValueMember);
+                pdata.SetParam("OBJEKTValueMember", objobj.ValueMember);
             }
             else
             {
