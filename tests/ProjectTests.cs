@@ -195,6 +195,29 @@ namespace ValbeVik.Tests
         }
 
         [Fact]
+        public void RenameToATakenNameKeepsTheDrawingAndItsListedName()
+        {
+            using (frmMain frm = Open("Byt namn", false))
+            {
+                string file = CreateDrawing(frm);
+                File.WriteAllText(Path.Combine(GblVal.AppPath, "-C1&EFA002.dwg"), "X=1");
+                frm.TabControl1.SelectedIndex = 2;
+                frm.DrawingList.Rows[0].Selected = true;
+                WhenShown<frmRename>(rename =>
+                {
+                    rename.Lopnummer.Text = "002";
+                    Click(rename, "btnOK");
+                    if (rename.DialogResult != DialogResult.OK) Click(rename, "btnCancel");
+                });
+
+                Call(frm, "renameSelectedDrawingToolStripMenuItem_Click", frm, EventArgs.Empty);
+
+                Assert.True(File.Exists(file));
+                Assert.Equal(new[] { "-C1&EFA001.dwg" }, Listed(frm));
+            }
+        }
+
+        [Fact]
         public void WorkbookIsCreatedFromItsTemplateAndListed()
         {
             using (frmMain frm = Open("Arbetsbok", false))

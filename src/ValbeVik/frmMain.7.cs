@@ -668,13 +668,13 @@ namespace ValbeVik
                         // document designation with a .dwg extension. For example,
                         // "C:\Proj\old.dwg" with designation "A-101" becomes "C:\Proj\A-101.dwg".
                         FileInfo filename = new FileInfo(new FileInfo(dwg_sfilename).Directory.FullName + "\\" + frmRename.Formdata.GetStrParam("lblDokumentbeteckningnew") + ".dwg");
-                        // The database gets the new name before File.Move runs. If the move
-                        // throws, the error is shown, the database keeps the new name, and the
-                        // file keeps the old one.
-                        DataAccess.RenameDrawing(filename, frmRename.SelectedDwgLkey);
+                        // The database gets the new name only once File.Move has run. If the
+                        // move throws, for example when the name is taken or the file is open,
+                        // the error is shown and file and database keep the old name.
                         try
                         {
                             File.Move(dwg_sfilename, filename.FullName);
+                            DataAccess.RenameDrawing(filename, frmRename.SelectedDwgLkey);
                         }
                         catch (Exception exc1)
                         {
