@@ -66,6 +66,11 @@ namespace ValbeVik
                 //or does not exist (has already been processed)
                 return true;
             }
+            catch (UnauthorizedAccessException)
+            {
+                //the file is read-only or the user may not write it
+                return true;
+            }
             finally
             {
                 if (fs != null)
