@@ -165,7 +165,7 @@ namespace ValbeVik
                 try
                 {
                     // The global path is set before the database calls. If any of them throws, the
-                    // error is shown but CurrentProjectPath keeps the new path.
+                    // error is shown and CurrentProjectPath is cleared, as no project is open.
                     GblVal.CurrentProjectPath = PROJECT_PATH.Text + "\\" + PROJECT_NAME.Text + ".sqlite";
                     DataAccess.createNewDatabase(GblVal.CurrentProjectPath);
                     DataAccess.connectToDatabase(GblVal.CurrentProjectPath);
@@ -181,6 +181,7 @@ namespace ValbeVik
                 }
                 catch (Exception f)
                 {
+                    GblVal.CurrentProjectPath = string.Empty;
                     MessageBox.Show(f.Message + " " + f.StackTrace);
                 }
             }
@@ -419,6 +420,7 @@ namespace ValbeVik
                     Text = GblVal.productcaption + " - Projekt: " + PROJECT_NAME.Text + "                              Systeminställning - " + GblVal.lastsysteminstallning;
                     ufrm.Close();
                 }
+                ufrm.Dispose();
 
             }
         }
