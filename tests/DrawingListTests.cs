@@ -418,6 +418,27 @@ namespace ValbeVik.Tests
             }
         }
 
+        [Theory]
+        [InlineData(false, "E1-PL01.dwg", "E1-PL01-ProvP.dwg")]
+        [InlineData(true, "E1&EPB01.DWG", "E1&EPB01-ProvP.dwg")]
+        public void TestProtocolLeavesItsPartsListAsItWas(bool tidigare, string source, string protocol)
+        {
+            using (frmMain frm = Open(tidigare))
+            {
+                // The parts list is given a name without a document code, or an upper-case extension.
+                string parts = FileOf(frm, "E1&EPB01.dwg"), file = Path.Combine(Path.GetDirectoryName(parts), source);
+                File.Move(parts, file);
+                DataAccess.RenameDrawing(new FileInfo(file), DataAccess.getDrawinglkey(parts));
+                frm.UpdateDrawingList();
+                Select(frm, source);
+
+                Call(frm, "skapaProvningsprotoollToolStripMenuItem_Click", frm, EventArgs.Empty);
+
+                Assert.Contains("BLANKETTYP=STYCKLISTA KLASS B", File.ReadAllLines(file));
+                Assert.Contains("BLANKETTYP=PROVNINGSPROTOKOLL", File.ReadAllLines(Path.Combine(GblVal.AppPath, protocol)));
+            }
+        }
+
         [Fact]
         public void TestProtocolFromAnotherDocumentTypeIsRefused()
         {

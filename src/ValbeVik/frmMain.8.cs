@@ -49,16 +49,16 @@ namespace ValbeVik
                 if (radioGallande.Checked)
                 {
                     // In radioGallande mode each listed &E code in the file name becomes &EQA, so
-                    // "ABC&EPB01.dwg" maps to "ABC&EQA01.dwg". Names without any of the codes keep
-                    // their name, and the new file then has the same path as the source.
+                    // "ABC&EPB01.dwg" maps to "ABC&EQA01.dwg". Names without any of the codes would
+                    // keep their name, so they are named by the txtPROVP rule below instead.
                     fiNewDrawing = new FileInfo(new FileInfo(GblVal.CurrentProjectPath).Directory.FullName + @"\" + selecteddrawingfilename.Replace(@"&EPB", @"&EQA").Replace(@"&EAA", @"&EQA").Replace(@"&EAB", @"&EQA").Replace(@"&EBS", @"&EQA").Replace(@"&EDA", @"&EQA").Replace(@"&EDC", @"&EQA").Replace(@"&EFA", @"&EQA").Replace(@"&EFB", @"&EQA").Replace(@"&EFE", @"&EQA").Replace(@"&ELU", @"&EQA").Replace(@"&EFF", @"&EQA").Replace(@"&EFS", @"&EQA").Replace(@"&EFT", @"&EQA").Replace(@"&ELD", @"&EQA").Replace(@"&ELH", @"&EQA").Replace(@"&EMA", @"&EQA").Replace(@"&EMB", @"&EQA"));
                 }
-                else
+                if (!radioGallande.Checked || fiNewDrawing.FullName == oldfile.FullName)
                 {
-                    // Otherwise the text in txtPROVP is put in front of ".dwg". With "X" typed,
-                    // "12-345.dwg" becomes "12-345X.dwg". Replace is case-sensitive, so a name
-                    // ending ".DWG" is left as it is.
-                    fiNewDrawing = new FileInfo(new FileInfo(GblVal.CurrentProjectPath).Directory.FullName + @"\" + selecteddrawingfilename.Replace(".dwg",txtPROVP.Text + ".dwg"));
+                    // Otherwise, or when no code was replaced, the text in txtPROVP is put in front
+                    // of ".dwg" in place of the source's extension. With "X" typed, "12-345.dwg"
+                    // and "12-345.DWG" both become "12-345X.dwg".
+                    fiNewDrawing = new FileInfo(new FileInfo(GblVal.CurrentProjectPath).Directory.FullName + @"\" + Path.GetFileNameWithoutExtension(selecteddrawingfilename) + txtPROVP.Text + ".dwg");
                 }
 
 
@@ -240,11 +240,11 @@ namespace ValbeVik
                 {
                     fiNewDrawing = new FileInfo(new FileInfo(GblVal.CurrentProjectPath).Directory.FullName + @"\" + selecteddrawingfilename.Replace(@"&EPB", @"&EQA").Replace(@"&EAA", @"&EQA").Replace(@"&EAB", @"&EQA").Replace(@"&EBS", @"&EQA").Replace(@"&EDA", @"&EQA").Replace(@"&EDC", @"&EQA").Replace(@"&EFA", @"&EQA").Replace(@"&EFB", @"&EQA").Replace(@"&EFE", @"&EQA").Replace(@"&ELU", @"&EQA").Replace(@"&EFF", @"&EQA").Replace(@"&EFS", @"&EQA").Replace(@"&EFT", @"&EQA").Replace(@"&ELD", @"&EQA").Replace(@"&ELH", @"&EQA").Replace(@"&EMA", @"&EQA").Replace(@"&EMB", @"&EQA"));
                 }
-                else
+                if (!radioGallande.Checked || fiNewDrawing.FullName == oldfile.FullName)
                 {
-                    // Only ".dwg" is replaced here, so a source name without ".dwg" keeps its
-                    // name, and the new file then has the same path as the source.
-                    fiNewDrawing = new FileInfo(new FileInfo(GblVal.CurrentProjectPath).Directory.FullName + @"\" + selecteddrawingfilename.Replace(".dwg", txtPROVP.Text + ".dwg"));
+                    // As in the drawing variant, the new drawing is named by txtPROVP and ".dwg" in
+                    // place of the extension, so "12-345.xlsm" gives "12-345-ProvP.dwg".
+                    fiNewDrawing = new FileInfo(new FileInfo(GblVal.CurrentProjectPath).Directory.FullName + @"\" + Path.GetFileNameWithoutExtension(selecteddrawingfilename) + txtPROVP.Text + ".dwg");
                 }
 
 
