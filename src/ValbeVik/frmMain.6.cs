@@ -463,12 +463,11 @@ namespace ValbeVik
                     if (value == string.Empty)
                     {
                         string key = GblVal.CurrentProperties.Keys[i];
-                        // An empty text-style key is given Standard, but the method still moves
-                        // focus and returns false. On the next OK the key holds Standard and
-                        // passes this check.
+                        // An empty text-style key is given Standard and checking goes on.
                         if (key == "TTEXTSTYLE" || key == "TFTEXTSTYLE" || key == "TMTEXTSTYLE")
                         {
                             GblVal.CurrentProperties[key] = "Standard";
+                            continue;
                         }
                         else
                             MessageBox.Show(GblVal.CurrentProperties.Keys[i] + " är tom. Ange ett numeriskt värde.", GblVal.productname);
@@ -637,9 +636,13 @@ namespace ValbeVik
                     if (values == string.Empty)
                     {
                         string key = dm.Keys[i];
+                        // As above, an empty text style is given Standard, in the map as well,
+                        // and checking goes on.
                         if (key == "TTEXTSTYLE" || key == "TFTEXTSTYLE" || key == "TMTEXTSTYLE")
                         {
                             GblVal.CurrentProperties[key] = "Standard";
+                            dm[key] = "Standard";
+                            continue;
                         }
                         else
                             MessageBox.Show(dm.Keys[i] + " är tom. Ange ett numeriskt värde.", GblVal.productname);
@@ -652,7 +655,7 @@ namespace ValbeVik
                         // btnData_Click runs, tab page 2 of klasstabControl is selected and a
                         // control named TSysLT is looked up there. TSysLT6432R gives index 2 and
                         // the control name TSysLTR.
-                        string[] layerstyles = new string[] { "TSysName", "TLayCol", "TSysCol", "TLayLT", "TSysLTW", "TSysLT", "TLayDetD", "TLayColD" };
+                        string[] layerstyles = new string[] { "TSysName", "TLayColD", "TLayCol", "TSysCol", "TLayLT", "TSysLTW", "TSysLT", "TLayDetD" };
                         System.Windows.Forms.Control[] control = this.Controls.Find(controlname, true);
                         Control ctrl = null;
                         if (control.Length == 0)
