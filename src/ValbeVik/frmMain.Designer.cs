@@ -145,6 +145,8 @@ namespace ValbeVik
                     {
                         foreach (System.IO.FileInfo fi in finsstyrchive)
                         {
+                            // As in the right-click variant, only drawings are opened and updated.
+                            if (!fi.FullName.ToLower().EndsWith(".dwg")) continue;
                             iutility.DataMap tdrdm = new iutility.DataMap();
                             tdrdm.SetParam("FilNamn", fi.FullName);
                             tdrdm["REVD"] = DataAccess.getDrawingData(DataAccess.getDrawinglkey(fi.FullName))["RevDate"];
@@ -180,7 +182,7 @@ namespace ValbeVik
 
                 System.IO.FileInfo dwgf = new System.IO.FileInfo(Convert.ToString(dr.Cells["dwg_sfilename"].Value));
 
-                System.IO.FileInfo toreplace = filestochange.Where(f => f.Name.ToLower() == dwgf.Name.ToLower()).SingleOrDefault();
+                System.IO.FileInfo toreplace = filestochange.Where(f => f.Name.ToLower() == dwgf.Name.ToLower()).FirstOrDefault();
                 if (toreplace == null) continue;
 
                 System.IO.FileInfo newfileinfo = new System.IO.FileInfo(defpath + "\\" + dwgf.Name);
@@ -351,6 +353,7 @@ namespace ValbeVik
             DialogResult result = inputBox.ShowDialog();
 
             checklist = clb.CheckedItems.Cast<string>().ToList();
+            inputBox.Dispose();
 
             return result;
         }
@@ -434,6 +437,7 @@ namespace ValbeVik
             DialogResult result = inputBox.ShowDialog();
             var comboBox = inputBox.Controls.Find("SettingName", true)[0];
             input = comboBox.Text;
+            inputBox.Dispose();
 
             return result;
         }
