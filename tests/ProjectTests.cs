@@ -136,6 +136,8 @@ namespace ValbeVik.Tests
                 Assert.Equal("NÄTKARTA", frm.BLANKETTYP.Text);
                 Assert.Equal("ENTRÉSIGNAL=C1", frm.OBJEKT1.Text);
                 Assert.True(frm.btnCreateDWG.Enabled);
+                Choose(frm.Dokumentklassifiseringskod, "&ELU - Gruppförteckning");
+                Assert.Equal("=C1&ELU001-2", Field<TextBox>(frm, "lblDokumentbeteckningnew").Text);
             }
         }
 
