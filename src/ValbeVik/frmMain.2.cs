@@ -588,11 +588,12 @@ namespace ValbeVik
                     // and that object replaces XmlData.
                     System.Xml.Serialization.XmlSerializer x =
                    new System.Xml.Serialization.XmlSerializer(typeof(BLANKETTYPS));
-                    System.IO.TextReader tr =
-                       new System.IO.StreamReader(iutility.GblVal.AppPath + "\\" + GblVal.IxdeRoTELE_BlankettList);
-                    object o = x.Deserialize(tr);
-                    XmlData = ((BLANKETTYPS)o);
-                    tr.Close();
+                    using (System.IO.TextReader tr =
+                       new System.IO.StreamReader(iutility.GblVal.AppPath + "\\" + GblVal.IxdeRoTELE_BlankettList))
+                    {
+                        object o = x.Deserialize(tr);
+                        XmlData = ((BLANKETTYPS)o);
+                    }
                 }
                 catch (Exception ex)
                 {

@@ -459,8 +459,8 @@ namespace ValbeVik
                     if (!access_permission(PROJECT_PATH.Text))
                     {
                         MessageBox.Show("Projektet kan inte sparas på angiven plats. Osak: Användaren kan sakna skrivar rättigheter. Utöka användarens rättigheter eller välv annan plats i datorn.", GblVal.productcaption);
-                        // Clearing the path here makes the check at the end of the method disable
-                        // both save buttons.
+                        // Clearing the path runs PROJECT_PATH_TextChanged, whose EnableSaveButton
+                        // disables both save buttons; the check at the end is not reached.
                         PROJECT_PATH.Text = string.Empty;
                         return;
                     }
