@@ -136,6 +136,8 @@ namespace ValbeVik.Tests
                 Assert.Equal("NÄTKARTA", frm.BLANKETTYP.Text);
                 Assert.Equal("ENTRÉSIGNAL=C1", frm.OBJEKT1.Text);
                 Assert.True(frm.btnCreateDWG.Enabled);
+                Choose(frm.Dokumentklassifiseringskod, "&ELU - Gruppförteckning");
+                Assert.Equal("=C1&ELU001-2", Field<TextBox>(frm, "lblDokumentbeteckningnew").Text);
             }
         }
 
@@ -220,6 +222,26 @@ namespace ValbeVik.Tests
         }
 
         [Fact]
+        public void RenameToATakenNameKeepsTheDrawingAndItsListedName()
+        {
+            using (frmMain frm = Open("Byt namn", false))
+            {
+                string file = CreateDrawing(frm);
+                File.WriteAllText(Path.Combine(GblVal.AppPath, "-C1&EFA002.dwg"), "X=1");
+
+                Rename(frm, rename =>
+                {
+                    rename.Lopnummer.Text = "002";
+                    Click(rename, "btnOK");
+                    if (rename.DialogResult != DialogResult.OK) Click(rename, "btnCancel");
+                });
+
+                Assert.True(File.Exists(file));
+                Assert.Equal(new[] { "-C1&EFA001.dwg" }, Listed(frm));
+            }
+        }
+
+        [Fact]
         public void WorkbookIsCreatedFromItsTemplateAndListed()
         {
             using (frmMain frm = Open("Arbetsbok", false))
@@ -233,6 +255,31 @@ namespace ValbeVik.Tests
                 Assert.Equal("STYCKLISTA Klass B", workbook.ReadCell("Startsida", "C17").Text);
                 Assert.Equal("-C1&EPB002", workbook.ReadCell("Startsida", "C22").Text);
                 Assert.Contains("-C1&EPB002.xlsm", Listed(frm));
+            }
+        }
+
+        [Theory]
+        [InlineData("NÄTSCHEMA", ".dwg")]
+        [InlineData("Egen lista - xls", ".xlsm")]
+        public void FileIsCreatedUnderTheEarlierStandardWithNoObjectChosen(string blankett, string extension)
+        {
+            TestHost.NewAppPath();
+            SeedOwnFormType("Egen lista - xls", "BLANKETT15", true);
+            string next = NewProject("Nästa", true);
+            string first = NewProject("Första", true);
+            DataAccess.AddObjekt(new OBJEKT { ValueMember = "X1", DisplayMember = "EGET OBJEKT" });
+            using (frmMain frm = OpenMain(first))
+            {
+                // The own object of the first project is no item of the next project's list.
+                Designate(frm, null, "X1  - EGET OBJEKT", "&EFA - Nätkarta", blankett, "001", null);
+                ChooseFile(next);
+                Call(frm, "btnOpen_Click", frm, EventArgs.Empty);
+                Designate(frm, null, null, "&EFA - Nätkarta", blankett, "001", null);
+                WhenShown<frmskapafiler>(f => f.btnOK.PerformClick());
+
+                Call(frm, "btnCreateDWG_Click", frm, EventArgs.Empty);
+
+                Assert.Equal(new[] { "E64&EFA-001" + extension }, Listed(frm));
             }
         }
 
@@ -477,13 +524,13 @@ namespace ValbeVik.Tests
         }
 
         /// <summary>
-        /// Fills the create tab; a null aspect or page is left as it is.
+        /// Fills the create tab; a null aspect, object or page is left as it is.
         /// </summary>
         private static void Designate(frmMain frm, string aspekt, string objekt, string kod, string blankett, string lopnummer, string sida)
         {
             frm.TabControl1.SelectedIndex = 1;
             if (aspekt != null) Choose(frm.ASPEKT, aspekt);
-            Choose(frm.OBJEKT, objekt);
+            if (objekt != null) Choose(frm.OBJEKT, objekt);
             Choose(frm.Dokumentklassifiseringskod, kod);
             Choose(frm.BLANKETTYPList, blankett);
             frm.Lopnummer.Text = lopnummer;
@@ -531,12 +578,13 @@ namespace ValbeVik.Tests
         }
 
         /// <summary>
-        /// An own form type of the current standard made from NÄTKARTA, with its drawing in AppPath.
+        /// An own form type of the current (or the earlier) standard made from NÄTKARTA, with its
+        /// drawing in AppPath.
         /// </summary>
-        private static BLANKETTYP SeedOwnFormType(string text, string file)
+        private static BLANKETTYP SeedOwnFormType(string text, string file, bool tidigare = false)
         {
             File.WriteAllText(Path.Combine(GblVal.AppPath, file + ".dwg"), string.Empty);
-            BLANKETTYP own = new BLANKETTYP { DisplayMember = text, ValueMember = file, IsCustom = true, ParentBlankett = "NÄTKARTA", Id = Guid.NewGuid() };
+            BLANKETTYP own = new BLANKETTYP { DisplayMember = text, ValueMember = file, IsCustom = true, IsTidigare = tidigare, ParentBlankett = "NÄTKARTA", Id = Guid.NewGuid() };
             BLANKETTYPS list = ListFile();
             list.BLANKETTYPList = list.BLANKETTYPList.Concat(new[] { own }).ToArray();
             GblVal.SerialiseObject(list, Path.Combine(GblVal.AppPath, GblVal.IxdeRoTELE_BlankettList));

@@ -66,6 +66,11 @@ namespace ValbeVik
                 //or does not exist (has already been processed)
                 return true;
             }
+            catch (UnauthorizedAccessException)
+            {
+                //the file is read-only or the user may not write it
+                return true;
+            }
             finally
             {
                 if (fs != null)
@@ -160,7 +165,7 @@ namespace ValbeVik
                 try
                 {
                     // The global path is set before the database calls. If any of them throws, the
-                    // error is shown but CurrentProjectPath keeps the new path.
+                    // error is shown and CurrentProjectPath is cleared, as no project is open.
                     GblVal.CurrentProjectPath = PROJECT_PATH.Text + "\\" + PROJECT_NAME.Text + ".sqlite";
                     DataAccess.createNewDatabase(GblVal.CurrentProjectPath);
                     DataAccess.connectToDatabase(GblVal.CurrentProjectPath);
@@ -176,6 +181,7 @@ namespace ValbeVik
                 }
                 catch (Exception f)
                 {
+                    GblVal.CurrentProjectPath = string.Empty;
                     MessageBox.Show(f.Message + " " + f.StackTrace);
                 }
             }
@@ -414,6 +420,7 @@ namespace ValbeVik
                     Text = GblVal.productcaption + " - Projekt: " + PROJECT_NAME.Text + "                              Systeminställning - " + GblVal.lastsysteminstallning;
                     ufrm.Close();
                 }
+                ufrm.Dispose();
 
             }
         }
@@ -668,13 +675,13 @@ namespace ValbeVik
                         // document designation with a .dwg extension. For example,
                         // "C:\Proj\old.dwg" with designation "A-101" becomes "C:\Proj\A-101.dwg".
                         FileInfo filename = new FileInfo(new FileInfo(dwg_sfilename).Directory.FullName + "\\" + frmRename.Formdata.GetStrParam("lblDokumentbeteckningnew") + ".dwg");
-                        // The database gets the new name before File.Move runs. If the move
-                        // throws, the error is shown, the database keeps the new name, and the
-                        // file keeps the old one.
-                        DataAccess.RenameDrawing(filename, frmRename.SelectedDwgLkey);
+                        // The database gets the new name only once File.Move has run. If the
+                        // move throws, for example when the name is taken or the file is open,
+                        // the error is shown and file and database keep the old name.
                         try
                         {
                             File.Move(dwg_sfilename, filename.FullName);
+                            DataAccess.RenameDrawing(filename, frmRename.SelectedDwgLkey);
                         }
                         catch (Exception exc1)
                         {
