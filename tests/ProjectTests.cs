@@ -176,18 +176,15 @@ namespace ValbeVik.Tests
             using (frmMain frm = Open("Byt namn", false))
             {
                 string file = CreateDrawing(frm);
-                frm.TabControl1.SelectedIndex = 2;
-                frm.DrawingList.Rows[0].Selected = true;
                 string[] chosen = null;
-                WhenShown<frmRename>(rename =>
+
+                Rename(frm, rename =>
                 {
                     chosen = new[] { rename.BLANKETTYPList.Text, rename.ASPEKT.Text, rename.OBJEKT.Text, rename.Dokumentklassifiseringskod.Text };
                     rename.Lopnummer.Text = "002";
                     Click(rename, "btnOK");
                     if (rename.DialogResult != DialogResult.OK) Click(rename, "btnCancel");
                 });
-
-                Call(frm, "renameSelectedDrawingToolStripMenuItem_Click", frm, EventArgs.Empty);
 
                 Assert.Equal(new[] { "NÄTKARTA", "Produktorienterad –", "ENTRÉSIGNAL", "Nätkarta" }, chosen);
                 Assert.False(File.Exists(file));
