@@ -14,7 +14,7 @@ namespace SecureApp
     {
         FileInfo[] mfileinfolist;
         private string prompt;
-        private Button btnRetry;
+        private Button btnOK;
         private ToolTip toolTip1;
         private ListView lstFiles;
         public CheckBox chkFiles;
@@ -87,13 +87,13 @@ namespace SecureApp
             lblPrompt.Text = prompt;
         }
 
-        private void frmRepair_Load(object sender, EventArgs e)
+        private void frmInvalidFiles_Load(object sender, EventArgs e)
         {
             // Replaces the designer title with the product name when the form loads.
             this.Text = ValbeVik.GblVal.productname;
         }
 
-        private void btnRetry_Click(object sender, EventArgs e)
+        private void btnOK_Click(object sender, EventArgs e)
         {
             // Setting DialogResult on a form shown modally closes it and returns Yes to the
             // caller.
@@ -123,7 +123,7 @@ namespace SecureApp
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmInvalidFiles));
-            this.btnRetry = new System.Windows.Forms.Button();
+            this.btnOK = new System.Windows.Forms.Button();
             this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
             this.lstFiles = new System.Windows.Forms.ListView();
             this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
@@ -133,15 +133,15 @@ namespace SecureApp
             this.listBox1 = new System.Windows.Forms.ListBox();
             this.SuspendLayout();
             // 
-            // btnRetry
+            // btnOK
             // 
-            this.btnRetry.Location = new System.Drawing.Point(256, 253);
-            this.btnRetry.Name = "btnRetry";
-            this.btnRetry.Size = new System.Drawing.Size(70, 23);
-            this.btnRetry.TabIndex = 12;
-            this.btnRetry.Text = "OK";
-            this.btnRetry.UseVisualStyleBackColor = true;
-            this.btnRetry.Click += new System.EventHandler(this.btnRetry_Click);
+            this.btnOK.Location = new System.Drawing.Point(256, 253);
+            this.btnOK.Name = "btnOK";
+            this.btnOK.Size = new System.Drawing.Size(70, 23);
+            this.btnOK.TabIndex = 12;
+            this.btnOK.Text = "OK";
+            this.btnOK.UseVisualStyleBackColor = true;
+            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
             // lstFiles
             // 
@@ -203,7 +203,7 @@ namespace SecureApp
             this.Controls.Add(this.lblPrompt);
             this.Controls.Add(this.chkFiles);
             this.Controls.Add(this.lstFiles);
-            this.Controls.Add(this.btnRetry);
+            this.Controls.Add(this.btnOK);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.MaximizeBox = false;
@@ -212,7 +212,7 @@ namespace SecureApp
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "IxdeRo TELE Ver 1.17.35";
             this.TopMost = true;
-            this.Load += new System.EventHandler(this.frmRepair_Load);
+            this.Load += new System.EventHandler(this.frmInvalidFiles_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 
