@@ -39,8 +39,7 @@ namespace ManagedClasses
                     ValbeVik.GblVal.ThreadIndex = 0;
                     // Opens the .config belonging to the executing assembly's file, not the host
                     // executable's.
-                    FileInfo fileInfo = new FileInfo(Assembly.GetExecutingAssembly().Location);
-                    ValbeVik.GblVal.LocalConfiguration = ConfigurationManager.OpenExeConfiguration(fileInfo.FullName);
+                    ValbeVik.GblVal.LocalConfiguration = ConfigurationManager.OpenExeConfiguration(new FileInfo(Assembly.GetExecutingAssembly().Location).FullName);
                     // A missing key makes the Settings indexer return null, so .Value throws; the
                     // catch below shows that message and stack trace.
                     ValbeVik.GblVal.ParentModuleName = ValbeVik.GblVal.LocalConfiguration.AppSettings.Settings["ParentModuleName"].Value;
