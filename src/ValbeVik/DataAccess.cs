@@ -163,19 +163,19 @@ namespace ValbeVik
                     iutility.DataMap objAttMap = iutility.DLLWraper.ImportDrawing(drawing, dataMap, iutility.CADBL.OpenMode.OPEN_FOR_READ);
                     // GetMappedDM maps a register name to the attribute tag used in the drawing,
                     // so the loop below finds each value by its tag. For example, if the map holds
-                    // INNH1 → X, then dataMap2["INNH1"] = objAttMap["X"].
+                    // INNH1 → X, then drawingData["INNH1"] = objAttMap["X"].
                     iutility.DataMap dataObjAttMap = GblVal.GetMappedDM;
-                    iutility.DataMap dataMap2 = new iutility.DataMap();
+                    iutility.DataMap drawingData = new iutility.DataMap();
                     // A drawing that yields no attributes gets no register row and no message.
                     if (objAttMap.Count != 0)
                     {
                         foreach (string Key in dataObjAttMap.GetKeys())
-                            dataMap2.SetParam(Key, objAttMap.GetStrParam(dataObjAttMap.GetStrParam(Key)));
+                            drawingData.SetParam(Key, objAttMap.GetStrParam(dataObjAttMap.GetStrParam(Key)));
 
                         // updateDrawingData removes REVD and stores RevDate, so the revision date
                         // is copied across here before that happens.
-                        dataMap2["RevDate"] = dataMap2["REVD"];
-                        updateDrawingData(dataMap2, drawing);
+                        drawingData["RevDate"] = drawingData["REVD"];
+                        updateDrawingData(drawingData, drawing);
                     }
                 }
                 else
@@ -206,14 +206,14 @@ namespace ValbeVik
                     iutility.GblVal.CloseNewDrawing = true;
                     iutility.DataMap objAttMap = iutility.DLLWraper.UpdateDrawing(drawing, dataMap, iutility.CADBL.OpenMode.OPEN_FOR_READ);
                     iutility.DataMap dataObjAttMap = GblVal.GetMappedDM;
-                    iutility.DataMap dataMap2 = new iutility.DataMap();
+                    iutility.DataMap drawingData = new iutility.DataMap();
                     if (objAttMap.Count != 0)
                     {
                         foreach (string Key in dataObjAttMap.GetKeys())
-                            dataMap2.SetParam(Key, objAttMap.GetStrParam(dataObjAttMap.GetStrParam(Key)));
+                            drawingData.SetParam(Key, objAttMap.GetStrParam(dataObjAttMap.GetStrParam(Key)));
 
-                        dataMap2["RevDate"] = dataMap2["REVD"];
-                        updateDrawingData(dataMap2, drawing);
+                        drawingData["RevDate"] = drawingData["REVD"];
+                        updateDrawingData(drawingData, drawing);
                     }
                 }
                 else
@@ -249,56 +249,56 @@ namespace ValbeVik
 
         public static void CallImportTeleregDrawingsDotNET(List<string> drawinglist)
         {
-            // The keys of dataMap1 are the attribute tags requested from each drawing. They are
+            // The keys of requestedTags are the attribute tags requested from each drawing. They are
             // all given empty values here, and later the same keys are read back by name.
-            iutility.DataMap dataMap1 = new iutility.DataMap();
-            dataMap1.SetParam("RAD1", "");
-            dataMap1.SetParam("RAD2", "");
-            dataMap1.SetParam("RAD3", "");
-            dataMap1.SetParam("RAD4", "");
-            dataMap1.SetParam("DOK_TYP", "");
-            dataMap1.SetParam("DOK_NR", "");
-            dataMap1.SetParam("REVINDERING", "");
-            dataMap1.SetParam("ORT", "");
-            dataMap1.SetParam("TELE", "");
-            dataMap1.SetParam("RIT", "");
-            dataMap1.SetParam("DATUM", "");
-            dataMap1.SetParam("GRANSK", "");
-            dataMap1.SetParam("ARB.NR.", "");            
-            dataMap1.SetParam("REV", "");
-            dataMap1.SetParam("DWG-FIL", "");
-            dataMap1.SetParam("PLOTTAD", "");
-            dataMap1.SetParam("RAD1", "");
-            dataMap1.SetParam("STÄLL", "");
-            dataMap1.SetParam("FÄLT", "");
-            dataMap1.SetParam("PLINT", "");
-            dataMap1.SetParam("ANL.TYP", "");
+            iutility.DataMap requestedTags = new iutility.DataMap();
+            requestedTags.SetParam("RAD1", "");
+            requestedTags.SetParam("RAD2", "");
+            requestedTags.SetParam("RAD3", "");
+            requestedTags.SetParam("RAD4", "");
+            requestedTags.SetParam("DOK_TYP", "");
+            requestedTags.SetParam("DOK_NR", "");
+            requestedTags.SetParam("REVINDERING", "");
+            requestedTags.SetParam("ORT", "");
+            requestedTags.SetParam("TELE", "");
+            requestedTags.SetParam("RIT", "");
+            requestedTags.SetParam("DATUM", "");
+            requestedTags.SetParam("GRANSK", "");
+            requestedTags.SetParam("ARB.NR.", "");            
+            requestedTags.SetParam("REV", "");
+            requestedTags.SetParam("DWG-FIL", "");
+            requestedTags.SetParam("PLOTTAD", "");
+            requestedTags.SetParam("RAD1", "");
+            requestedTags.SetParam("STÄLL", "");
+            requestedTags.SetParam("FÄLT", "");
+            requestedTags.SetParam("PLINT", "");
+            requestedTags.SetParam("ANL.TYP", "");
 
-            // DWG_FROM_TELEREG is copied into dataMap2 below with the value read from the drawing;
+            // DWG_FROM_TELEREG is copied into drawingData below with the value read from the drawing;
             // IS_DWG_FROM_TELEREG later looks for a stored value of "yes".
-            dataMap1.SetParam("DWG_FROM_TELEREG", "YES");
+            requestedTags.SetParam("DWG_FROM_TELEREG", "YES");
             for (int index = 0; index < drawinglist.Count; ++index)
             {
                 string drawing = drawinglist[index];
                 if (File.Exists(drawing))
                 {
                     iutility.GblVal.CloseNewDrawing = true;
-                    iutility.DataMap objAttMap = iutility.DLLWraper.ImportDrawing(drawing, dataMap1, iutility.CADBL.OpenMode.OPEN_FOR_READ);
+                    iutility.DataMap objAttMap = iutility.DLLWraper.ImportDrawing(drawing, requestedTags, iutility.CADBL.OpenMode.OPEN_FOR_READ);
                     iutility.DataMap dataOtherAttMap = GblVal.GetMappedDM;
-                    iutility.DataMap dataMap2 = new iutility.DataMap();
+                    iutility.DataMap drawingData = new iutility.DataMap();
                     if (objAttMap.Count != 0)
                     {
                         foreach (string key in dataOtherAttMap.GetKeys())
-                            dataMap2.SetParam(key, objAttMap.GetStrParam(dataOtherAttMap.GetStrParam(key)));
+                            drawingData.SetParam(key, objAttMap.GetStrParam(dataOtherAttMap.GetStrParam(key)));
 
                         // Runs after the mapped copy, so a raw tag whose name equals a register
                         // name overwrites the mapped value for that name.
-                        foreach (string key in dataMap1.GetKeys())
-                            dataMap2.SetParam(key, objAttMap.GetStrParam(key));
+                        foreach (string key in requestedTags.GetKeys())
+                            drawingData.SetParam(key, objAttMap.GetStrParam(key));
 
                         //for tele reg
-                        dataMap2["RevDate"] = dataMap2["REVD"];
-                        updateDrawingData(dataMap2, drawing);
+                        drawingData["RevDate"] = drawingData["REVD"];
+                        updateDrawingData(drawingData, drawing);
                     }
                 }
                 else
@@ -318,53 +318,53 @@ namespace ValbeVik
         /// </summary>
         public static void CallImportTeleregDrawings(List<string> drawinglist)
         {
-            iutility.DataMap dataMap1 = new iutility.DataMap();
-            dataMap1.SetParam("RAD1", "");
-            dataMap1.SetParam("RAD2", "");
-            dataMap1.SetParam("RAD3", "");
-            dataMap1.SetParam("RAD4", "");
-            dataMap1.SetParam("DOK_TYP", "");
-            dataMap1.SetParam("DOK_NR", "");
-            dataMap1.SetParam("REVINDERING", "");
-            dataMap1.SetParam("ORT", "");
-            dataMap1.SetParam("TELE", "");
-            dataMap1.SetParam("RIT", "");
-            dataMap1.SetParam("DATUM", "");
-            dataMap1.SetParam("GRANSK", "");
-            dataMap1.SetParam("ARB.NR.", "");
-            dataMap1.SetParam("REV", "");
-            dataMap1.SetParam("DWG-FIL", "");
-            dataMap1.SetParam("PLOTTAD", "");
-            dataMap1.SetParam("RAD1", "");
-            dataMap1.SetParam("STÄLL", "");
-            dataMap1.SetParam("FÄLT", "");
-            dataMap1.SetParam("PLINT", "");
-            dataMap1.SetParam("ANL.TYP", "");
+            iutility.DataMap requestedTags = new iutility.DataMap();
+            requestedTags.SetParam("RAD1", "");
+            requestedTags.SetParam("RAD2", "");
+            requestedTags.SetParam("RAD3", "");
+            requestedTags.SetParam("RAD4", "");
+            requestedTags.SetParam("DOK_TYP", "");
+            requestedTags.SetParam("DOK_NR", "");
+            requestedTags.SetParam("REVINDERING", "");
+            requestedTags.SetParam("ORT", "");
+            requestedTags.SetParam("TELE", "");
+            requestedTags.SetParam("RIT", "");
+            requestedTags.SetParam("DATUM", "");
+            requestedTags.SetParam("GRANSK", "");
+            requestedTags.SetParam("ARB.NR.", "");
+            requestedTags.SetParam("REV", "");
+            requestedTags.SetParam("DWG-FIL", "");
+            requestedTags.SetParam("PLOTTAD", "");
+            requestedTags.SetParam("RAD1", "");
+            requestedTags.SetParam("STÄLL", "");
+            requestedTags.SetParam("FÄLT", "");
+            requestedTags.SetParam("PLINT", "");
+            requestedTags.SetParam("ANL.TYP", "");
 
-            dataMap1.SetParam("DWG_FROM_TELEREG", "YES");
-            // Because every key of dataMap1 is copied into dataMap2, TDEKB is also stored as a
+            requestedTags.SetParam("DWG_FROM_TELEREG", "YES");
+            // Because every key of requestedTags is copied into drawingData, TDEKB is also stored as a
             // drawing property, with the value read from the drawing.
-            dataMap1.SetParam("TDEKB", "TDEKBG");
+            requestedTags.SetParam("TDEKB", "TDEKBG");
             for (int index = 0; index < drawinglist.Count; ++index)
             {
                 string drawing = drawinglist[index];
                 if (File.Exists(drawing))
                 {
                     iutility.GblVal.CloseNewDrawing = true;
-                    iutility.DataMap objAttMap = iutility.DLLWraper.UpdateDrawing(drawing, dataMap1, iutility.CADBL.OpenMode.OPEN_FOR_READ);
+                    iutility.DataMap objAttMap = iutility.DLLWraper.UpdateDrawing(drawing, requestedTags, iutility.CADBL.OpenMode.OPEN_FOR_READ);
                     iutility.DataMap dataOtherAttMap = GblVal.GetMappedDM;
-                    iutility.DataMap dataMap2 = new iutility.DataMap();
+                    iutility.DataMap drawingData = new iutility.DataMap();
                     if (objAttMap.Count != 0)
                     {
                         foreach (string key in dataOtherAttMap.GetKeys())
-                            dataMap2.SetParam(key, objAttMap.GetStrParam(dataOtherAttMap.GetStrParam(key)));
+                            drawingData.SetParam(key, objAttMap.GetStrParam(dataOtherAttMap.GetStrParam(key)));
 
-                        foreach (string key in dataMap1.GetKeys())
-                            dataMap2.SetParam(key, objAttMap.GetStrParam(key));
+                        foreach (string key in requestedTags.GetKeys())
+                            drawingData.SetParam(key, objAttMap.GetStrParam(key));
 
                         //for tele reg
-                        dataMap2["RevDate"] = dataMap2["REVD"];
-                        updateDrawingData(dataMap2, drawing);
+                        drawingData["RevDate"] = drawingData["REVD"];
+                        updateDrawingData(drawingData, drawing);
                     }
                 }
                 else
@@ -910,7 +910,7 @@ namespace ValbeVik
 
 
 
-            DataTable dt3 = new DataTable();
+            DataTable dtProperties = new DataTable();
             try
             {
                 // Loads every property row of every drawing at once; the filling step below
@@ -918,7 +918,7 @@ namespace ValbeVik
                 sql = "select dwp_lkey, dwp_dwg_lkey, dwp_sname, dwp_svalue from tdrawingproperties order by dwp_lkey";
                 SQLiteCommand command2 = new SQLiteCommand(sql, m_dbConnection);
                 SQLiteDataAdapter adapter2 = new SQLiteDataAdapter(command2);
-                adapter2.Fill(dt3);
+                adapter2.Fill(dtProperties);
             }
             catch (Exception ex) { MessageBox.Show("Error Ln 795 " + ex.Message + " " + ex.StackTrace); }
 
@@ -928,7 +928,7 @@ namespace ValbeVik
                 // already covers them or because they are internal; comparisons use ToLower.
                 string[] dmnotindt = { "blankettyp", "drawingname", "innh1", "innh2", "date", "revd", "dwg_from_telereg", "objektdisplaymember", "objektstandard", "objektvaluemember", "objekthiddendisplaymember", "filnamn", "blankettyplistselectedvalue", "stycklista", "system.data.datatable" };
                 // Distinct property names, taken from all drawings together.
-                DataRow[] dr_dwp_sname = dt3.DefaultView.ToTable(true, "dwp_sname").Rows.Cast<DataRow>().ToArray<DataRow>();
+                DataRow[] dr_dwp_sname = dtProperties.DefaultView.ToTable(true, "dwp_sname").Rows.Cast<DataRow>().ToArray<DataRow>();
                 try
                 {
                     // When no drawing is marked as a register import, this fixed set of columns is
@@ -999,7 +999,7 @@ namespace ValbeVik
                 // tdrawinglist value; names without a column are ignored.
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    DataRow[] drTemp = dt3.Select("dwp_dwg_lkey=" + dt.Rows[i]["dwg_lkey"]);
+                    DataRow[] drTemp = dtProperties.Select("dwp_dwg_lkey=" + dt.Rows[i]["dwg_lkey"]);
                     for (int j = 0; j < drTemp.Length; j++)
                     {
                         if (dt.Columns.Contains(drTemp[j]["dwp_sname"].ToString()))
@@ -1021,10 +1021,10 @@ namespace ValbeVik
             if (!validateDBFileExists(dbfullfilename))            
                 return null;
 
-            SQLiteConnection m_dbConnection2;
-            using (m_dbConnection2 = new SQLiteConnection("Data Source=" + dbfullfilename + ";Version=3;"))
+            SQLiteConnection connection;
+            using (connection = new SQLiteConnection("Data Source=" + dbfullfilename + ";Version=3;"))
             {
-                m_dbConnection2.Open();
+                connection.Open();
 
                 string sql = "select dwg_lkey,dwg_sfilename,dwg_SearchPath SearchPath, ";
                 sql += "                dwg_FileName FileName, ";
@@ -1036,7 +1036,7 @@ namespace ValbeVik
                 sql += "                RevDate ";
                 sql += "            from tdrawinglist order by dwg_lkey";
 
-                SQLiteCommand command = new SQLiteCommand(sql, m_dbConnection2);
+                SQLiteCommand command = new SQLiteCommand(sql, connection);
 
                 SQLiteDataAdapter adapter = new SQLiteDataAdapter(command);
                 DataTable dt = new DataTable();
@@ -1102,19 +1102,19 @@ namespace ValbeVik
             sql = "select INNH1, INNH2, RevDate from tdrawinglist where dwg_lkey =" + dwg_lkey;
             SQLiteCommand command2 = new SQLiteCommand(sql, m_dbConnection);
             SQLiteDataAdapter adapter2 = new SQLiteDataAdapter(command2);
-            DataTable dt2 = new DataTable();
-            adapter2.Fill(dt2);
-            if (dt2.Rows.Count == 1)
+            DataTable dtDrawingList = new DataTable();
+            adapter2.Fill(dtDrawingList);
+            if (dtDrawingList.Rows.Count == 1)
             {
-                dm.SetParam("INNH1", dt2.Rows[0]["INNH1"]);
-                dm.SetParam("INNH2", dt2.Rows[0]["INNH2"]);
-                dm.SetParam("RevDate", dt2.Rows[0]["RevDate"]);
+                dm.SetParam("INNH1", dtDrawingList.Rows[0]["INNH1"]);
+                dm.SetParam("INNH2", dtDrawingList.Rows[0]["INNH2"]);
+                dm.SetParam("RevDate", dtDrawingList.Rows[0]["RevDate"]);
             }
             else
             {
                 // Shown whenever the row count is not exactly one, including zero; the list fields
                 // are then simply not set.
-                MessageBox.Show("Error " + sql + " returns more than " + dt2.Rows.Count.ToString() + " row");
+                MessageBox.Show("Error " + sql + " returns more than " + dtDrawingList.Rows.Count.ToString() + " row");
             }
 
             dm.Append(getProjectData());
