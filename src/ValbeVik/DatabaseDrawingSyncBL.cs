@@ -329,8 +329,8 @@ namespace ValbeVik
                     foreach (System.Windows.Forms.DataGridViewRow row in dataGridViewSelectedRowCollection)
                     {
                         tmp++;
-                        int sdrow = Convert.ToInt32(row.Cells[0].Value);
-                        DataRowCollection drcol = DataAccess.GetDrawingDataRow(sdrow).Rows;
+                        int dwg_lkey = Convert.ToInt32(row.Cells[0].Value);
+                        DataRowCollection drcol = DataAccess.GetDrawingDataRow(dwg_lkey).Rows;
                         // An ID with no database row is skipped, and a file that fails is
                         // reported; either way the selected rows after it are still processed.
                         if (drcol.Count == 0)
@@ -371,15 +371,15 @@ namespace ValbeVik
                     foreach (System.Windows.Forms.DataGridViewRow row in dataGridViewSelectedRowCollection)
                     {
                         tmp++;
-                        int sdrow = Convert.ToInt32(row.Cells[0].Value);
-                        DataRowCollection drcol = DataAccess.GetDrawingDataRow(sdrow).Rows;
+                        int dwg_lkey = Convert.ToInt32(row.Cells[0].Value);
+                        DataRowCollection drcol = DataAccess.GetDrawingDataRow(dwg_lkey).Rows;
                         if (drcol.Count == 0)
                             continue;
                         Synkdatabasefromdwg(drcol[0]);
                         // The ID is added after the single-row call returns. That call catches its
                         // own errors, so the ID is recorded even when the file was missing or
                         // reading failed.
-                        GblVal.syncDbFromDwgtoolStripMenuItem1_selectedrawings.Add(sdrow);
+                        GblVal.syncDbFromDwgtoolStripMenuItem1_selectedrawings.Add(dwg_lkey);
                     }
                     frmMain.getInstance().Cursor = System.Windows.Forms.Cursors.Arrow;
                     frmMain.getInstance().UseWaitCursor = false;

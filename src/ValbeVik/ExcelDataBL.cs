@@ -188,11 +188,11 @@ namespace ValbeVik
         {
         }
                         
-        internal static void openExcelDocument(string v)
+        internal static void openExcelDocument(string excelfile)
         {
             // Process.Start with a bare file path lets the shell open the file in its associated
             // application.
-            Process.Start(v);
+            Process.Start(excelfile);
         }
 
         /// <summary>

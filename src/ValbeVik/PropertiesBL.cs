@@ -137,28 +137,28 @@ namespace ValbeVik
                     // Matching uses the raw field values, so the unrenamed SysLT<code>R form is
                     // listed here and renamed below exactly as in the flat map.
                     FieldInfo[] SelectedVariables = variables.Where(field => tabtext.Contains(field.GetValue(to))).ToArray();
-                    DataMap values1 = new DataMap();
+                    DataMap cellSettings = new DataMap();
 
                     for (int j = 0; j < SelectedVariables.Length; j++)
                     {
                         string variablename = SelectedVariables[j].Name;
                         FieldInfo value = values.Where(field => field.Name.ToLower().Equals(variablename.Replace("ENV", "").ToLower() + "value")).SingleOrDefault<FieldInfo>();
-                        string name1 = Convert.ToString(SelectedVariables[j].GetValue(to));
+                        string name = Convert.ToString(SelectedVariables[j].GetValue(to));
 
-                        if (name1.StartsWith("SysLT") && name1.EndsWith("R"))
+                        if (name.StartsWith("SysLT") && name.EndsWith("R"))
                         {
-                            name1 = "SysLTR" + name1.Replace("SysLT", string.Empty).Replace("R", string.Empty);
-                            values1[name1] = value.GetValue(to);
+                            name = "SysLTR" + name.Replace("SysLT", string.Empty).Replace("R", string.Empty);
+                            cellSettings[name] = value.GetValue(to);
 
                         }
                         else
                         {
-                            values1[name1] = value.GetValue(to);
+                            cellSettings[name] = value.GetValue(to);
 
                         }
                     }
 
-                    savedata[system + columns[x]] = values1;
+                    savedata[system + columns[x]] = cellSettings;
                 }
             }
 

@@ -203,8 +203,8 @@ namespace ValbeVik
             iutility.GblVal.acadexe = GblVal.acadexe;
             iutility.GblVal.ParentModuleName = GblVal.ParentModuleName;
 
-            using (frmAddBlanket ltc = new frmAddBlanket())
-                ltc.ShowDialog();
+            using (frmAddBlanket addBlankettForm = new frmAddBlanket())
+                addBlankettForm.ShowDialog();
 
             DLLWraper.SetSystemVariable("FILEDIA", FILEDIAOrg);
         }
@@ -2277,17 +2277,17 @@ namespace ValbeVik
                     ls = ValidateLicenseTELE(false);
                 }
 
-                StringBuilder tt = new StringBuilder();
+                StringBuilder fromPopup = new StringBuilder();
 
                 // TFROMPOPUP chooses the placement of the main window; icad and bcad read it
                 // through the sds getter, others through the aced getter.
                 if (GblVal.ParentModuleName.ToLower() == "icad" || GblVal.ParentModuleName.ToLower() == "bcad")
                 {
-                    DLLWraper.Invokesds_getenv("TFROMPOPUP", tt);
+                    DLLWraper.Invokesds_getenv("TFROMPOPUP", fromPopup);
                 }
                 else
                 {
-                    DLLWraper.InvokeacedGetEnv("TFROMPOPUP", tt);
+                    DLLWraper.InvokeacedGetEnv("TFROMPOPUP", fromPopup);
                 }
                 if (ls == 0)
                 {
@@ -2295,27 +2295,27 @@ namespace ValbeVik
                     {
                         // A value of 0, or any value other than 0 and 1, centres the window; 1
                         // places it at mainformx, mainformy from the UI.dll.config in AppPath.
-                        if (tt.ToString() == "0")
+                        if (fromPopup.ToString() == "0")
                         {
                             frm.StartPosition = FormStartPosition.CenterScreen;
                         }
-                        else if (tt.ToString() == "1")
+                        else if (fromPopup.ToString() == "1")
                         {
                             string appConfigfile = GblVal.AppPath + "\\" + GblVal.eldirektfilename + "UI.dll.config";
                             XmlDocument docapp = new XmlDocument();
                             docapp.XmlResolver = null;
                             docapp.Load(appConfigfile);
                             XmlNodeList nodesApp = docapp.GetElementsByTagName("add");
-                            XmlNode ylist = nodesApp.Cast<XmlNode>().Where(n => n.Attributes["key"].Value.ToLower() == "mainformy").FirstOrDefault();
-                            string ly = ylist.Attributes["value"].Value;
-                            XmlNode xlist = nodesApp.Cast<XmlNode>().Where(n => n.Attributes["key"].Value.ToLower() == "mainformx").FirstOrDefault();
-                            string xx = xlist.Attributes["value"].Value;
+                            XmlNode yNode = nodesApp.Cast<XmlNode>().Where(n => n.Attributes["key"].Value.ToLower() == "mainformy").FirstOrDefault();
+                            string yValue = yNode.Attributes["value"].Value;
+                            XmlNode xNode = nodesApp.Cast<XmlNode>().Where(n => n.Attributes["key"].Value.ToLower() == "mainformx").FirstOrDefault();
+                            string xValue = xNode.Attributes["value"].Value;
 
                             frm.StartPosition = FormStartPosition.Manual;
                             // Non-numeric coordinates make Convert.ToInt32 throw FormatException,
                             // caught below and shown; a missing entry throws
                             // NullReferenceException instead.
-                            frm.Location = new System.Drawing.Point(Convert.ToInt32(xx), Convert.ToInt32(ly));
+                            frm.Location = new System.Drawing.Point(Convert.ToInt32(xValue), Convert.ToInt32(yValue));
                         }
                         else
                         {
