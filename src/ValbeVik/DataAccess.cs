@@ -877,9 +877,7 @@ namespace ValbeVik
                 DataTable dt = new DataTable();
                 adapter.Fill(dt);
 
-                iutility.DataMap dm = new iutility.DataMap(dt);
-
-                return dm;
+                return new iutility.DataMap(dt);
             }
         }
 

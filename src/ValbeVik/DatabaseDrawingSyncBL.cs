@@ -109,10 +109,9 @@ namespace ValbeVik
 
                 for (int i = 0; i < dwglistdt.Rows.Count; i++)
                 {
-                    DataRow rw = dwglistdt.Rows[i];
                     // The returned path is kept only so the error message can name the file in
                     // progress.
-                    dwg = Synkdatafromdatabase(rw);
+                    dwg = Synkdatafromdatabase(dwglistdt.Rows[i]);
                 }
             }
             catch (Exception ex)
@@ -262,10 +261,9 @@ namespace ValbeVik
             string dwg = string.Empty;
             try
             {
-                DataRow rw = drow;
-                int dwg_lkey = Convert.ToInt32(rw["dwg_lkey"]);
+                int dwg_lkey = Convert.ToInt32(drow["dwg_lkey"]);
                 DataMap dataMap = DataAccess.getDrawingData(dwg_lkey);
-                dwg = Convert.ToString(rw["dwg_sfilename"]);
+                dwg = Convert.ToString(drow["dwg_sfilename"]);
 
                 if (File.Exists(dwg))
                 {

@@ -202,8 +202,7 @@ namespace ValbeVik
             var adapter = new SQLiteDataAdapter(command);
             var propertiesdata = new DataTable();
             adapter.Fill(propertiesdata);
-            DataMap data = new DataMap(propertiesdata);
-            return data;
+            return new DataMap(propertiesdata);
         }
 
         /// <summary>
@@ -886,12 +885,11 @@ namespace ValbeVik
                     {
                         foreach (string key in cenvs.GetKeys())
                         {
-                            var mkey = key;
                             cmd.CommandText = "insert into tcolumndisplay (col_psname,col_fsname, col_sname, col_svalue) values(@psname, @fsname, @name, @value)";
                             cmd.Parameters.Clear();
                             cmd.Parameters.AddWithValue("@psname", projectname ?? string.Empty);
                             cmd.Parameters.AddWithValue("@fsname", fsname ?? string.Empty);
-                            cmd.Parameters.AddWithValue("@name", mkey);
+                            cmd.Parameters.AddWithValue("@name", key);
                             cmd.Parameters.AddWithValue("@value", cenvs.GetStrParam(key) ?? string.Empty);
                             cmd.ExecuteNonQuery();
                         }
@@ -927,12 +925,11 @@ namespace ValbeVik
                     {
                         foreach (string key in cenvs.GetKeys())
                         {
-                            var mkey = key;
                             cmd.CommandText = "insert into tcolumnwidth (col_psname, col_fsname, col_sname, col_svalue) values(@psname, @fsname, @name, @value)";
                             cmd.Parameters.Clear();
                             cmd.Parameters.AddWithValue("@psname", projectname ?? string.Empty);
                             cmd.Parameters.AddWithValue("@fsname", fsname ?? string.Empty);
-                            cmd.Parameters.AddWithValue("@name", mkey);
+                            cmd.Parameters.AddWithValue("@name", key);
                             cmd.Parameters.AddWithValue("@value", cenvs.GetStrParam(key) ?? string.Empty);
                             cmd.ExecuteNonQuery();
                         }
@@ -970,12 +967,11 @@ namespace ValbeVik
                     {
                         foreach (string key in cenvs.GetKeys())
                         {
-                            var mkey = key;
                             cmd.CommandText = "insert into tcolumndisplayindex (col_psname, col_fsname, col_sname, col_svalue) values(@psname, @fsname, @name, @value)";
                             cmd.Parameters.Clear();
                             cmd.Parameters.AddWithValue("@psname", projectname ?? string.Empty);
                             cmd.Parameters.AddWithValue("@fsname", fsname ?? string.Empty);
-                            cmd.Parameters.AddWithValue("@name", mkey);
+                            cmd.Parameters.AddWithValue("@name", key);
                             // Unlike the other bulk inserts, the value has no empty-string
                             // substitute; numeric strings are stored as integers by SQLite's
                             // column affinity.
@@ -1010,8 +1006,7 @@ namespace ValbeVik
                 return null;
             }
 
-            DataMap data = new DataMap(propertiesdata);
-            return data;
+            return new DataMap(propertiesdata);
         }
 
         /// <summary>
@@ -1033,8 +1028,7 @@ namespace ValbeVik
                 return null;
             }
 
-            DataMap data = new DataMap(propertiesdata);
-            return data;
+            return new DataMap(propertiesdata);
         }
 
         /// <summary>
@@ -1056,8 +1050,7 @@ namespace ValbeVik
                 return null;
             }
 
-            DataMap data = new DataMap(propertiesdata);
-            return data;
+            return new DataMap(propertiesdata);
         }
 
         /// <summary>
@@ -1162,10 +1155,9 @@ namespace ValbeVik
                     {
                         foreach (string key in data.GetKeys())
                         {
-                            var mkey = key;
                             cmd.CommandText = "insert into tplotsettings (tplt_sname, tplt_svalue) values(@name, @value)";
                             cmd.Parameters.Clear();
-                            cmd.Parameters.AddWithValue("@name", mkey);
+                            cmd.Parameters.AddWithValue("@name", key);
                             cmd.Parameters.AddWithValue("@value", data.GetStrParam(key) ?? string.Empty);
                             cmd.ExecuteNonQuery();
                         }
@@ -1200,8 +1192,7 @@ namespace ValbeVik
                     {
                         return null;
                     }
-                    DataMap data = new DataMap(propertiesdata);
-                    return data;
+                    return new DataMap(propertiesdata);
                 }
             }
         }
@@ -1232,7 +1223,6 @@ namespace ValbeVik
                     {
                         foreach (string key in data.GetKeys())
                         {
-                            var mkey = key;
                             // Each insert has its own catch, so a failing key shows a message and
                             // the loop goes on; the transaction is still committed with the rows
                             // that succeeded.
@@ -1241,7 +1231,7 @@ namespace ValbeVik
                                 cmd.CommandText = "insert into tplotsettings (col_psname, col_fsname, col_sname, col_svalue) values('', @fsname, @name, @value)";
                                 cmd.Parameters.Clear();
                                 cmd.Parameters.AddWithValue("@fsname", fsname ?? string.Empty);
-                                cmd.Parameters.AddWithValue("@name", mkey);
+                                cmd.Parameters.AddWithValue("@name", key);
                                 cmd.Parameters.AddWithValue("@value", data.GetStrParam(key) ?? string.Empty);
                                 cmd.ExecuteNonQuery();
                             }
@@ -1281,8 +1271,7 @@ namespace ValbeVik
                 return null;
             }
 
-            DataMap data = new DataMap(propertiesdata);
-            return data;
+            return new DataMap(propertiesdata);
         }
 
         /// <summary>

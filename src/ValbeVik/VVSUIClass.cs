@@ -2250,8 +2250,7 @@ namespace ValbeVik
                 GblVal.ixderotelesettingsfilename = GblVal.AppPath + "\\" + GblVal.eldirektfilename + ".sqlite";
 
                 Application.EnableVisualStyles();
-                frmSlider frm1 = new frmSlider();
-                GblVal.slider = frm1;
+                GblVal.slider = new frmSlider();
                 GblVal.SliderCompleted = false;
                 // The splash form runs on its own thread as the main form of that thread's
                 // message loop, which keeps running while validation proceeds on the calling
