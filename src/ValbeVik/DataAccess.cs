@@ -1289,11 +1289,11 @@ namespace ValbeVik
                 conn.Open();
                 string sql = "drop table if exists tenvproperties";
                 SQLiteCommand command = new SQLiteCommand(sql, conn);
-                int returnss = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
 
                 sql = "create table tenvproperties (env_lkey integer primary key autoincrement, env_sname varchar(250), env_svalue varchar(250))";
                 command = new SQLiteCommand(sql, conn);
-                returnss = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
 
 
 

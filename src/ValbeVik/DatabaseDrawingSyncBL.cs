@@ -318,7 +318,6 @@ namespace ValbeVik
         {
             Action invoke = () =>
             {
-                int tmp = -1;
                 {
                     frmMain.getInstance().Cursor = System.Windows.Forms.Cursors.WaitCursor;
                     frmMain.getInstance().UseWaitCursor = true;
@@ -326,7 +325,6 @@ namespace ValbeVik
 
                     foreach (System.Windows.Forms.DataGridViewRow row in dataGridViewSelectedRowCollection)
                     {
-                        tmp++;
                         int dwg_lkey = Convert.ToInt32(row.Cells[0].Value);
                         DataRowCollection drcol = DataAccess.GetDrawingDataRow(dwg_lkey).Rows;
                         // An ID with no database row is skipped, and a file that fails is
@@ -360,7 +358,6 @@ namespace ValbeVik
         {
             Action invoke = () =>
             {
-                int tmp = -1;
                 {
                     frmMain.getInstance().Cursor = System.Windows.Forms.Cursors.WaitCursor;
                     frmMain.getInstance().UseWaitCursor = true;
@@ -368,7 +365,6 @@ namespace ValbeVik
 
                     foreach (System.Windows.Forms.DataGridViewRow row in dataGridViewSelectedRowCollection)
                     {
-                        tmp++;
                         int dwg_lkey = Convert.ToInt32(row.Cells[0].Value);
                         DataRowCollection drcol = DataAccess.GetDrawingDataRow(dwg_lkey).Rows;
                         if (drcol.Count == 0)

@@ -126,7 +126,6 @@ namespace ValbeVik
                         {
                             foreach (string key in cdataMap.GetKeys())
                             {
-                                var mkey = key;
                                 // A null value is stored as an empty string, so later reads never
                                 // see NULL in env_svalue for seeded keys.
                                 cmd.CommandText = "insert into tenvproperties (env_sname, env_svalue) values(@name, @value)";
@@ -467,8 +466,6 @@ namespace ValbeVik
             {
                 return;
             }
-            StringBuilder sb = new StringBuilder();
-            sb.Append(value);
             if (ValbeVik.GblVal.ParentModuleName.ToLower().Equals("acad"))
             {
                 iutility.DLLWraper.InvokeacedSetEnv("TLTSCALEFACTOR", value);
@@ -869,13 +866,13 @@ namespace ValbeVik
                 // longer values are still stored whole.
                 string sql = "create table if not exists tcolumndisplay (col_lkey integer primary key autoincrement, col_psname varchar(250), col_fsname varchar(250), col_sname varchar(250), col_svalue varchar(50))";
                 var command = new SQLiteCommand(sql, connection);
-                var numberOfRows = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
 
                 sql = "delete from tcolumndisplay where col_fsname=@fsname and col_psname=@psname";
                 command = new SQLiteCommand(sql, connection);
                 command.Parameters.AddWithValue("@fsname", fsname ?? string.Empty);
                 command.Parameters.AddWithValue("@psname", projectname ?? string.Empty);
-                numberOfRows = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 
                 // Only the inserts are inside the transaction; the delete above has already
                 // committed on its own, so an insert failure leaves the pair with no rows.
@@ -911,13 +908,13 @@ namespace ValbeVik
 
                 string sql = "create table if not exists tcolumnwidth (col_lkey integer primary key autoincrement, col_psname varchar(250), col_fsname varchar(250), col_sname varchar(250), col_svalue varchar(50))";
                 var command = new SQLiteCommand(sql, connection);                
-                var numberOfRows = command.ExecuteNonQuery();                
+                command.ExecuteNonQuery();                
 
                 sql = "delete from tcolumnwidth where col_fsname=@fsname and col_psname=@psname";
                 command = new SQLiteCommand(sql, connection);
                 command.Parameters.AddWithValue("@fsname", fsname ?? string.Empty);
                 command.Parameters.AddWithValue("@psname", projectname ?? string.Empty);
-                numberOfRows = command.ExecuteNonQuery();                
+                command.ExecuteNonQuery();                
 
                 using (var cmd = new SQLiteCommand(connection))
                 {
@@ -953,13 +950,13 @@ namespace ValbeVik
 
                 string sql = "create table if not exists tcolumndisplayindex (col_lkey integer primary key autoincrement,col_psname varchar(250), col_fsname varchar(250), col_sname varchar(250), col_svalue integer)";
                 var command = new SQLiteCommand(sql, connection);
-                var numberOfRows = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
 
                 sql = "delete from tcolumndisplayindex where col_fsname=@fsname and col_psname=@psname";
                 command = new SQLiteCommand(sql, connection);
                 command.Parameters.AddWithValue("@fsname", fsname ?? string.Empty);
                 command.Parameters.AddWithValue("@psname", projectname ?? string.Empty);
-                numberOfRows = command.ExecuteNonQuery();               
+                command.ExecuteNonQuery();               
 
                 using (var cmd = new SQLiteCommand(connection))
                 {
@@ -1092,7 +1089,7 @@ namespace ValbeVik
                 var command = new SQLiteCommand(sql, connection);
                 command.Parameters.AddWithValue("@fsname", fsname ?? string.Empty);
                 command.Parameters.AddWithValue("@psname", projectname ?? string.Empty);
-                var numberOfRows = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 
                 connection.Close();
             }
@@ -1143,11 +1140,11 @@ namespace ValbeVik
                 // file.
                 string sql = "create table if not exists tplotsettings (tplt_lkey integer primary key autoincrement, tplt_sname varchar(250), tplt_svalue varchar(50))";
                 var command = new SQLiteCommand(sql, connection);
-                var numberOfRows = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
 
                 sql = "delete from tplotsettings";
                 command = new SQLiteCommand(sql, connection);
-                numberOfRows = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 
                 using (var cmd = new SQLiteCommand(connection))
                 {
@@ -1210,12 +1207,12 @@ namespace ValbeVik
 
                 string sql = "create table if not exists tplotsettings (col_lkey integer primary key autoincrement,col_psname varchar(250), col_fsname varchar(250), col_sname varchar(250), col_svalue varchar(250))";
                 var command = new SQLiteCommand(sql, connection);
-                var numberOfRows = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
 
                 sql = "delete from tplotsettings where col_fsname=@fsname";
                 command = new SQLiteCommand(sql, connection);
                 command.Parameters.AddWithValue("@fsname", fsname ?? string.Empty);
-                numberOfRows = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 
                 using (var cmd = new SQLiteCommand(connection))
                 {
@@ -1288,7 +1285,7 @@ namespace ValbeVik
                 string sql = "delete from " + tableName + " where col_fsname=@fsname";
                 var command = new SQLiteCommand(sql, connection);
                 command.Parameters.AddWithValue("@fsname", fsname ?? string.Empty);
-                var numberOfRows = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
 
                 connection.Close();
             }
