@@ -965,7 +965,7 @@ namespace ValbeVik
                         {
                             // A property whose name matches a control anywhere on the main form
                             // (child controls are searched too) is not shown as a column.
-                            if (GblVal.MainFormControls.Find(added_dwp_sname, true).ToArray().Length == 0)
+                            if (GblVal.MainFormControls.Find(added_dwp_sname, true).Length == 0)
                             {
                                 if (!dt.Columns.Contains(added_dwp_sname))
                                 {

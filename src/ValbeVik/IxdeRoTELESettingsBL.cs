@@ -251,7 +251,7 @@ namespace ValbeVik
             var apidata = new DataMap();
             foreach (string key in data.Keys)
             {
-                var mkey = Convert.ToString(key);
+                var mkey = key;
                 if (mkey.StartsWith("TSysLT") && mkey.EndsWith("R"))
                 {
                     // Trace: stored key "TSysLT6411R" loses "TSysLT" to give "6411R", then every
@@ -291,7 +291,7 @@ namespace ValbeVik
                     var iapidata = new DataMap();
                     foreach (var key in keys)
                     {
-                        var mkey = Convert.ToString(key);
+                        var mkey = key;
                         // apidata is written again with the same values as the first pass, so the
                         // group loop adds keys for any ids not present in data without changing
                         // ids that were.
