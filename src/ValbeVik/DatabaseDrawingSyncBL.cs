@@ -109,10 +109,9 @@ namespace ValbeVik
 
                 for (int i = 0; i < dwglistdt.Rows.Count; i++)
                 {
-                    DataRow rw = dwglistdt.Rows[i];
                     // The returned path is kept only so the error message can name the file in
                     // progress.
-                    dwg = Synkdatafromdatabase(rw);
+                    dwg = Synkdatafromdatabase(dwglistdt.Rows[i]);
                 }
             }
             catch (Exception ex)
@@ -262,10 +261,9 @@ namespace ValbeVik
             string dwg = string.Empty;
             try
             {
-                DataRow rw = drow;
-                int dwg_lkey = Convert.ToInt32(rw["dwg_lkey"]);
+                int dwg_lkey = Convert.ToInt32(drow["dwg_lkey"]);
                 DataMap dataMap = DataAccess.getDrawingData(dwg_lkey);
-                dwg = Convert.ToString(rw["dwg_sfilename"]);
+                dwg = Convert.ToString(drow["dwg_sfilename"]);
 
                 if (File.Exists(dwg))
                 {
@@ -320,7 +318,6 @@ namespace ValbeVik
         {
             Action invoke = () =>
             {
-                int tmp = -1;
                 {
                     frmMain.getInstance().Cursor = System.Windows.Forms.Cursors.WaitCursor;
                     frmMain.getInstance().UseWaitCursor = true;
@@ -328,9 +325,8 @@ namespace ValbeVik
 
                     foreach (System.Windows.Forms.DataGridViewRow row in dataGridViewSelectedRowCollection)
                     {
-                        tmp++;
-                        int sdrow = Convert.ToInt32(row.Cells[0].Value);
-                        DataRowCollection drcol = DataAccess.GetDrawingDataRow(sdrow).Rows;
+                        int dwg_lkey = Convert.ToInt32(row.Cells[0].Value);
+                        DataRowCollection drcol = DataAccess.GetDrawingDataRow(dwg_lkey).Rows;
                         // An ID with no database row is skipped, and a file that fails is
                         // reported; either way the selected rows after it are still processed.
                         if (drcol.Count == 0)
@@ -362,7 +358,6 @@ namespace ValbeVik
         {
             Action invoke = () =>
             {
-                int tmp = -1;
                 {
                     frmMain.getInstance().Cursor = System.Windows.Forms.Cursors.WaitCursor;
                     frmMain.getInstance().UseWaitCursor = true;
@@ -370,16 +365,15 @@ namespace ValbeVik
 
                     foreach (System.Windows.Forms.DataGridViewRow row in dataGridViewSelectedRowCollection)
                     {
-                        tmp++;
-                        int sdrow = Convert.ToInt32(row.Cells[0].Value);
-                        DataRowCollection drcol = DataAccess.GetDrawingDataRow(sdrow).Rows;
+                        int dwg_lkey = Convert.ToInt32(row.Cells[0].Value);
+                        DataRowCollection drcol = DataAccess.GetDrawingDataRow(dwg_lkey).Rows;
                         if (drcol.Count == 0)
                             continue;
                         Synkdatabasefromdwg(drcol[0]);
                         // The ID is added after the single-row call returns. That call catches its
                         // own errors, so the ID is recorded even when the file was missing or
                         // reading failed.
-                        GblVal.syncDbFromDwgtoolStripMenuItem1_selectedrawings.Add(sdrow);
+                        GblVal.syncDbFromDwgtoolStripMenuItem1_selectedrawings.Add(dwg_lkey);
                     }
                     frmMain.getInstance().Cursor = System.Windows.Forms.Cursors.Arrow;
                     frmMain.getInstance().UseWaitCursor = false;

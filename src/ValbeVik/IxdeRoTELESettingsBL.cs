@@ -126,7 +126,6 @@ namespace ValbeVik
                         {
                             foreach (string key in cdataMap.GetKeys())
                             {
-                                var mkey = key;
                                 // A null value is stored as an empty string, so later reads never
                                 // see NULL in env_svalue for seeded keys.
                                 cmd.CommandText = "insert into tenvproperties (env_sname, env_svalue) values(@name, @value)";
@@ -202,8 +201,7 @@ namespace ValbeVik
             var adapter = new SQLiteDataAdapter(command);
             var propertiesdata = new DataTable();
             adapter.Fill(propertiesdata);
-            DataMap data = new DataMap(propertiesdata);
-            return data;
+            return new DataMap(propertiesdata);
         }
 
         /// <summary>
@@ -253,7 +251,7 @@ namespace ValbeVik
             var apidata = new DataMap();
             foreach (string key in data.Keys)
             {
-                var mkey = Convert.ToString(key);
+                var mkey = key;
                 if (mkey.StartsWith("TSysLT") && mkey.EndsWith("R"))
                 {
                     // Trace: stored key "TSysLT6411R" loses "TSysLT" to give "6411R", then every
@@ -293,7 +291,7 @@ namespace ValbeVik
                     var iapidata = new DataMap();
                     foreach (var key in keys)
                     {
-                        var mkey = Convert.ToString(key);
+                        var mkey = key;
                         // apidata is written again with the same values as the first pass, so the
                         // group loop adds keys for any ids not present in data without changing
                         // ids that were.
@@ -468,8 +466,6 @@ namespace ValbeVik
             {
                 return;
             }
-            StringBuilder sb = new StringBuilder();
-            sb.Append(value);
             if (ValbeVik.GblVal.ParentModuleName.ToLower().Equals("acad"))
             {
                 iutility.DLLWraper.InvokeacedSetEnv("TLTSCALEFACTOR", value);
@@ -870,13 +866,13 @@ namespace ValbeVik
                 // longer values are still stored whole.
                 string sql = "create table if not exists tcolumndisplay (col_lkey integer primary key autoincrement, col_psname varchar(250), col_fsname varchar(250), col_sname varchar(250), col_svalue varchar(50))";
                 var command = new SQLiteCommand(sql, connection);
-                var numberOfRows = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
 
                 sql = "delete from tcolumndisplay where col_fsname=@fsname and col_psname=@psname";
                 command = new SQLiteCommand(sql, connection);
                 command.Parameters.AddWithValue("@fsname", fsname ?? string.Empty);
                 command.Parameters.AddWithValue("@psname", projectname ?? string.Empty);
-                numberOfRows = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 
                 // Only the inserts are inside the transaction; the delete above has already
                 // committed on its own, so an insert failure leaves the pair with no rows.
@@ -886,12 +882,11 @@ namespace ValbeVik
                     {
                         foreach (string key in cenvs.GetKeys())
                         {
-                            var mkey = key;
                             cmd.CommandText = "insert into tcolumndisplay (col_psname,col_fsname, col_sname, col_svalue) values(@psname, @fsname, @name, @value)";
                             cmd.Parameters.Clear();
                             cmd.Parameters.AddWithValue("@psname", projectname ?? string.Empty);
                             cmd.Parameters.AddWithValue("@fsname", fsname ?? string.Empty);
-                            cmd.Parameters.AddWithValue("@name", mkey);
+                            cmd.Parameters.AddWithValue("@name", key);
                             cmd.Parameters.AddWithValue("@value", cenvs.GetStrParam(key) ?? string.Empty);
                             cmd.ExecuteNonQuery();
                         }
@@ -913,13 +908,13 @@ namespace ValbeVik
 
                 string sql = "create table if not exists tcolumnwidth (col_lkey integer primary key autoincrement, col_psname varchar(250), col_fsname varchar(250), col_sname varchar(250), col_svalue varchar(50))";
                 var command = new SQLiteCommand(sql, connection);                
-                var numberOfRows = command.ExecuteNonQuery();                
+                command.ExecuteNonQuery();                
 
                 sql = "delete from tcolumnwidth where col_fsname=@fsname and col_psname=@psname";
                 command = new SQLiteCommand(sql, connection);
                 command.Parameters.AddWithValue("@fsname", fsname ?? string.Empty);
                 command.Parameters.AddWithValue("@psname", projectname ?? string.Empty);
-                numberOfRows = command.ExecuteNonQuery();                
+                command.ExecuteNonQuery();                
 
                 using (var cmd = new SQLiteCommand(connection))
                 {
@@ -927,12 +922,11 @@ namespace ValbeVik
                     {
                         foreach (string key in cenvs.GetKeys())
                         {
-                            var mkey = key;
                             cmd.CommandText = "insert into tcolumnwidth (col_psname, col_fsname, col_sname, col_svalue) values(@psname, @fsname, @name, @value)";
                             cmd.Parameters.Clear();
                             cmd.Parameters.AddWithValue("@psname", projectname ?? string.Empty);
                             cmd.Parameters.AddWithValue("@fsname", fsname ?? string.Empty);
-                            cmd.Parameters.AddWithValue("@name", mkey);
+                            cmd.Parameters.AddWithValue("@name", key);
                             cmd.Parameters.AddWithValue("@value", cenvs.GetStrParam(key) ?? string.Empty);
                             cmd.ExecuteNonQuery();
                         }
@@ -956,13 +950,13 @@ namespace ValbeVik
 
                 string sql = "create table if not exists tcolumndisplayindex (col_lkey integer primary key autoincrement,col_psname varchar(250), col_fsname varchar(250), col_sname varchar(250), col_svalue integer)";
                 var command = new SQLiteCommand(sql, connection);
-                var numberOfRows = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
 
                 sql = "delete from tcolumndisplayindex where col_fsname=@fsname and col_psname=@psname";
                 command = new SQLiteCommand(sql, connection);
                 command.Parameters.AddWithValue("@fsname", fsname ?? string.Empty);
                 command.Parameters.AddWithValue("@psname", projectname ?? string.Empty);
-                numberOfRows = command.ExecuteNonQuery();               
+                command.ExecuteNonQuery();               
 
                 using (var cmd = new SQLiteCommand(connection))
                 {
@@ -970,12 +964,11 @@ namespace ValbeVik
                     {
                         foreach (string key in cenvs.GetKeys())
                         {
-                            var mkey = key;
                             cmd.CommandText = "insert into tcolumndisplayindex (col_psname, col_fsname, col_sname, col_svalue) values(@psname, @fsname, @name, @value)";
                             cmd.Parameters.Clear();
                             cmd.Parameters.AddWithValue("@psname", projectname ?? string.Empty);
                             cmd.Parameters.AddWithValue("@fsname", fsname ?? string.Empty);
-                            cmd.Parameters.AddWithValue("@name", mkey);
+                            cmd.Parameters.AddWithValue("@name", key);
                             // Unlike the other bulk inserts, the value has no empty-string
                             // substitute; numeric strings are stored as integers by SQLite's
                             // column affinity.
@@ -1010,8 +1003,7 @@ namespace ValbeVik
                 return null;
             }
 
-            DataMap data = new DataMap(propertiesdata);
-            return data;
+            return new DataMap(propertiesdata);
         }
 
         /// <summary>
@@ -1033,8 +1025,7 @@ namespace ValbeVik
                 return null;
             }
 
-            DataMap data = new DataMap(propertiesdata);
-            return data;
+            return new DataMap(propertiesdata);
         }
 
         /// <summary>
@@ -1056,8 +1047,7 @@ namespace ValbeVik
                 return null;
             }
 
-            DataMap data = new DataMap(propertiesdata);
-            return data;
+            return new DataMap(propertiesdata);
         }
 
         /// <summary>
@@ -1099,7 +1089,7 @@ namespace ValbeVik
                 var command = new SQLiteCommand(sql, connection);
                 command.Parameters.AddWithValue("@fsname", fsname ?? string.Empty);
                 command.Parameters.AddWithValue("@psname", projectname ?? string.Empty);
-                var numberOfRows = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 
                 connection.Close();
             }
@@ -1150,11 +1140,11 @@ namespace ValbeVik
                 // file.
                 string sql = "create table if not exists tplotsettings (tplt_lkey integer primary key autoincrement, tplt_sname varchar(250), tplt_svalue varchar(50))";
                 var command = new SQLiteCommand(sql, connection);
-                var numberOfRows = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
 
                 sql = "delete from tplotsettings";
                 command = new SQLiteCommand(sql, connection);
-                numberOfRows = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 
                 using (var cmd = new SQLiteCommand(connection))
                 {
@@ -1162,10 +1152,9 @@ namespace ValbeVik
                     {
                         foreach (string key in data.GetKeys())
                         {
-                            var mkey = key;
                             cmd.CommandText = "insert into tplotsettings (tplt_sname, tplt_svalue) values(@name, @value)";
                             cmd.Parameters.Clear();
-                            cmd.Parameters.AddWithValue("@name", mkey);
+                            cmd.Parameters.AddWithValue("@name", key);
                             cmd.Parameters.AddWithValue("@value", data.GetStrParam(key) ?? string.Empty);
                             cmd.ExecuteNonQuery();
                         }
@@ -1200,8 +1189,7 @@ namespace ValbeVik
                     {
                         return null;
                     }
-                    DataMap data = new DataMap(propertiesdata);
-                    return data;
+                    return new DataMap(propertiesdata);
                 }
             }
         }
@@ -1219,12 +1207,12 @@ namespace ValbeVik
 
                 string sql = "create table if not exists tplotsettings (col_lkey integer primary key autoincrement,col_psname varchar(250), col_fsname varchar(250), col_sname varchar(250), col_svalue varchar(250))";
                 var command = new SQLiteCommand(sql, connection);
-                var numberOfRows = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
 
                 sql = "delete from tplotsettings where col_fsname=@fsname";
                 command = new SQLiteCommand(sql, connection);
                 command.Parameters.AddWithValue("@fsname", fsname ?? string.Empty);
-                numberOfRows = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
                 
                 using (var cmd = new SQLiteCommand(connection))
                 {
@@ -1232,7 +1220,6 @@ namespace ValbeVik
                     {
                         foreach (string key in data.GetKeys())
                         {
-                            var mkey = key;
                             // Each insert has its own catch, so a failing key shows a message and
                             // the loop goes on; the transaction is still committed with the rows
                             // that succeeded.
@@ -1241,7 +1228,7 @@ namespace ValbeVik
                                 cmd.CommandText = "insert into tplotsettings (col_psname, col_fsname, col_sname, col_svalue) values('', @fsname, @name, @value)";
                                 cmd.Parameters.Clear();
                                 cmd.Parameters.AddWithValue("@fsname", fsname ?? string.Empty);
-                                cmd.Parameters.AddWithValue("@name", mkey);
+                                cmd.Parameters.AddWithValue("@name", key);
                                 cmd.Parameters.AddWithValue("@value", data.GetStrParam(key) ?? string.Empty);
                                 cmd.ExecuteNonQuery();
                             }
@@ -1281,8 +1268,7 @@ namespace ValbeVik
                 return null;
             }
 
-            DataMap data = new DataMap(propertiesdata);
-            return data;
+            return new DataMap(propertiesdata);
         }
 
         /// <summary>
@@ -1299,7 +1285,7 @@ namespace ValbeVik
                 string sql = "delete from " + tableName + " where col_fsname=@fsname";
                 var command = new SQLiteCommand(sql, connection);
                 command.Parameters.AddWithValue("@fsname", fsname ?? string.Empty);
-                var numberOfRows = command.ExecuteNonQuery();
+                command.ExecuteNonQuery();
 
                 connection.Close();
             }
