@@ -665,47 +665,47 @@ namespace ValbeVik
                             {
                                 if (controlname.Contains(c))
                                 {
-                                    foreach (string l in chapters)
+                                    foreach (string chapter in chapters)
                                     {
-                                        controlnamenew = c + l.Split(' ').Last();
+                                        controlnamenew = c + chapter.Split(' ').Last();
                                         if (controlname.Contains(controlnamenew))
                                         {
-                                            int r = -1;
+                                            int pageindex = -1;
                                             if (controlname.EndsWith("R"))
                                             {
                                                 // Only the single character before the R, or the
                                                 // last character when there is no R, is read as the
                                                 // index, so tab pages 0 to 9 can be reached.
-                                                r = Convert.ToInt32(controlname.Substring(controlname.Length - 2).Replace("R", string.Empty));
+                                                pageindex = Convert.ToInt32(controlname.Substring(controlname.Length - 2).Replace("R", string.Empty));
                                                 controlnamenew = c + "R";
                                             }
                                             else
                                             {
-                                                r = Convert.ToInt32(controlname.Substring(controlname.Length - 1));
+                                                pageindex = Convert.ToInt32(controlname.Substring(controlname.Length - 1));
                                                 controlnamenew = c;
                                             }
-                                            if (l.Contains("Tele"))
+                                            if (chapter.Contains("Tele"))
                                             {
                                                 btnTele_Click(null, null);
                                             }
-                                            else if (l.Contains("Data"))
+                                            else if (chapter.Contains("Data"))
                                             {
                                                 btnData_Click(null, null);
                                             }
-                                            else if (l.Contains("Säkerhet"))
+                                            else if (chapter.Contains("Säkerhet"))
                                             {
                                                 btnSakerhet_Click(null, null);
                                             }
-                                            else if (l.Contains("Brand"))
+                                            else if (chapter.Contains("Brand"))
                                             {
                                                 btnBrand_Click(null, null);
                                             }
-                                            klasstabControl.SelectedIndex = r;
+                                            klasstabControl.SelectedIndex = pageindex;
 
                                             // The search runs inside the first child of the first
                                             // child of the selected tab page, using the name
                                             // without chapter number and index.
-                                            control = klasstabControl.TabPages[r].Controls[0].Controls[0].Controls.Find(controlnamenew, true);
+                                            control = klasstabControl.TabPages[pageindex].Controls[0].Controls[0].Controls.Find(controlnamenew, true);
                                             if (control.Length > 0)
                                             {
                                                 ctrl = control[0];
@@ -800,17 +800,17 @@ namespace ValbeVik
         /// </summary>
         public static bool IsValidNumber(string variable, string value)
         {
-            bool value1 = false;
+            bool numeric = false;
             try
             {
-                value1 = value.IsNumeric();
+                numeric = value.IsNumeric();
             }
             catch (Exception)
             {
                 MessageBox.Show(variable + " Otillåtet Numeriskt värde. Endast siffror är tillåtna", GblVal.productname);
                 return false;
             }
-            if (!value1)
+            if (!numeric)
             {
                 MessageBox.Show(variable + " Otillåtet Numeriskt värde. Endast siffror är tillåtna", GblVal.productname);
                 return false;
@@ -858,28 +858,28 @@ namespace ValbeVik
             
             Control parentctrl = ctrl;
 
-            List<Control> cl = new List<Control>();
+            List<Control> parents = new List<Control>();
             while (ctrl.Parent.Name.ToLower() != "frmmain")
             {
-                cl.Add(ctrl.Parent);
+                parents.Add(ctrl.Parent);
                 ctrl = ctrl.Parent;
             }
-            cl.Reverse();
-            for (int i = 0; i < cl.Count; ++i)
+            parents.Reverse();
+            for (int i = 0; i < parents.Count; ++i)
             {
                 // The item before a TabPage in the list is its parent. The as cast leaves tctrl
                 // null when that parent is not a TabControl, and then no tab is selected.
-                if (typeof(TabPage) == cl[i].GetType())
+                if (typeof(TabPage) == parents[i].GetType())
                 {
-                    TabControl tctrl = cl[i - 1] as TabControl;
+                    TabControl tctrl = parents[i - 1] as TabControl;
                     if (tctrl != null)
                     {
-                        tctrl.SelectedTab = (TabPage)cl[i];
+                        tctrl.SelectedTab = (TabPage)parents[i];
                     }
                 }
-                ActiveControl = cl[i];
-                cl[i].Focus();
-                cl[i].Select();
+                ActiveControl = parents[i];
+                parents[i].Focus();
+                parents[i].Select();
             }
 
             parentctrl.Focus();

@@ -232,15 +232,15 @@ namespace ValbeVik
             // The chosen standard is written onto the selected OBJEKT item itself: "new" when
             // radioGallande is checked, otherwise "old". With no item chosen, which the earlier
             // standard allows, an empty item stands in for it.
-            OBJEKT objobj = (OBJEKT)OBJEKT.SelectedItem ?? new OBJEKT();
-            objobj.Standard = radioGallande.Checked ? "new" : "old";
-            pdata.SetParam("OBJEKTStandard", objobj.Standard);
-            pdata.SetParam("OBJEKTDisplayMember", objobj.HiddenDisplayMember);
+            OBJEKT selectedObjekt = (OBJEKT)OBJEKT.SelectedItem ?? new OBJEKT();
+            selectedObjekt.Standard = radioGallande.Checked ? "new" : "old";
+            pdata.SetParam("OBJEKTStandard", selectedObjekt.Standard);
+            pdata.SetParam("OBJEKTDisplayMember", selectedObjekt.HiddenDisplayMember);
             // A null ValueMember is stored as an empty string, so the key always exists in the
             // map.
-            if (objobj.ValueMember != null)
+            if (selectedObjekt.ValueMember != null)
             {
-                pdata.SetParam("OBJEKTValueMember", objobj.ValueMember);
+                pdata.SetParam("OBJEKTValueMember", selectedObjekt.ValueMember);
             }
             else
             {
@@ -461,13 +461,13 @@ namespace ValbeVik
             pdata.SetParam("ASPEKT", ASPEKT.Text);
             pdata.SetParam("OBJEKT", OBJEKT.Text);
 
-            OBJEKT objobj = (OBJEKT)OBJEKT.SelectedItem ?? new OBJEKT();
-            objobj.Standard = radioGallande.Checked ? "new" : "old";
-            pdata.SetParam("OBJEKTStandard", objobj.Standard);
-            pdata.SetParam("OBJEKTDisplayMember", objobj.HiddenDisplayMember);
-            if (objobj.ValueMember != null)
+            OBJEKT selectedObjekt = (OBJEKT)OBJEKT.SelectedItem ?? new OBJEKT();
+            selectedObjekt.Standard = radioGallande.Checked ? "new" : "old";
+            pdata.SetParam("OBJEKTStandard", selectedObjekt.Standard);
+            pdata.SetParam("OBJEKTDisplayMember", selectedObjekt.HiddenDisplayMember);
+            if (selectedObjekt.ValueMember != null)
             {
-                pdata.SetParam("OBJEKTValueMember", objobj.ValueMember);
+                pdata.SetParam("OBJEKTValueMember", selectedObjekt.ValueMember);
             }
             else
             {
@@ -952,7 +952,7 @@ namespace ValbeVik
         {
             // FILEDIA is read before anything else, and the same value is written back once all
             // files have been opened.
-            object obj = DLLWraper.GetSystemVariable("FILEDIA");
+            object FILEDIAorg = DLLWraper.GetSystemVariable("FILEDIA");
             if (!ValidateDrawingExists()) return;
             if (!ValidateAllDrawingsClosed()) return;
 
@@ -979,7 +979,7 @@ namespace ValbeVik
             {
                 ApplySettings(true);
             }
-            DLLWraper.SetSystemVariable("FILEDIA", obj);
+            DLLWraper.SetSystemVariable("FILEDIA", FILEDIAorg);
 
         }
 

@@ -39,8 +39,8 @@ namespace ValbeVik
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
                     string selpath = dlg.SelectedPath;
-                    List<System.IO.FileInfo> finstyrchive = new List<System.IO.FileInfo>();
-                    List<System.IO.FileInfo> finsstyrchive = new List<System.IO.FileInfo>();
+                    List<System.IO.FileInfo> missingfiles = new List<System.IO.FileInfo>();
+                    List<System.IO.FileInfo> foundfiles = new List<System.IO.FileInfo>();
                     bool finns = false;
                     foreach (DataGridViewRow dr in DrawingList.SelectedRows)
                     {
@@ -52,12 +52,12 @@ namespace ValbeVik
                         if (!newfileinfo.Exists)
                         {
 
-                            finstyrchive.Add(newfileinfo);
+                            missingfiles.Add(newfileinfo);
                             i = i + 1;
                         }
                         else
                         {
-                            finsstyrchive.Add(newfileinfo);
+                            foundfiles.Add(newfileinfo);
                             DataAccess.UpdateDrawingPath(newfileinfo, dwglkey);
                             finns = true;
 
@@ -65,17 +65,17 @@ namespace ValbeVik
                         }
                     }
 
-                    string s = string.Join(Environment.NewLine, finstyrchive.Select(f => f.FullName).ToArray());
-                    if (finstyrchive.Count != 0 & fromRightClickMenu)
+                    string s = string.Join(Environment.NewLine, missingfiles.Select(f => f.FullName).ToArray());
+                    if (missingfiles.Count != 0 & fromRightClickMenu)
                     {
                         string invalidfilesmsg = "Fel. Fil(er) saknas ";
-                        SecureApp.frmInvalidFiles invalidfiles = new SecureApp.frmInvalidFiles(invalidfilesmsg, finstyrchive.ToArray());
+                        SecureApp.frmInvalidFiles invalidfiles = new SecureApp.frmInvalidFiles(invalidfilesmsg, missingfiles.ToArray());
                         DialogResult result = invalidfiles.ShowDialog();
                     }
 
                     if (finns)
                     {
-                        foreach (System.IO.FileInfo fi in finsstyrchive)
+                        foreach (System.IO.FileInfo fi in foundfiles)
                         {
                             iutility.DataMap tdrdm = new iutility.DataMap();
                             tdrdm.SetParam("FilNamn", fi.FullName);
@@ -94,10 +94,10 @@ namespace ValbeVik
                             }
                         }
 
-                        using (frmChangePathProgress fhg = new frmChangePathProgress())
+                        using (frmChangePathProgress progress = new frmChangePathProgress())
                         {
                             GblVal.ThreadIndex = 0;
-                            fhg.ShowDialog();
+                            progress.ShowDialog();
                         }
 
                         this.UpdateDrawingList();
@@ -114,8 +114,8 @@ namespace ValbeVik
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
                     string selpath = dlg.SelectedPath;
-                    List<System.IO.FileInfo> finstyrchive = new List<System.IO.FileInfo>();
-                    List<System.IO.FileInfo> finsstyrchive = new List<System.IO.FileInfo>();
+                    List<System.IO.FileInfo> missingfiles = new List<System.IO.FileInfo>();
+                    List<System.IO.FileInfo> foundfiles = new List<System.IO.FileInfo>();
                     bool finns = false;
                     foreach (DataGridViewRow dr in DrawingList.SelectedRows)
                     {
@@ -129,12 +129,12 @@ namespace ValbeVik
                         System.IO.FileInfo newfileinfo = new System.IO.FileInfo(selpath + "\\" + dwgf.Name);
                         if (!newfileinfo.Exists)
                         {
-                            finstyrchive.Add(newfileinfo);
+                            missingfiles.Add(newfileinfo);
                             i = i + 1;
                         }
                         else
                         {
-                            finsstyrchive.Add(newfileinfo);
+                            foundfiles.Add(newfileinfo);
                             DataAccess.UpdateDrawingPath(newfileinfo, dwglkey);
                             finns = true;
                             i = i + 1;
@@ -143,7 +143,7 @@ namespace ValbeVik
 
                     if (finns)
                     {
-                        foreach (System.IO.FileInfo fi in finsstyrchive)
+                        foreach (System.IO.FileInfo fi in foundfiles)
                         {
                             // As in the right-click variant, only drawings are opened and updated.
                             if (!fi.FullName.ToLower().EndsWith(".dwg")) continue;
@@ -155,10 +155,10 @@ namespace ValbeVik
                             iutility.DataMap newtdrdm = iutility.DLLWraper.UpdateDrawing(fi.FullName, tdrdm, iutility.CADBL.OpenMode.newSingle);
                         }
 
-                        using (frmChangePathProgress fhg = new frmChangePathProgress())
+                        using (frmChangePathProgress progress = new frmChangePathProgress())
                         {
                             GblVal.ThreadIndex = 0;
-                            fhg.ShowDialog();
+                            progress.ShowDialog();
                         }
 
                         UpdateDrawingList();
@@ -172,8 +172,8 @@ namespace ValbeVik
             int i = 0;
             System.IO.FileInfo prefileinfo = new System.IO.FileInfo(GblVal.CurrentProjectPath);
             string defpath = prefileinfo.Directory.FullName;
-            List<System.IO.FileInfo> finstyrchive = new List<System.IO.FileInfo>();
-            List<System.IO.FileInfo> finsstyrchive = new List<System.IO.FileInfo>();
+            List<System.IO.FileInfo> missingfiles = new List<System.IO.FileInfo>();
+            List<System.IO.FileInfo> foundfiles = new List<System.IO.FileInfo>();
             bool finns = false;
             DrawingList.SelectAll();
             foreach (DataGridViewRow dr in DrawingList.SelectedRows)
@@ -188,12 +188,12 @@ namespace ValbeVik
                 System.IO.FileInfo newfileinfo = new System.IO.FileInfo(defpath + "\\" + dwgf.Name);
                 if (!newfileinfo.Exists)
                 {
-                    finstyrchive.Add(newfileinfo);
+                    missingfiles.Add(newfileinfo);
                     i = i + 1;
                 }
                 else
                 {
-                    finsstyrchive.Add(newfileinfo);
+                    foundfiles.Add(newfileinfo);
                     DataAccess.UpdateDrawingPath(newfileinfo, dwglkey);
                     finns = true;
                     i = i + 1;
@@ -202,10 +202,10 @@ namespace ValbeVik
 
             if (finns)
             {
-                using (frmChangePathProgress fhg = new frmChangePathProgress())
+                using (frmChangePathProgress progress = new frmChangePathProgress())
                 {
                     GblVal.ThreadIndex = 0;
-                    fhg.ShowDialog();
+                    progress.ShowDialog();
                 }
 
                 UpdateDrawingList();
@@ -221,8 +221,8 @@ namespace ValbeVik
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
                     string selpath = dlg.SelectedPath;
-                    List<System.IO.FileInfo> finstyrchive = new List<System.IO.FileInfo>();
-                    List<System.IO.FileInfo> finsstyrchive = new List<System.IO.FileInfo>();
+                    List<System.IO.FileInfo> missingfiles = new List<System.IO.FileInfo>();
+                    List<System.IO.FileInfo> foundfiles = new List<System.IO.FileInfo>();
                     bool finns = false;
                     foreach (DataGridViewRow dr in DrawingList.SelectedRows)
                     {
@@ -236,12 +236,12 @@ namespace ValbeVik
                         System.IO.FileInfo newfileinfo = new System.IO.FileInfo(selpath + "\\" + dwgf.Name);
                         if (!newfileinfo.Exists)
                         {
-                            finstyrchive.Add(newfileinfo);
+                            missingfiles.Add(newfileinfo);
                             i = i + 1;
                         }
                         else
                         {
-                            finsstyrchive.Add(newfileinfo);
+                            foundfiles.Add(newfileinfo);
                             DataAccess.UpdateDrawingPath(newfileinfo, dwglkey);
                             finns = true;
                             i = i + 1;
@@ -250,10 +250,10 @@ namespace ValbeVik
 
                     if (finns)
                     {
-                        using (frmChangePathProgress fhg = new frmChangePathProgress())
+                        using (frmChangePathProgress progress = new frmChangePathProgress())
                         {
                             GblVal.ThreadIndex = 0;
-                            fhg.ShowDialog();
+                            progress.ShowDialog();
                         }
 
                         UpdateDrawingList();
@@ -785,23 +785,23 @@ namespace ValbeVik
                         int dwg_lkey = Convert.ToInt32(DrawingList.SelectedRows[i].Cells["dwg_lkey"].Value);
                         string filename = Convert.ToString(DrawingList.SelectedRows[i].Cells["FileName"].Value);
 
-                        iutility.DataMap d = DataAccess.getDrawingData(dwg_lkey);
+                        iutility.DataMap dwgdata = DataAccess.getDrawingData(dwg_lkey);
 
-                        if (d.Keys.Contains("BLANKETTYP") && d.Keys.Contains("BLANKETTYPListSelectedValue") && d.Keys.Contains("BLANKETTYPList"))
+                        if (dwgdata.Keys.Contains("BLANKETTYP") && dwgdata.Keys.Contains("BLANKETTYPListSelectedValue") && dwgdata.Keys.Contains("BLANKETTYPList"))
                         {
                             try
                             {
-                                if ((d.GetParam("BLANKETTYPListSelectedValue").ToString().ToUpper() == "BLANKETT15" ||
-                                      d.GetParam("BLANKETTYPListSelectedValue").ToString().ToUpper() == "BLANKETT15B" ||
-                                      d.GetParam("BLANKETTYPListSelectedValue").ToString().ToUpper() == "BLANKETT14GS" ||
-                                      Convert.ToString(d.GetParam("BLANKETTYPListParent")).ToUpper() == "APPARATLISTA KLASS A" ||
-                                      Convert.ToString(d.GetParam("BLANKETTYPListParent")).ToUpper() == "STYCKLISTA KLASS B" ||
-                                      Convert.ToString(d.GetParam("BLANKETTYPListParent")).ToUpper() == "STYCKLISTA KLASS B MED ANTAL") &&
-                                      (d.GetParam("BLANKETTYPList").ToString().ToUpper() != "PROVNINGSPROTOKOLL" &&
-                                       d.GetParam("BLANKETTYP").ToString().ToUpper() != "PROVNINGSPROTOKOLL") &&
+                                if ((dwgdata.GetParam("BLANKETTYPListSelectedValue").ToString().ToUpper() == "BLANKETT15" ||
+                                      dwgdata.GetParam("BLANKETTYPListSelectedValue").ToString().ToUpper() == "BLANKETT15B" ||
+                                      dwgdata.GetParam("BLANKETTYPListSelectedValue").ToString().ToUpper() == "BLANKETT14GS" ||
+                                      Convert.ToString(dwgdata.GetParam("BLANKETTYPListParent")).ToUpper() == "APPARATLISTA KLASS A" ||
+                                      Convert.ToString(dwgdata.GetParam("BLANKETTYPListParent")).ToUpper() == "STYCKLISTA KLASS B" ||
+                                      Convert.ToString(dwgdata.GetParam("BLANKETTYPListParent")).ToUpper() == "STYCKLISTA KLASS B MED ANTAL") &&
+                                      (dwgdata.GetParam("BLANKETTYPList").ToString().ToUpper() != "PROVNINGSPROTOKOLL" &&
+                                       dwgdata.GetParam("BLANKETTYP").ToString().ToUpper() != "PROVNINGSPROTOKOLL") &&
                                        filename.ToLower().EndsWith(".dwg"))
                                 {
-                                        CreateDrawingFromSticklista(filename, d);
+                                        CreateDrawingFromSticklista(filename, dwgdata);
                                 }
                                 else
                                 {

@@ -35,11 +35,11 @@ namespace ValbeVik
             var checks = new[] { chkNation, chkRegion, chkOmrade, chkByggnad, chkFordening, chkFalt, chkPanel };
            // Uses an empty separator, so ticking chkNation with "S" and chkPanel with "P1" gives
            // "SP1". With nothing ticked, the result is an empty string.
-           string r= string.Join( string.Empty, checks.Where(c => c.Checked)
+           string joined= string.Join( string.Empty, checks.Where(c => c.Checked)
                 .Select(c => Controls.Find("txt" + c.Name.Replace("chk", string.Empty), true).FirstOrDefault().Text).ToArray());
             // The result is only stored here. Both designation builders read GblVal.TextOptions,
             // so they pick up the current check boxes only if this ran first.
-            GblVal.TextOptions = r;
+            GblVal.TextOptions = joined;
         }
 
         /// <summary>
@@ -178,12 +178,12 @@ namespace ValbeVik
             {
                 selectedobjekttorestore = (OBJEKT)OBJEKT.SelectedItem;
             }
-            var air = new List<OBJEKT>();
+            var displayObjekt = new List<OBJEKT>();
             // Wraps every entry so its visible text is "code  - name" (two spaces before the
             // dash), for example "B1  - GEMENSAMT LEDNINGSNÄT, ALLMÄNT". HiddenDisplayMember keeps
             // the plain name for the current-scheme OBJEKT1 text. Entries with a null code keep
             // their bare name.
-            air = Objekt.Select(objekt => new OBJEKT
+            displayObjekt = Objekt.Select(objekt => new OBJEKT
             {
                 DisplayMember = objekt.ValueMember != null ? objekt.ValueMember + "  - " + objekt.DisplayMember : objekt.DisplayMember,
                 ValueMember = objekt.ValueMember,
@@ -191,7 +191,7 @@ namespace ValbeVik
             }).ToList();
             // Binding to these property names makes SelectedValue return the code. It is null for
             // the placeholder and the sentinel, which is what the handlers test.
-            OBJEKT.DataSource = air.ToList();
+            OBJEKT.DataSource = displayObjekt.ToList();
             OBJEKT.DisplayMember = "DisplayMember";
             OBJEKT.ValueMember = "ValueMember";
             //Select previously selected item in drop down. If added.
@@ -478,14 +478,14 @@ namespace ValbeVik
                     {
 
 
-                        var sob = (OBJEKT)OBJEKT.SelectedItem;
+                        var selectedObjekt = (OBJEKT)OBJEKT.SelectedItem;
                         GblVal.OBJEKT1Prefix = string.Empty;
-                        if (sob != null)
+                        if (selectedObjekt != null)
                         {
                             // The old scheme uses the combined drop-down text. The next step
                             // collapses its double space, so "01  - GEMENSAMT LEDNINGSNÄT,
                             // ALLMÄNT" becomes "01 - GEMENSAMT LEDNINGSNÄT, ALLMÄNT".
-                            GblVal.OBJEKT1Prefix = sob.DisplayMember;
+                            GblVal.OBJEKT1Prefix = selectedObjekt.DisplayMember;
                         }
                     }
                     catch (Exception ex)
@@ -744,14 +744,14 @@ namespace ValbeVik
                 {
                     try
                     {
-                        var sob = (OBJEKT)OBJEKT.SelectedItem;
+                        var selectedObjekt = (OBJEKT)OBJEKT.SelectedItem;
                         GblVal.OBJEKT1Prefix = string.Empty;
-                        if (sob != null)
+                        if (selectedObjekt != null)
                         {
                             // Under the current scheme, OBJEKT1 gets "name=code", for example
                             // "GEMENSAMT LEDNINGSNÄT, ALLMÄNT=B1", taken from HiddenDisplayMember
                             // rather than the combined drop-down text.
-                            GblVal.OBJEKT1Prefix = sob.HiddenDisplayMember + "=" + sob.ValueMember;
+                            GblVal.OBJEKT1Prefix = selectedObjekt.HiddenDisplayMember + "=" + selectedObjekt.ValueMember;
                         }
                     }
                     catch (Exception ex)

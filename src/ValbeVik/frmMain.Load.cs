@@ -98,62 +98,62 @@ namespace ValbeVik
 
 
             #region "Dokumentklassifiseringskod"
-            List<Dokumentklassifiseringskod> myD = new List<Dokumentklassifiseringskod>();
+            List<Dokumentklassifiseringskod> myDokumentklassifiseringskod = new List<Dokumentklassifiseringskod>();
 
             // The sort key "aaaa" sorts ahead of every Swedish title below, so after OrderBy the
             // "Välj..." placeholder stays first; its null ValueMember makes SelectedValue null
             // while it is chosen.
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "aaaa", DisplayMember = "Välj...", ValueMember = null });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Fortsättsblad, framsida", DisplayMember = "&EAA - Fortsättsblad, framsida", ValueMember = "&EAA" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Dokumentförteckning", DisplayMember = "&EAB - Dokumentförteckning", ValueMember = "&EAB" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Innehållsförteckning", DisplayMember = "&EAB - Innehållsförteckning", ValueMember = "&EAB" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Utrymningsplan", DisplayMember = "&EBS - Utrymningsplan", ValueMember = "&EBS" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Måttritning", DisplayMember = "&EDA - Måttritning", ValueMember = "&EDA" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Underhålls- och handhavande instruktion", DisplayMember = "&EDC - Underhålls- och handhavande instruktion", ValueMember = "&EDC" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Nätkarta", DisplayMember = "&EFA - Nätkarta", ValueMember = "&EFA" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Översiktsschema", DisplayMember = "&EFA - Översiktsschema", ValueMember = "&EFA" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Orienteringsritning", DisplayMember = "&EFA - Orienteringsritning", ValueMember = "&EFA" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Strukturschema", DisplayMember = "&EFA - Strukturschema", ValueMember = "&EFA" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Blockschema", DisplayMember = "&EFB - Blockschema", ValueMember = "&EFB" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Flödesschema", DisplayMember = "&EFB - Flödesschema", ValueMember = "&EFB" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Funktionsbeskrivning", DisplayMember = "&EFE - Funktionsbeskrivning", ValueMember = "&EFE" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Anläggningsbeskrivning", DisplayMember = "&EFE - Anläggningsbeskrivning", ValueMember = "&EFE" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Sektionsförteckning", DisplayMember = "&EPB - Sektionsförteckning", ValueMember = "&EPB" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Strömförbrukningsberäkning", DisplayMember = "&EFE - Strömförbrukningsberäkning", ValueMember = "&EFE" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Dispositionsritning", DisplayMember = "&ELU - Dispositionsritning", ValueMember = "&ELU" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Drift och skötselinstruktioner", DisplayMember = "&EDC - Drift och skötselinstruktioner", ValueMember = "&EDC" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Gruppförteckning", DisplayMember = "&ELU - Gruppförteckning", ValueMember = "&ELU" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Funktionsschema", DisplayMember = "&EFF - Funktionsschema", ValueMember = "&EFF" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Signallista, larmlista", DisplayMember = "&EPB - Signallista, larmlista", ValueMember = "&EPB" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Kretsschema", DisplayMember = "&EFS - Kretsschema", ValueMember = "&EFS" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Programlistning, källkod mm", DisplayMember = "&EFT - Programlistning, källkod mm", ValueMember = "&EFT" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Situationsplan", DisplayMember = "&ELD - Situationsplan", ValueMember = "&ELD" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Installationsritning/-schema (yttre)", DisplayMember = "&ELD - Installationsritning/-schema (yttre)", ValueMember = "&ELD" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Kabelstråk, kanalisation (yttre)", DisplayMember = "&ELD - Kabelstråk, kanalisation (yttre)", ValueMember = "&ELD" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Installationsritning/-schema (byggnad)", DisplayMember = "&ELH - Installationsritning/-schema (byggnad)", ValueMember = "&ELH" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Kabelstråk, kanalisation (byggnad)", DisplayMember = "&ELH - Kabelstråk, kanalisation (byggnad)", ValueMember = "&ELH" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Fördelningslista", DisplayMember = "&EPB - Fördelningslista", ValueMember = "&EPB" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Monteringsritning", DisplayMember = "&ELU - Monteringsritning", ValueMember = "&ELU" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Dispositionsritning", DisplayMember = "&ELU - Dispositionsritning", ValueMember = "&ELU" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Plintkort", DisplayMember = "&EMA - Plintkort", ValueMember = "&EMA" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Panelkort", DisplayMember = "&EMA - Panelkort", ValueMember = "&EMA" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Stycklista", DisplayMember = "&EPB - Stycklista", ValueMember = "&EPB" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Reservdelslista", DisplayMember = "&EPB - Reservdelslista", ValueMember = "&EPB" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Skyltlista", DisplayMember = "&EPB - Skyltlista", ValueMember = "&EPB" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Kabellista", DisplayMember = "&EMB - Kabellista", ValueMember = "&EMB" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Förbindningsschema", DisplayMember = "&EMA - Förbindningsschema", ValueMember = "&EMA" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Förbindningstabell", DisplayMember = "&EMA - Förbindningstabell", ValueMember = "&EMA" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Skarvschema", DisplayMember = "&EMA - Skarvschema", ValueMember = "&EMA" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Anslutningskort", DisplayMember = "&EMA - Anslutningskort", ValueMember = "&EMA" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Provningscertifikat/-intyg", DisplayMember = "&EQA - Provningscertifikat/-intyg", ValueMember = "&EQA" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Materialcertifikat, miljödokumentation", DisplayMember = "&EQA - Materialcertifikat, miljödokumentation", ValueMember = "&EQA" });
-            myD.Add(new Dokumentklassifiseringskod() { OrderBy = "Provningsprotokoll/-rapport", DisplayMember = "&EQA - Provningsprotokoll/-rapport", ValueMember = "&EQA" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "aaaa", DisplayMember = "Välj...", ValueMember = null });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Fortsättsblad, framsida", DisplayMember = "&EAA - Fortsättsblad, framsida", ValueMember = "&EAA" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Dokumentförteckning", DisplayMember = "&EAB - Dokumentförteckning", ValueMember = "&EAB" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Innehållsförteckning", DisplayMember = "&EAB - Innehållsförteckning", ValueMember = "&EAB" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Utrymningsplan", DisplayMember = "&EBS - Utrymningsplan", ValueMember = "&EBS" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Måttritning", DisplayMember = "&EDA - Måttritning", ValueMember = "&EDA" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Underhålls- och handhavande instruktion", DisplayMember = "&EDC - Underhålls- och handhavande instruktion", ValueMember = "&EDC" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Nätkarta", DisplayMember = "&EFA - Nätkarta", ValueMember = "&EFA" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Översiktsschema", DisplayMember = "&EFA - Översiktsschema", ValueMember = "&EFA" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Orienteringsritning", DisplayMember = "&EFA - Orienteringsritning", ValueMember = "&EFA" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Strukturschema", DisplayMember = "&EFA - Strukturschema", ValueMember = "&EFA" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Blockschema", DisplayMember = "&EFB - Blockschema", ValueMember = "&EFB" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Flödesschema", DisplayMember = "&EFB - Flödesschema", ValueMember = "&EFB" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Funktionsbeskrivning", DisplayMember = "&EFE - Funktionsbeskrivning", ValueMember = "&EFE" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Anläggningsbeskrivning", DisplayMember = "&EFE - Anläggningsbeskrivning", ValueMember = "&EFE" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Sektionsförteckning", DisplayMember = "&EPB - Sektionsförteckning", ValueMember = "&EPB" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Strömförbrukningsberäkning", DisplayMember = "&EFE - Strömförbrukningsberäkning", ValueMember = "&EFE" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Dispositionsritning", DisplayMember = "&ELU - Dispositionsritning", ValueMember = "&ELU" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Drift och skötselinstruktioner", DisplayMember = "&EDC - Drift och skötselinstruktioner", ValueMember = "&EDC" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Gruppförteckning", DisplayMember = "&ELU - Gruppförteckning", ValueMember = "&ELU" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Funktionsschema", DisplayMember = "&EFF - Funktionsschema", ValueMember = "&EFF" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Signallista, larmlista", DisplayMember = "&EPB - Signallista, larmlista", ValueMember = "&EPB" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Kretsschema", DisplayMember = "&EFS - Kretsschema", ValueMember = "&EFS" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Programlistning, källkod mm", DisplayMember = "&EFT - Programlistning, källkod mm", ValueMember = "&EFT" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Situationsplan", DisplayMember = "&ELD - Situationsplan", ValueMember = "&ELD" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Installationsritning/-schema (yttre)", DisplayMember = "&ELD - Installationsritning/-schema (yttre)", ValueMember = "&ELD" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Kabelstråk, kanalisation (yttre)", DisplayMember = "&ELD - Kabelstråk, kanalisation (yttre)", ValueMember = "&ELD" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Installationsritning/-schema (byggnad)", DisplayMember = "&ELH - Installationsritning/-schema (byggnad)", ValueMember = "&ELH" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Kabelstråk, kanalisation (byggnad)", DisplayMember = "&ELH - Kabelstråk, kanalisation (byggnad)", ValueMember = "&ELH" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Fördelningslista", DisplayMember = "&EPB - Fördelningslista", ValueMember = "&EPB" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Monteringsritning", DisplayMember = "&ELU - Monteringsritning", ValueMember = "&ELU" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Dispositionsritning", DisplayMember = "&ELU - Dispositionsritning", ValueMember = "&ELU" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Plintkort", DisplayMember = "&EMA - Plintkort", ValueMember = "&EMA" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Panelkort", DisplayMember = "&EMA - Panelkort", ValueMember = "&EMA" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Stycklista", DisplayMember = "&EPB - Stycklista", ValueMember = "&EPB" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Reservdelslista", DisplayMember = "&EPB - Reservdelslista", ValueMember = "&EPB" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Skyltlista", DisplayMember = "&EPB - Skyltlista", ValueMember = "&EPB" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Kabellista", DisplayMember = "&EMB - Kabellista", ValueMember = "&EMB" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Förbindningsschema", DisplayMember = "&EMA - Förbindningsschema", ValueMember = "&EMA" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Förbindningstabell", DisplayMember = "&EMA - Förbindningstabell", ValueMember = "&EMA" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Skarvschema", DisplayMember = "&EMA - Skarvschema", ValueMember = "&EMA" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Anslutningskort", DisplayMember = "&EMA - Anslutningskort", ValueMember = "&EMA" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Provningscertifikat/-intyg", DisplayMember = "&EQA - Provningscertifikat/-intyg", ValueMember = "&EQA" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Materialcertifikat, miljödokumentation", DisplayMember = "&EQA - Materialcertifikat, miljödokumentation", ValueMember = "&EQA" });
+            myDokumentklassifiseringskod.Add(new Dokumentklassifiseringskod() { OrderBy = "Provningsprotokoll/-rapport", DisplayMember = "&EQA - Provningsprotokoll/-rapport", ValueMember = "&EQA" });
 
 
             // Sorts by the plain title in OrderBy, not by the shown text, so entries appear
             // alphabetically by title and not grouped by code; for example
             // "Anläggningsbeskrivning" (&EFE) comes before "Blockschema" (&EFB).
-            Dokumentklassifiseringskod.DataSource = myD.OrderBy(item => item.OrderBy).ToList<Dokumentklassifiseringskod>();
+            Dokumentklassifiseringskod.DataSource = myDokumentklassifiseringskod.OrderBy(item => item.OrderBy).ToList<Dokumentklassifiseringskod>();
             // DisplayMember and ValueMember name properties of Dokumentklassifiseringskod by
             // string, so renaming those properties would break the binding without a compile
             // error.
@@ -421,8 +421,8 @@ namespace ValbeVik
                 // button's handler runs with null sender and arguments. The dictionary needs an
                 // entry for every button name that can be restored, because its indexer throws on
                 // a missing key.
-                var MyDictionary = GetEventHandlerList();
-                MyDictionary[Buttontorestore.Name].Invoke(null, null);
+                var clickHandlers = GetEventHandlerList();
+                clickHandlers[Buttontorestore.Name].Invoke(null, null);
             }
             else
             {

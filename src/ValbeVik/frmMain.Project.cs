@@ -33,8 +33,8 @@ namespace ValbeVik
             {
                 string btnname = GblVal.CurrentProperties.GetStrParam("activesystemkey");
                 Button btn = (Button) Controls.Find(btnname, true).FirstOrDefault();
-                var l = GetEventHandlerList();
-                l[btn.Name].Invoke(null, null);
+                var clickHandlers = GetEventHandlerList();
+                clickHandlers[btn.Name].Invoke(null, null);
             }
         }
 
@@ -155,7 +155,7 @@ namespace ValbeVik
                     return false;
                 }
 
-                string s = "Filen är en ogiltig projektdatabas för IxdeRo TELE " + GblVal.CurrentProjectPath;
+                string errorMessage = "Filen är en ogiltig projektdatabas för IxdeRo TELE " + GblVal.CurrentProjectPath;
                 // The flag is set when any of the four tables is missing. When it is set, the
                 // message is shown and loading stops.
                 bool isvalidproject  = false;
@@ -177,7 +177,7 @@ namespace ValbeVik
                 }
                 if (isvalidproject)
                 {
-                    MessageBox.Show(s);
+                    MessageBox.Show(errorMessage);
                     return false;
                 }
 

@@ -179,10 +179,10 @@ namespace ValbeVik
                     EnableSaveButton();
                     btnClearProject.Enabled = true;
                 }
-                catch (Exception f)
+                catch (Exception ex)
                 {
                     GblVal.CurrentProjectPath = string.Empty;
-                    MessageBox.Show(f.Message + " " + f.StackTrace);
+                    MessageBox.Show(ex.Message + " " + ex.StackTrace);
                 }
             }
         }
@@ -212,18 +212,18 @@ namespace ValbeVik
 
         private void ResetTELESettings()
         {
-            // d1 is only used to collect keys: the reference setting, every key the three control
-            // groups produce, and the two path entries. Its values are ignored.
-            DataMap d1 = new DataMap();
-            d1.SetParam("TELEReferencsbeteckning", GblVal.TextOptions);
-            d1.Append(DataConverter.CtlsToDataMap(drawingdata.Controls));
-            d1.Append(DataConverter.CtlsToDataMap(textoptions.Controls));
-            d1.Append(DataConverter.CtlsToDataMap(projectdata.Controls));
-            d1.SetParam("CurrentProjectPath", null);
-            d1.SetParam("CurrentDWGPath", null);
+            // resetkeys is only used to collect keys: the reference setting, every key the three
+            // control groups produce, and the two path entries. Its values are ignored.
+            DataMap resetkeys = new DataMap();
+            resetkeys.SetParam("TELEReferencsbeteckning", GblVal.TextOptions);
+            resetkeys.Append(DataConverter.CtlsToDataMap(drawingdata.Controls));
+            resetkeys.Append(DataConverter.CtlsToDataMap(textoptions.Controls));
+            resetkeys.Append(DataConverter.CtlsToDataMap(projectdata.Controls));
+            resetkeys.SetParam("CurrentProjectPath", null);
+            resetkeys.SetParam("CurrentDWGPath", null);
             // Only keys already present in the global maps are set to null. Keys missing from a
             // map are not added to it.
-            foreach (string key in d1.Keys)
+            foreach (string key in resetkeys.Keys)
             {
                 if (GblVal.IxdeRoTELEDataMap.Keys.Contains(key))
                     GblVal.IxdeRoTELEDataMap.SetParam(key, null);
@@ -272,24 +272,24 @@ namespace ValbeVik
             {
                 if (BLANKETTYPList.Items.Count > 0) BLANKETTYPList.SelectedIndex = 0;
             }
-            catch (Exception exc1)
+            catch (Exception ex)
             {
-                MessageBox.Show("BLANKETTYPList " + exc1.Message + " " + exc1.StackTrace);
+                MessageBox.Show("BLANKETTYPList " + ex.Message + " " + ex.StackTrace);
             }
 
             try{ if (ASPEKT.Items.Count > 0) ASPEKT.SelectedIndex = 0;}
-            catch (Exception exc1) { MessageBox.Show("ASPEKT " + exc1.Message + " " + exc1.StackTrace); }
+            catch (Exception ex) { MessageBox.Show("ASPEKT " + ex.Message + " " + ex.StackTrace); }
 
             try { if (this.OBJEKT.Items.Count > 0) this.OBJEKT.SelectedIndex = 0; }
-            catch (Exception exc1) { MessageBox.Show("OBJEKT " + exc1.Message + " " + exc1.StackTrace); }
+            catch (Exception ex) { MessageBox.Show("OBJEKT " + ex.Message + " " + ex.StackTrace); }
 
             try
             {
                 if (this.Dokumentklassifiseringskod.Items.Count > 0) this.Dokumentklassifiseringskod.SelectedIndex = 0;
             }
-            catch (Exception exc1)
+            catch (Exception ex)
             {
-                MessageBox.Show("Dokumentklassifiseringskod " + exc1.Message + " " + exc1.StackTrace);
+                MessageBox.Show("Dokumentklassifiseringskod " + ex.Message + " " + ex.StackTrace);
             }
 
             Lopnummer.Text = string.Empty;
@@ -331,15 +331,15 @@ namespace ValbeVik
                 // the default settings file near the end of this method.
                 IxdeRoTELESettingsBL.connectToDatabase(file.file);
                 GblVal.CurrentProperties = IxdeRoTELESettingsBL.getCurrentSettings();
-                DataMap d1 = TDsystem.getTDsystem();
+                DataMap defaults = TDsystem.getTDsystem();
 
                 // TDsystem values are added only for keys the imported file lacks, so imported
                 // values always win over the defaults.
-                for (int i = 0; i < d1.Keys.Length; i++)
+                for (int i = 0; i < defaults.Keys.Length; i++)
                 {
-                    if (!GblVal.CurrentProperties.Keys.Contains(d1.Keys[i]))
+                    if (!GblVal.CurrentProperties.Keys.Contains(defaults.Keys[i]))
                     {
-                        GblVal.CurrentProperties.SetParam(d1.Keys[i], d1.GetStrParam(d1.Keys[i]));
+                        GblVal.CurrentProperties.SetParam(defaults.Keys[i], defaults.GetStrParam(defaults.Keys[i]));
                     }
                 }
 
@@ -347,11 +347,11 @@ namespace ValbeVik
                 // fill-in of missing defaults as CurrentProperties.
                 savedata = IxdeRoTELESettingsBL.savedata;
 
-                for (int i = 0; i < d1.Keys.Length; i++)
+                for (int i = 0; i < defaults.Keys.Length; i++)
                 {
-                    if (!savedata.Contains(d1.Keys[i]))
+                    if (!savedata.Contains(defaults.Keys[i]))
                     {
-                        savedata[d1.Keys[i]] = d1.GetStrParam(d1.Keys[i]);
+                        savedata[defaults.Keys[i]] = defaults.GetStrParam(defaults.Keys[i]);
                     }
                 }
 
@@ -367,9 +367,9 @@ namespace ValbeVik
                     string strValue3 = LTSCALE.Trim().ToString().Replace(ch.ToString(), ".");
                     GblVal.CurrentProperties["TLTSCALEFACTOR"] = strValue3;
                 }
-                catch (Exception exp3)
+                catch (Exception ex)
                 {
-                    MessageBox.Show("frmMain_Load DLLWraper.GetSystemVariable(\"LTSCALE\") Ln 499 " + exp3.Message + " " + exp3.StackTrace);
+                    MessageBox.Show("frmMain_Load DLLWraper.GetSystemVariable(\"LTSCALE\") Ln 499 " + ex.Message + " " + ex.StackTrace);
                 }
                 // Manual is true only while groupscf and groupkoppla are being filled from
                 // CurrentProperties, and is cleared straight after.
@@ -437,23 +437,23 @@ namespace ValbeVik
             FileInfo lyfile = new FileInfo(iutility.GblVal.AppPath + "\\LayerSettings.sqlite");
             IxdeRoTELESettingsBL.connectToDatabase(lyfile.FullName);
             GblVal.CurrentProperties = IxdeRoTELESettingsBL.getCurrentSettings();
-            DataMap d1 = TDsystem.getTDsystem();
+            DataMap defaults = TDsystem.getTDsystem();
 
-            for (int i = 0; i < d1.Keys.Length; i++)
+            for (int i = 0; i < defaults.Keys.Length; i++)
             {
-                if (!GblVal.CurrentProperties.Keys.Contains(d1.Keys[i]))
+                if (!GblVal.CurrentProperties.Keys.Contains(defaults.Keys[i]))
                 {
-                    GblVal.CurrentProperties.SetParam(d1.Keys[i], d1.GetStrParam(d1.Keys[i]));
+                    GblVal.CurrentProperties.SetParam(defaults.Keys[i], defaults.GetStrParam(defaults.Keys[i]));
                 }
             }
 
             savedata = IxdeRoTELESettingsBL.savedata;
 
-            for (int i = 0; i < d1.Keys.Length; i++)
+            for (int i = 0; i < defaults.Keys.Length; i++)
             {
-                if (!savedata.Contains(d1.Keys[i]))
+                if (!savedata.Contains(defaults.Keys[i]))
                 {
-                    savedata[d1.Keys[i]] = d1.GetStrParam(d1.Keys[i]);
+                    savedata[defaults.Keys[i]] = defaults.GetStrParam(defaults.Keys[i]);
                 }
             }
 
@@ -466,9 +466,9 @@ namespace ValbeVik
                 string strValue3 = LTSCALE.Trim().ToString().Replace(ch.ToString(), ".");
                 GblVal.CurrentProperties["TLTSCALEFACTOR"] = strValue3;
             }
-            catch (Exception exp3)
+            catch (Exception ex)
             {
-                MessageBox.Show("frmMain_Load DLLWraper.GetSystemVariable(\"LTSCALE\") Ln 499 " + exp3.Message + " " + exp3.StackTrace);
+                MessageBox.Show("frmMain_Load DLLWraper.GetSystemVariable(\"LTSCALE\") Ln 499 " + ex.Message + " " + ex.StackTrace);
             }
             GblVal.Manual = true;
             DataConverter.DataMapToCtls(GblVal.CurrentProperties, this.groupscf.Controls);
@@ -541,9 +541,9 @@ namespace ValbeVik
                         }
                     }
                 }
-                catch (Exception exc1)
+                catch (Exception ex)
                 {
-                    MessageBox.Show("Fel vid återställning av ritningslista " + exc1.Message + " " + exc1.StackTrace);
+                    MessageBox.Show("Fel vid återställning av ritningslista " + ex.Message + " " + ex.StackTrace);
                 }
                 btnsynkdatafromdrawing.Enabled = true;
                 btnSynkdatafromdatabase.Enabled = true;
@@ -561,9 +561,9 @@ namespace ValbeVik
                     DrawingList.ContextMenuStrip = contextMenuStrip1;
                     UpdateDrawListHeaders();
                 }
-                catch (Exception exc1)
+                catch (Exception ex)
                 {
-                    MessageBox.Show("Error DrawingList.ContextMenuStrip = null " + exc1.Message + " " + exc1.StackTrace);
+                    MessageBox.Show("Error DrawingList.ContextMenuStrip = null " + ex.Message + " " + ex.StackTrace);
                 }
             }
 
@@ -593,9 +593,9 @@ namespace ValbeVik
                     }
                 }
             }
-            catch (Exception exc1)
+            catch (Exception ex)
             {
-                MessageBox.Show("Fel vid återställning av ritningslista " + exc1.Message + " " + exc1.StackTrace);
+                MessageBox.Show("Fel vid återställning av ritningslista " + ex.Message + " " + ex.StackTrace);
             }
             if (DrawingList.RowCount != 0)
             {
@@ -620,9 +620,9 @@ namespace ValbeVik
                     btnSynkdatafromdatabase.Enabled = false;
                     DrawingList.ContextMenuStrip = contextMenuStrip1;
                 }
-                catch (Exception exc1)
+                catch (Exception ex)
                 {
-                    MessageBox.Show("Error DrawingList.ContextMenuStrip = null " + exc1.Message + " " + exc1.StackTrace);
+                    MessageBox.Show("Error DrawingList.ContextMenuStrip = null " + ex.Message + " " + ex.StackTrace);
                 }
             }
 
@@ -683,9 +683,9 @@ namespace ValbeVik
                             File.Move(dwg_sfilename, filename.FullName);
                             DataAccess.RenameDrawing(filename, frmRename.SelectedDwgLkey);
                         }
-                        catch (Exception exc1)
+                        catch (Exception ex)
                         {
-                            MessageBox.Show("Error Rename drawing " + exc1.Message + " " + exc1.StackTrace);
+                            MessageBox.Show("Error Rename drawing " + ex.Message + " " + ex.StackTrace);
                         }
                     }
                 }
