@@ -856,7 +856,7 @@ namespace ValbeVik
         private void SetFocus(Control ctrl)
         {
             
-            Control parentctrl = ctrl;
+            Control targetctrl = ctrl;
 
             List<Control> parents = new List<Control>();
             while (ctrl.Parent.Name.ToLower() != "frmmain")
@@ -882,10 +882,10 @@ namespace ValbeVik
                 parents[i].Select();
             }
 
-            parentctrl.Focus();
-            parentctrl.Select();
+            targetctrl.Focus();
+            targetctrl.Select();
 
-            ActiveControl = parentctrl;
+            ActiveControl = targetctrl;
 
         }
 

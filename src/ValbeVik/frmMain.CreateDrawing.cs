@@ -173,18 +173,18 @@ namespace ValbeVik
                 GblVal.CloseNewDrawing = true;
                 blnNoButtonSelected = true;
             }
-            FileInfo GetOpenFile;
+            FileInfo templateFile;
 
             // The template lives in the application folder and is named after the chosen type's
             // ValueMember.
-            GetOpenFile = new FileInfo(GblVal.AppPath + "\\" + ((BLANKETTYP)BLANKETTYPList.SelectedItem).ValueMember + ".dwg");
+            templateFile = new FileInfo(GblVal.AppPath + "\\" + ((BLANKETTYP)BLANKETTYPList.SelectedItem).ValueMember + ".dwg");
 
             // A new file is a plain copy of the template. An existing file is replaced only after
             // the user confirms. A copy that fails with an IOException, for example while the file
             // is open elsewhere, asks the user to close it and stops.
             if (!createNewDWG.Exists)
             {
-                GetOpenFile.CopyTo(createNewDWG.FullName, true);
+                templateFile.CopyTo(createNewDWG.FullName, true);
             }
             else
             {
@@ -193,7 +193,7 @@ namespace ValbeVik
                 {
                     try
                     {
-                        GetOpenFile.CopyTo(createNewDWG.FullName, true);
+                        templateFile.CopyTo(createNewDWG.FullName, true);
                     }
                     catch (IOException)
                     {
@@ -417,16 +417,16 @@ namespace ValbeVik
                     return;
                 }
             }
-            FileInfo GetOpenFile;
+            FileInfo templateFile;
 
                 // The workbook template is taken from the application folder and named after the
                 // chosen type's ValueMember.
-                GetOpenFile = new FileInfo(GblVal.AppPath + "\\" + ((BLANKETTYP)BLANKETTYPList.SelectedItem).ValueMember + ".xlsm");
+                templateFile = new FileInfo(GblVal.AppPath + "\\" + ((BLANKETTYP)BLANKETTYPList.SelectedItem).ValueMember + ".xlsm");
 
 
             if (!createNewDWG.Exists)
             {
-                GetOpenFile.CopyTo(createNewDWG.FullName, true);
+                templateFile.CopyTo(createNewDWG.FullName, true);
             }
             else
             {
@@ -435,7 +435,7 @@ namespace ValbeVik
                 {
                     try
                     {
-                        GetOpenFile.CopyTo(createNewDWG.FullName, true);
+                        templateFile.CopyTo(createNewDWG.FullName, true);
                     }
                     catch (IOException)
                     {
@@ -767,11 +767,11 @@ namespace ValbeVik
 
                     // Any key whose value differs from the first row's is set to GblVal.VARIES. If
                     // two rows hold "A" and "B" for a key, the editor shows VARIES for it.
-                    foreach (string keys in dmap.GetKeys())
+                    foreach (string key in dmap.GetKeys())
                     {
-                        if (pass.GetStrParam(keys) != dmap.GetStrParam(keys))
+                        if (pass.GetStrParam(key) != dmap.GetStrParam(key))
                         {
-                            pass.SetParam(keys, GblVal.VARIES);
+                            pass.SetParam(key, GblVal.VARIES);
                         }
                     }
                 }
@@ -834,11 +834,11 @@ namespace ValbeVik
                     lkeys.Add(lkey);
                     dmap = DataAccess.getDrawingData(lkey);
 
-                    foreach (string keys in dmap.GetKeys())
+                    foreach (string key in dmap.GetKeys())
                     {
-                        if (pass.GetStrParam(keys) != dmap.GetStrParam(keys))
+                        if (pass.GetStrParam(key) != dmap.GetStrParam(key))
                         {
-                            pass.SetParam(keys, GblVal.VARIES);
+                            pass.SetParam(key, GblVal.VARIES);
                         }
                     }
                 }

@@ -158,24 +158,24 @@ namespace ValbeVik
                 string errorMessage = "Filen är en ogiltig projektdatabas för IxdeRo TELE " + GblVal.CurrentProjectPath;
                 // The flag is set when any of the four tables is missing. When it is set, the
                 // message is shown and loading stops.
-                bool isvalidproject  = false;
+                bool isinvalidproject  = false;
                 if (!IxdeRoTELESettingsBL.TableExists("tproject", new FileInfo(GblVal.CurrentProjectPath)))
                 {
-                    isvalidproject = true;
+                    isinvalidproject = true;
                 }
                 if (!IxdeRoTELESettingsBL.TableExists("tprojectproperties", new FileInfo(GblVal.CurrentProjectPath)))
                 {
-                    isvalidproject = true;
+                    isinvalidproject = true;
                 }
                 if (!IxdeRoTELESettingsBL.TableExists("tdrawinglist", new FileInfo(GblVal.CurrentProjectPath)))
                 {
-                    isvalidproject = true;
+                    isinvalidproject = true;
                 }
                 if (!IxdeRoTELESettingsBL.TableExists("tdrawingproperties", new FileInfo(GblVal.CurrentProjectPath)))
                 {
-                    isvalidproject = true;
+                    isinvalidproject = true;
                 }
-                if (isvalidproject)
+                if (isinvalidproject)
                 {
                     MessageBox.Show(errorMessage);
                     return false;

@@ -487,19 +487,19 @@ namespace ValbeVik
         {
             if (!ValidateDrawingExists()) return;
 
-            List<int> rowIndex = new List<int>();
+            List<int> lkeys = new List<int>();
             // The grid's double-click logic is chosen by where the drawings came from. Both paths
             // return the dwg_lkey values used to restore the selection.
             if (DataAccess.IS_DWG_FROM_TELEREG() == false)
             {
-                rowIndex = DrawingList_CellDoubleClick();
+                lkeys = DrawingList_CellDoubleClick();
             }
             else
             {
-                rowIndex = DrawingList_CellDoubleClick_TeleReg();
+                lkeys = DrawingList_CellDoubleClick_TeleReg();
             }
             // When no keys come back, the grid is not rebound.
-            if (rowIndex.Count != 0) RestoreSelectedDrawing(rowIndex);
+            if (lkeys.Count != 0) RestoreSelectedDrawing(lkeys);
         }
 
         private void RestoreSelectedDrawing(List<int> selectedrows)
@@ -516,12 +516,12 @@ namespace ValbeVik
                 // The filename column is widened and then hidden, so the width only shows if that
                 // column is made visible again.
                 DrawingList.AutoResizeColumn(1);
-                DataGridViewColumn dgv = DrawingList.Columns["dwg_sfilename"];
-                if (dgv != null) dgv.Width = 500;
-                dgv = DrawingList.Columns["dwg_lkey"];
-                if (dgv != null) dgv.Visible = false;
-                dgv = DrawingList.Columns["dwg_sfilename"];
-                if (dgv != null) dgv.Visible = false;
+                DataGridViewColumn col = DrawingList.Columns["dwg_sfilename"];
+                if (col != null) col.Width = 500;
+                col = DrawingList.Columns["dwg_lkey"];
+                if (col != null) col.Visible = false;
+                col = DrawingList.Columns["dwg_sfilename"];
+                if (col != null) col.Visible = false;
                 DrawingList.ClearSelection();
 
                 try
@@ -602,12 +602,12 @@ namespace ValbeVik
                 ShowContextMenuItems(true);
                 DrawingList.ContextMenuStrip = contextMenuStrip1;
                 DrawingList.AutoResizeColumn(1);
-                DataGridViewColumn dgv = DrawingList.Columns["dwg_sfilename"];
-                if (dgv != null) dgv.Width = 500;
-                dgv = DrawingList.Columns["dwg_lkey"];
-                if (dgv != null) dgv.Visible = false;
-                dgv = DrawingList.Columns["dwg_sfilename"];
-                if (dgv != null) dgv.Visible = false;
+                DataGridViewColumn col = DrawingList.Columns["dwg_sfilename"];
+                if (col != null) col.Width = 500;
+                col = DrawingList.Columns["dwg_lkey"];
+                if (col != null) col.Visible = false;
+                col = DrawingList.Columns["dwg_sfilename"];
+                if (col != null) col.Visible = false;
                 btnsynkdatafromdrawing.Enabled = true;
                 btnSynkdatafromdatabase.Enabled = true;
             }
