@@ -268,9 +268,7 @@ namespace ValbeVik
             // The map is written into the new drawing opened for writing. Whatever the call
             // returns is merged back, so the database row also reflects what came back from the
             // drawing.
-            DataMap dmapToxml = DLLWraper.UpdateDrawing(createNewDWG.FullName, pdata, CADBL.OpenMode.ForWrite);
-
-            pdata.Append(dmapToxml);
+            pdata.Append(DLLWraper.UpdateDrawing(createNewDWG.FullName, pdata, CADBL.OpenMode.ForWrite));
 
 
 
@@ -601,8 +599,7 @@ namespace ValbeVik
         /// </summary>
         public void UpdateDrawingList()
         {
-            DataTable dt = DataAccess.GetDrawingList();
-            DrawingList.DataSource = dt;
+            DrawingList.DataSource = DataAccess.GetDrawingList();
             // With rows, filtering, the context menu items and both sync buttons are enabled; the
             // binding has applied the saved per-column settings (DrawingList_DataBindingComplete).
             // An empty list disables them but still attaches the menu and runs the header pass.

@@ -435,8 +435,7 @@ namespace ValbeVik
 
 
             DialogResult result = inputBox.ShowDialog();
-            var comboBox = inputBox.Controls.Find("SettingName", true)[0];
-            input = comboBox.Text;
+            input = inputBox.Controls.Find("SettingName", true)[0].Text;
             inputBox.Dispose();
 
             return result;

@@ -204,9 +204,8 @@ namespace ValbeVik
                 // matches and the lookup yields null.
                 if (selectedobjekttorestore != null&&selectedobjekttorestore.DisplayMember != GblVal.AddOBJEKT)
                 {
-                    var f = OBJEKT.Items.Cast<OBJEKT>().Where(o => o.DisplayMember == selectedobjekttorestore.DisplayMember && o.ValueMember == selectedobjekttorestore.ValueMember)
+                    OBJEKT.SelectedItem = OBJEKT.Items.Cast<OBJEKT>().Where(o => o.DisplayMember == selectedobjekttorestore.DisplayMember && o.ValueMember == selectedobjekttorestore.ValueMember)
                         .FirstOrDefault();
-                    OBJEKT.SelectedItem = f;
                 }
        
             }

@@ -246,7 +246,7 @@ namespace ValbeVik
             {
                 // The in-memory active system key takes priority over the saved one, and
                 // boolCallClickMon stays false on this path.
-                string akey = GblVal.activesystemkey; Control[] found = this.Controls.Find(akey, true);
+                Control[] found = this.Controls.Find(GblVal.activesystemkey, true);
                 Buttontorestore = (Button)found.FirstOrDefault();
                 if (Buttontorestore != null)
                     GblVal.AppendLog(Buttontorestore.Name);
@@ -591,8 +591,7 @@ namespace ValbeVik
                     using (System.IO.TextReader tr =
                        new System.IO.StreamReader(iutility.GblVal.AppPath + "\\" + GblVal.IxdeRoTELE_BlankettList))
                     {
-                        object o = x.Deserialize(tr);
-                        XmlData = ((BLANKETTYPS)o);
+                        XmlData = (BLANKETTYPS)x.Deserialize(tr);
                     }
                 }
                 catch (Exception ex)

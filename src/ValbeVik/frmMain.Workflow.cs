@@ -37,8 +37,7 @@ namespace ValbeVik
                  // Every locked path goes on its own line under the message, so the user sees
                  // exactly which files to close.
                  string[] OpenDrawingsFilenames = OpenDrawings.Select(f => f.FullName).ToArray();
-                 string str = string.Join(Environment.NewLine, OpenDrawingsFilenames);
-                 MessageBox.Show("Filen är öppen. Stäng den öppna filen och försök igen." + Environment.NewLine + str);
+                 MessageBox.Show("Filen är öppen. Stäng den öppna filen och försök igen." + Environment.NewLine + string.Join(Environment.NewLine, OpenDrawingsFilenames));
                 return false;
             }
             else
@@ -93,8 +92,7 @@ namespace ValbeVik
 
             // When any drawing is locked, the message has already been shown by the check and
             // nothing is synced.
-            bool ok = ValidateAllDrawingsClosed(dwglistdt);
-            if (!ok)
+            if (!ValidateAllDrawingsClosed(dwglistdt))
             {
             }
             else
@@ -364,8 +362,7 @@ namespace ValbeVik
                     // becomes "1.5".
                     string LTSCALE = Convert.ToString(DLLWraper.GetSystemVariable("LTSCALE"));
                     char ch = System.Convert.ToChar(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
-                    string strValue3 = LTSCALE.Trim().ToString().Replace(ch.ToString(), ".");
-                    GblVal.CurrentProperties["TLTSCALEFACTOR"] = strValue3;
+                    GblVal.CurrentProperties["TLTSCALEFACTOR"] = LTSCALE.Trim().ToString().Replace(ch.ToString(), ".");
                 }
                 catch (Exception ex)
                 {
@@ -463,8 +460,7 @@ namespace ValbeVik
             {
                 string LTSCALE = Convert.ToString(DLLWraper.GetSystemVariable("LTSCALE"));
                 char ch = System.Convert.ToChar(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
-                string strValue3 = LTSCALE.Trim().ToString().Replace(ch.ToString(), ".");
-                GblVal.CurrentProperties["TLTSCALEFACTOR"] = strValue3;
+                GblVal.CurrentProperties["TLTSCALEFACTOR"] = LTSCALE.Trim().ToString().Replace(ch.ToString(), ".");
             }
             catch (Exception ex)
             {
@@ -576,8 +572,7 @@ namespace ValbeVik
 
         private void RestoreSelectedDrawing_OLD(DataGridViewRow[] selectedrows)
         {
-            DataTable drawingsList = DataAccess.GetDrawingList();
-            DrawingList.DataSource = drawingsList;
+            DrawingList.DataSource = DataAccess.GetDrawingList();
             try
             {
                 for (int i = 0; i < selectedrows.Length; i++)
