@@ -326,7 +326,7 @@ namespace ValbeVik
             inputBox.Controls.Add(clb);
 
             Button okButton = new System.Windows.Forms.Button();
-            okButton.Anchor = ((AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Right));
+            okButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             okButton.Name = "okButton";
             okButton.Size = new System.Drawing.Size(75, 23);
             okButton.Text = "&OK";
@@ -335,7 +335,7 @@ namespace ValbeVik
             inputBox.Controls.Add(okButton);
 
             Button cancelButton = new Button();
-            cancelButton.Anchor = ((AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Right));
+            cancelButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             cancelButton.Name = "cancelButton";
             cancelButton.Size = new System.Drawing.Size(75, 23);
             cancelButton.Text = "&Cancel";

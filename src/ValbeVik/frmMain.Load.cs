@@ -220,7 +220,7 @@ namespace ValbeVik
             // paths leave it false.
             boolCallClickMon = false;
             if (GblVal.CurrentProperties.Keys.Contains<string>("lastsysteminstallning"))
-                GblVal.lastsysteminstallning = (string)GblVal.CurrentProperties.GetStrParam("lastsysteminstallning");
+                GblVal.lastsysteminstallning = GblVal.CurrentProperties.GetStrParam("lastsysteminstallning");
             else
                 GblVal.lastsysteminstallning = "Standard";
 
