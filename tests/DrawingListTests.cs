@@ -168,7 +168,7 @@ namespace ValbeVik.Tests
             {
                 string file = Select(frm, "E-102.dwg")[0];
 
-                Call(frm, "toolStripMenuItem3_Click", frm, EventArgs.Empty);
+                Call(frm, "removeFromListToolStripMenuItem_Click", frm, EventArgs.Empty);
 
                 Assert.True(File.Exists(file));
                 Assert.DoesNotContain("E-102.dwg", Listed(frm));
@@ -416,7 +416,7 @@ namespace ValbeVik.Tests
                     Click(f, "btnUpdatePathinDBanddwg");
                 });
 
-                Call(frm, "toolStripMenuItem1_Click", frm, EventArgs.Empty);
+                Call(frm, "missingFilesToolStripMenuItem_Click", frm, EventArgs.Empty);
 
                 string firstMoved = Path.Combine(moved, "E-101.dwg"), secondMoved = Path.Combine(moved, "E-102.dwg");
                 Assert.Contains(firstMoved, frm.DrawingList.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["dwg_sfilename"].Value)));
@@ -448,7 +448,7 @@ namespace ValbeVik.Tests
                     catch (InvalidOperationException) { f.Close(); }
                 });
 
-                Call(frm, "toolStripMenuItem1_Click", frm, EventArgs.Empty);
+                Call(frm, "missingFilesToolStripMenuItem_Click", frm, EventArgs.Empty);
 
                 string[] paths = frm.DrawingList.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["dwg_sfilename"].Value)).ToArray();
                 Assert.Equal(2, paths.Count(p => p == Path.Combine(moved, "E-101.dwg")));
@@ -470,7 +470,7 @@ namespace ValbeVik.Tests
                     Click(f, "btnDelete");
                 });
 
-                Call(frm, "toolStripMenuItem1_Click", frm, EventArgs.Empty);
+                Call(frm, "missingFilesToolStripMenuItem_Click", frm, EventArgs.Empty);
 
                 Assert.Equal(new[] { "E1&EPB01.dwg", "E-101.dwg" }, Listed(frm));
             }

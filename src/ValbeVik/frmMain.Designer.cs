@@ -25,7 +25,7 @@ namespace ValbeVik
 
         # region changesearchpath
 
-        private void toolStripMenuItem2_Click(System.Object sender, System.EventArgs e)
+        private void changeSearchPathToolStripMenuItem_Click(System.Object sender, System.EventArgs e)
         {
             this.changeSearchPath(true);
         }
@@ -994,15 +994,15 @@ namespace ValbeVik
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.syncDbFromDwgtoolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.syncFromDatabaseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.changeSearchPathToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.skapaProvningsprotoollToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolexportactivecolumns = new System.Windows.Forms.ToolStripMenuItem();
             this.saveColumnDisplayToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.restoreColumnDisplayToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.raderaVisningslageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.missingFilesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.removeFromListToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.deleteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.kontrolleradbMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.TabPage3 = new System.Windows.Forms.TabPage();
@@ -2363,15 +2363,15 @@ namespace ValbeVik
                 this.toolStripSeparator1,
                 this.syncDbFromDwgtoolStripMenuItem1,
                 this.syncFromDatabaseToolStripMenuItem,
-                this.toolStripMenuItem2,
+                this.changeSearchPathToolStripMenuItem,
                 this.skapaProvningsprotoollToolStripMenuItem,
                 this.toolexportactivecolumns,
                 this.saveColumnDisplayToolStripMenuItem,
                 this.restoreColumnDisplayToolStripMenuItem,
                 this.raderaVisningslageToolStripMenuItem,
-                this.toolStripMenuItem1,
+                this.missingFilesToolStripMenuItem,
                 this.toolStripSeparator2,
-                this.toolStripMenuItem3,
+                this.removeFromListToolStripMenuItem,
                 this.deleteToolStripMenuItem,
                 this.kontrolleradbMenuItem});
             this.contextMenuStrip1.Name = "contextMenuStrip1";
@@ -2446,12 +2446,12 @@ namespace ValbeVik
             this.syncFromDatabaseToolStripMenuItem.Text = "Skriv data till valda ritningar";
             this.syncFromDatabaseToolStripMenuItem.Click += new System.EventHandler(this.syncFromDatabaseToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem2
+            // changeSearchPathToolStripMenuItem
             // 
-            this.toolStripMenuItem2.Name = "toolStripMenuItem2";
-            this.toolStripMenuItem2.Size = new System.Drawing.Size(279, 22);
-            this.toolStripMenuItem2.Text = "Ändra sökväg för valda ritningar";
-            this.toolStripMenuItem2.Click += new System.EventHandler(this.toolStripMenuItem2_Click);
+            this.changeSearchPathToolStripMenuItem.Name = "changeSearchPathToolStripMenuItem";
+            this.changeSearchPathToolStripMenuItem.Size = new System.Drawing.Size(279, 22);
+            this.changeSearchPathToolStripMenuItem.Text = "Ändra sökväg för valda ritningar";
+            this.changeSearchPathToolStripMenuItem.Click += new System.EventHandler(this.changeSearchPathToolStripMenuItem_Click);
             // 
             // skapaProvningsprotoollToolStripMenuItem
             // 
@@ -2488,24 +2488,24 @@ namespace ValbeVik
             this.raderaVisningslageToolStripMenuItem.Text = "Radera visningsläge";
             this.raderaVisningslageToolStripMenuItem.Click += new System.EventHandler(this.raderaVisningslageToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem1
+            // missingFilesToolStripMenuItem
             // 
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(279, 22);
-            this.toolStripMenuItem1.Text = "Saknade filer...";
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.missingFilesToolStripMenuItem.Name = "missingFilesToolStripMenuItem";
+            this.missingFilesToolStripMenuItem.Size = new System.Drawing.Size(279, 22);
+            this.missingFilesToolStripMenuItem.Text = "Saknade filer...";
+            this.missingFilesToolStripMenuItem.Click += new System.EventHandler(this.missingFilesToolStripMenuItem_Click);
             // 
             // toolStripSeparator2
             // 
             this.toolStripSeparator2.Name = "toolStripSeparator2";
             this.toolStripSeparator2.Size = new System.Drawing.Size(276, 6);
             // 
-            // toolStripMenuItem3
+            // removeFromListToolStripMenuItem
             // 
-            this.toolStripMenuItem3.Name = "toolStripMenuItem3";
-            this.toolStripMenuItem3.Size = new System.Drawing.Size(279, 22);
-            this.toolStripMenuItem3.Text = "Ta bort från listan";
-            this.toolStripMenuItem3.Click += new System.EventHandler(this.toolStripMenuItem3_Click);
+            this.removeFromListToolStripMenuItem.Name = "removeFromListToolStripMenuItem";
+            this.removeFromListToolStripMenuItem.Size = new System.Drawing.Size(279, 22);
+            this.removeFromListToolStripMenuItem.Text = "Ta bort från listan";
+            this.removeFromListToolStripMenuItem.Click += new System.EventHandler(this.removeFromListToolStripMenuItem_Click);
             // 
             // deleteToolStripMenuItem
             // 

@@ -217,7 +217,7 @@ namespace ValbeVik
         /// Opens the wizard for drawings whose files are missing: change their search path or
         /// remove them from the list. When none is missing, the wizard only says so.
         /// </summary>
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void missingFilesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             using (frmSearchPathPage wizard = new frmSearchPathPage())
             {

@@ -500,7 +500,7 @@ namespace ValbeVik
         /// using cell 0 as an integer id and cell 1 as the name, and the list is reloaded once at
         /// the end.
         /// </summary>
-        private void toolStripMenuItem3_Click(object sender, EventArgs e)
+        private void removeFromListToolStripMenuItem_Click(object sender, EventArgs e)
         {
 
             if (DrawingList.SelectedRows.Count != 0)

@@ -318,7 +318,7 @@ namespace ValbeVik
         private System.Windows.Forms.RadioButton radioSwelamGamla;
         private System.Windows.Forms.RadioButton radioSwelamNYA;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem missingFilesToolStripMenuItem;
         private System.Windows.Forms.ComboBox filtercolumnlist;
         private System.Windows.Forms.TextBox filtervalue;
         private System.Windows.Forms.Label label50;
@@ -328,7 +328,7 @@ namespace ValbeVik
         private System.Windows.Forms.CheckBox chkRegex;
         private System.Windows.Forms.Button btnMon;
         private System.Windows.Forms.Button btnFor;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
+        private System.Windows.Forms.ToolStripMenuItem changeSearchPathToolStripMenuItem;
         private System.Windows.Forms.Label label51;
         private System.Windows.Forms.Label label49;
         internal System.Windows.Forms.TextBox txtForts;
@@ -354,7 +354,7 @@ namespace ValbeVik
         private System.Windows.Forms.Label label54;
         internal System.Windows.Forms.TextBox DOKBET2;
         internal System.Windows.Forms.Label Label5;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem3;
+        private System.Windows.Forms.ToolStripMenuItem removeFromListToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem kontrolleradbMenuItem;
         internal System.Windows.Forms.TextBox RevDate;
         internal System.Windows.Forms.Label label56;
