@@ -68,10 +68,10 @@ namespace ValbeVik
         private void DeleteRow_Click(object sender, EventArgs e)
         {
            // GetFirstRow with the Selected state scans from index 0 and returns the lowest
-           // selected row index, or -1 when nothing is selected. With rows 2 and 5 selected, r is
-           // 2. Any use of r must treat -1 as no selection before indexing Rows, or Rows[-1]
-           // throws ArgumentOutOfRangeException.
-           int r= DrawingList.Rows.GetFirstRow(DataGridViewElementStates.Selected);
+           // selected row index, or -1 when nothing is selected. With rows 2 and 5 selected,
+           // firstselected is 2. Any use of firstselected must treat -1 as no selection before
+           // indexing Rows, or Rows[-1] throws ArgumentOutOfRangeException.
+           int firstselected= DrawingList.Rows.GetFirstRow(DataGridViewElementStates.Selected);
       
 
         }
