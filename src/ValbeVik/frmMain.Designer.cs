@@ -25,7 +25,7 @@ namespace ValbeVik
 
         # region changesearchpath
 
-        private void toolStripMenuItem2_Click(System.Object sender, System.EventArgs e)
+        private void changeSearchPathToolStripMenuItem_Click(System.Object sender, System.EventArgs e)
         {
             this.changeSearchPath(true);
         }
@@ -39,8 +39,8 @@ namespace ValbeVik
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
                     string selpath = dlg.SelectedPath;
-                    List<System.IO.FileInfo> finstyrchive = new List<System.IO.FileInfo>();
-                    List<System.IO.FileInfo> finsstyrchive = new List<System.IO.FileInfo>();
+                    List<System.IO.FileInfo> missingfiles = new List<System.IO.FileInfo>();
+                    List<System.IO.FileInfo> foundfiles = new List<System.IO.FileInfo>();
                     bool finns = false;
                     foreach (DataGridViewRow dr in DrawingList.SelectedRows)
                     {
@@ -52,12 +52,12 @@ namespace ValbeVik
                         if (!newfileinfo.Exists)
                         {
 
-                            finstyrchive.Add(newfileinfo);
+                            missingfiles.Add(newfileinfo);
                             i = i + 1;
                         }
                         else
                         {
-                            finsstyrchive.Add(newfileinfo);
+                            foundfiles.Add(newfileinfo);
                             DataAccess.UpdateDrawingPath(newfileinfo, dwglkey);
                             finns = true;
 
@@ -65,17 +65,17 @@ namespace ValbeVik
                         }
                     }
 
-                    string s = string.Join(Environment.NewLine, finstyrchive.Select(f => f.FullName).ToArray());
-                    if (finstyrchive.Count != 0 & fromRightClickMenu)
+                    string s = string.Join(Environment.NewLine, missingfiles.Select(f => f.FullName).ToArray());
+                    if (missingfiles.Count != 0 & fromRightClickMenu)
                     {
                         string invalidfilesmsg = "Fel. Fil(er) saknas ";
-                        SecureApp.frmInvalidFiles invalidfiles = new SecureApp.frmInvalidFiles(invalidfilesmsg, finstyrchive.ToArray());
+                        SecureApp.frmInvalidFiles invalidfiles = new SecureApp.frmInvalidFiles(invalidfilesmsg, missingfiles.ToArray());
                         DialogResult result = invalidfiles.ShowDialog();
                     }
 
                     if (finns)
                     {
-                        foreach (System.IO.FileInfo fi in finsstyrchive)
+                        foreach (System.IO.FileInfo fi in foundfiles)
                         {
                             iutility.DataMap tdrdm = new iutility.DataMap();
                             tdrdm.SetParam("FilNamn", fi.FullName);
@@ -94,10 +94,10 @@ namespace ValbeVik
                             }
                         }
 
-                        using (frmChangePathProgress fhg = new frmChangePathProgress())
+                        using (frmChangePathProgress progress = new frmChangePathProgress())
                         {
                             GblVal.ThreadIndex = 0;
-                            fhg.ShowDialog();
+                            progress.ShowDialog();
                         }
 
                         this.UpdateDrawingList();
@@ -114,8 +114,8 @@ namespace ValbeVik
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
                     string selpath = dlg.SelectedPath;
-                    List<System.IO.FileInfo> finstyrchive = new List<System.IO.FileInfo>();
-                    List<System.IO.FileInfo> finsstyrchive = new List<System.IO.FileInfo>();
+                    List<System.IO.FileInfo> missingfiles = new List<System.IO.FileInfo>();
+                    List<System.IO.FileInfo> foundfiles = new List<System.IO.FileInfo>();
                     bool finns = false;
                     foreach (DataGridViewRow dr in DrawingList.SelectedRows)
                     {
@@ -129,12 +129,12 @@ namespace ValbeVik
                         System.IO.FileInfo newfileinfo = new System.IO.FileInfo(selpath + "\\" + dwgf.Name);
                         if (!newfileinfo.Exists)
                         {
-                            finstyrchive.Add(newfileinfo);
+                            missingfiles.Add(newfileinfo);
                             i = i + 1;
                         }
                         else
                         {
-                            finsstyrchive.Add(newfileinfo);
+                            foundfiles.Add(newfileinfo);
                             DataAccess.UpdateDrawingPath(newfileinfo, dwglkey);
                             finns = true;
                             i = i + 1;
@@ -143,7 +143,7 @@ namespace ValbeVik
 
                     if (finns)
                     {
-                        foreach (System.IO.FileInfo fi in finsstyrchive)
+                        foreach (System.IO.FileInfo fi in foundfiles)
                         {
                             // As in the right-click variant, only drawings are opened and updated.
                             if (!fi.FullName.ToLower().EndsWith(".dwg")) continue;
@@ -155,10 +155,10 @@ namespace ValbeVik
                             iutility.DataMap newtdrdm = iutility.DLLWraper.UpdateDrawing(fi.FullName, tdrdm, iutility.CADBL.OpenMode.newSingle);
                         }
 
-                        using (frmChangePathProgress fhg = new frmChangePathProgress())
+                        using (frmChangePathProgress progress = new frmChangePathProgress())
                         {
                             GblVal.ThreadIndex = 0;
-                            fhg.ShowDialog();
+                            progress.ShowDialog();
                         }
 
                         UpdateDrawingList();
@@ -172,8 +172,8 @@ namespace ValbeVik
             int i = 0;
             System.IO.FileInfo prefileinfo = new System.IO.FileInfo(GblVal.CurrentProjectPath);
             string defpath = prefileinfo.Directory.FullName;
-            List<System.IO.FileInfo> finstyrchive = new List<System.IO.FileInfo>();
-            List<System.IO.FileInfo> finsstyrchive = new List<System.IO.FileInfo>();
+            List<System.IO.FileInfo> missingfiles = new List<System.IO.FileInfo>();
+            List<System.IO.FileInfo> foundfiles = new List<System.IO.FileInfo>();
             bool finns = false;
             DrawingList.SelectAll();
             foreach (DataGridViewRow dr in DrawingList.SelectedRows)
@@ -188,12 +188,12 @@ namespace ValbeVik
                 System.IO.FileInfo newfileinfo = new System.IO.FileInfo(defpath + "\\" + dwgf.Name);
                 if (!newfileinfo.Exists)
                 {
-                    finstyrchive.Add(newfileinfo);
+                    missingfiles.Add(newfileinfo);
                     i = i + 1;
                 }
                 else
                 {
-                    finsstyrchive.Add(newfileinfo);
+                    foundfiles.Add(newfileinfo);
                     DataAccess.UpdateDrawingPath(newfileinfo, dwglkey);
                     finns = true;
                     i = i + 1;
@@ -202,10 +202,10 @@ namespace ValbeVik
 
             if (finns)
             {
-                using (frmChangePathProgress fhg = new frmChangePathProgress())
+                using (frmChangePathProgress progress = new frmChangePathProgress())
                 {
                     GblVal.ThreadIndex = 0;
-                    fhg.ShowDialog();
+                    progress.ShowDialog();
                 }
 
                 UpdateDrawingList();
@@ -221,8 +221,8 @@ namespace ValbeVik
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
                     string selpath = dlg.SelectedPath;
-                    List<System.IO.FileInfo> finstyrchive = new List<System.IO.FileInfo>();
-                    List<System.IO.FileInfo> finsstyrchive = new List<System.IO.FileInfo>();
+                    List<System.IO.FileInfo> missingfiles = new List<System.IO.FileInfo>();
+                    List<System.IO.FileInfo> foundfiles = new List<System.IO.FileInfo>();
                     bool finns = false;
                     foreach (DataGridViewRow dr in DrawingList.SelectedRows)
                     {
@@ -236,12 +236,12 @@ namespace ValbeVik
                         System.IO.FileInfo newfileinfo = new System.IO.FileInfo(selpath + "\\" + dwgf.Name);
                         if (!newfileinfo.Exists)
                         {
-                            finstyrchive.Add(newfileinfo);
+                            missingfiles.Add(newfileinfo);
                             i = i + 1;
                         }
                         else
                         {
-                            finsstyrchive.Add(newfileinfo);
+                            foundfiles.Add(newfileinfo);
                             DataAccess.UpdateDrawingPath(newfileinfo, dwglkey);
                             finns = true;
                             i = i + 1;
@@ -250,10 +250,10 @@ namespace ValbeVik
 
                     if (finns)
                     {
-                        using (frmChangePathProgress fhg = new frmChangePathProgress())
+                        using (frmChangePathProgress progress = new frmChangePathProgress())
                         {
                             GblVal.ThreadIndex = 0;
-                            fhg.ShowDialog();
+                            progress.ShowDialog();
                         }
 
                         UpdateDrawingList();
@@ -326,7 +326,7 @@ namespace ValbeVik
             inputBox.Controls.Add(clb);
 
             Button okButton = new System.Windows.Forms.Button();
-            okButton.Anchor = ((AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Right));
+            okButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             okButton.Name = "okButton";
             okButton.Size = new System.Drawing.Size(75, 23);
             okButton.Text = "&OK";
@@ -335,7 +335,7 @@ namespace ValbeVik
             inputBox.Controls.Add(okButton);
 
             Button cancelButton = new Button();
-            cancelButton.Anchor = ((AnchorStyles)(AnchorStyles.Bottom | AnchorStyles.Right));
+            cancelButton.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             cancelButton.Name = "cancelButton";
             cancelButton.Size = new System.Drawing.Size(75, 23);
             cancelButton.Text = "&Cancel";
@@ -435,8 +435,7 @@ namespace ValbeVik
 
 
             DialogResult result = inputBox.ShowDialog();
-            var comboBox = inputBox.Controls.Find("SettingName", true)[0];
-            input = comboBox.Text;
+            input = inputBox.Controls.Find("SettingName", true)[0].Text;
             inputBox.Dispose();
 
             return result;
@@ -785,23 +784,23 @@ namespace ValbeVik
                         int dwg_lkey = Convert.ToInt32(DrawingList.SelectedRows[i].Cells["dwg_lkey"].Value);
                         string filename = Convert.ToString(DrawingList.SelectedRows[i].Cells["FileName"].Value);
 
-                        iutility.DataMap d = DataAccess.getDrawingData(dwg_lkey);
+                        iutility.DataMap dwgdata = DataAccess.getDrawingData(dwg_lkey);
 
-                        if (d.Keys.Contains("BLANKETTYP") && d.Keys.Contains("BLANKETTYPListSelectedValue") && d.Keys.Contains("BLANKETTYPList"))
+                        if (dwgdata.Keys.Contains("BLANKETTYP") && dwgdata.Keys.Contains("BLANKETTYPListSelectedValue") && dwgdata.Keys.Contains("BLANKETTYPList"))
                         {
                             try
                             {
-                                if ((d.GetParam("BLANKETTYPListSelectedValue").ToString().ToUpper() == "BLANKETT15" ||
-                                      d.GetParam("BLANKETTYPListSelectedValue").ToString().ToUpper() == "BLANKETT15B" ||
-                                      d.GetParam("BLANKETTYPListSelectedValue").ToString().ToUpper() == "BLANKETT14GS" ||
-                                      Convert.ToString(d.GetParam("BLANKETTYPListParent")).ToUpper() == "APPARATLISTA KLASS A" ||
-                                      Convert.ToString(d.GetParam("BLANKETTYPListParent")).ToUpper() == "STYCKLISTA KLASS B" ||
-                                      Convert.ToString(d.GetParam("BLANKETTYPListParent")).ToUpper() == "STYCKLISTA KLASS B MED ANTAL") &&
-                                      (d.GetParam("BLANKETTYPList").ToString().ToUpper() != "PROVNINGSPROTOKOLL" &&
-                                       d.GetParam("BLANKETTYP").ToString().ToUpper() != "PROVNINGSPROTOKOLL") &&
+                                if ((dwgdata.GetParam("BLANKETTYPListSelectedValue").ToString().ToUpper() == "BLANKETT15" ||
+                                      dwgdata.GetParam("BLANKETTYPListSelectedValue").ToString().ToUpper() == "BLANKETT15B" ||
+                                      dwgdata.GetParam("BLANKETTYPListSelectedValue").ToString().ToUpper() == "BLANKETT14GS" ||
+                                      Convert.ToString(dwgdata.GetParam("BLANKETTYPListParent")).ToUpper() == "APPARATLISTA KLASS A" ||
+                                      Convert.ToString(dwgdata.GetParam("BLANKETTYPListParent")).ToUpper() == "STYCKLISTA KLASS B" ||
+                                      Convert.ToString(dwgdata.GetParam("BLANKETTYPListParent")).ToUpper() == "STYCKLISTA KLASS B MED ANTAL") &&
+                                      (dwgdata.GetParam("BLANKETTYPList").ToString().ToUpper() != "PROVNINGSPROTOKOLL" &&
+                                       dwgdata.GetParam("BLANKETTYP").ToString().ToUpper() != "PROVNINGSPROTOKOLL") &&
                                        filename.ToLower().EndsWith(".dwg"))
                                 {
-                                        CreateDrawingFromSticklista(filename, d);
+                                        CreateDrawingFromSticklista(filename, dwgdata);
                                 }
                                 else
                                 {
@@ -995,15 +994,15 @@ namespace ValbeVik
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
             this.syncDbFromDwgtoolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.syncFromDatabaseToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem2 = new System.Windows.Forms.ToolStripMenuItem();
+            this.changeSearchPathToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.skapaProvningsprotoollToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolexportactivecolumns = new System.Windows.Forms.ToolStripMenuItem();
             this.saveColumnDisplayToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.restoreColumnDisplayToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.raderaVisningslageToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.missingFilesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
-            this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.removeFromListToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.deleteToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.kontrolleradbMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.TabPage3 = new System.Windows.Forms.TabPage();
@@ -2364,15 +2363,15 @@ namespace ValbeVik
                 this.toolStripSeparator1,
                 this.syncDbFromDwgtoolStripMenuItem1,
                 this.syncFromDatabaseToolStripMenuItem,
-                this.toolStripMenuItem2,
+                this.changeSearchPathToolStripMenuItem,
                 this.skapaProvningsprotoollToolStripMenuItem,
                 this.toolexportactivecolumns,
                 this.saveColumnDisplayToolStripMenuItem,
                 this.restoreColumnDisplayToolStripMenuItem,
                 this.raderaVisningslageToolStripMenuItem,
-                this.toolStripMenuItem1,
+                this.missingFilesToolStripMenuItem,
                 this.toolStripSeparator2,
-                this.toolStripMenuItem3,
+                this.removeFromListToolStripMenuItem,
                 this.deleteToolStripMenuItem,
                 this.kontrolleradbMenuItem});
             this.contextMenuStrip1.Name = "contextMenuStrip1";
@@ -2447,12 +2446,12 @@ namespace ValbeVik
             this.syncFromDatabaseToolStripMenuItem.Text = "Skriv data till valda ritningar";
             this.syncFromDatabaseToolStripMenuItem.Click += new System.EventHandler(this.syncFromDatabaseToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem2
+            // changeSearchPathToolStripMenuItem
             // 
-            this.toolStripMenuItem2.Name = "toolStripMenuItem2";
-            this.toolStripMenuItem2.Size = new System.Drawing.Size(279, 22);
-            this.toolStripMenuItem2.Text = "Ändra sökväg för valda ritningar";
-            this.toolStripMenuItem2.Click += new System.EventHandler(this.toolStripMenuItem2_Click);
+            this.changeSearchPathToolStripMenuItem.Name = "changeSearchPathToolStripMenuItem";
+            this.changeSearchPathToolStripMenuItem.Size = new System.Drawing.Size(279, 22);
+            this.changeSearchPathToolStripMenuItem.Text = "Ändra sökväg för valda ritningar";
+            this.changeSearchPathToolStripMenuItem.Click += new System.EventHandler(this.changeSearchPathToolStripMenuItem_Click);
             // 
             // skapaProvningsprotoollToolStripMenuItem
             // 
@@ -2489,24 +2488,24 @@ namespace ValbeVik
             this.raderaVisningslageToolStripMenuItem.Text = "Radera visningsläge";
             this.raderaVisningslageToolStripMenuItem.Click += new System.EventHandler(this.raderaVisningslageToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem1
+            // missingFilesToolStripMenuItem
             // 
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(279, 22);
-            this.toolStripMenuItem1.Text = "Saknade filer...";
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.missingFilesToolStripMenuItem.Name = "missingFilesToolStripMenuItem";
+            this.missingFilesToolStripMenuItem.Size = new System.Drawing.Size(279, 22);
+            this.missingFilesToolStripMenuItem.Text = "Saknade filer...";
+            this.missingFilesToolStripMenuItem.Click += new System.EventHandler(this.missingFilesToolStripMenuItem_Click);
             // 
             // toolStripSeparator2
             // 
             this.toolStripSeparator2.Name = "toolStripSeparator2";
             this.toolStripSeparator2.Size = new System.Drawing.Size(276, 6);
             // 
-            // toolStripMenuItem3
+            // removeFromListToolStripMenuItem
             // 
-            this.toolStripMenuItem3.Name = "toolStripMenuItem3";
-            this.toolStripMenuItem3.Size = new System.Drawing.Size(279, 22);
-            this.toolStripMenuItem3.Text = "Ta bort från listan";
-            this.toolStripMenuItem3.Click += new System.EventHandler(this.toolStripMenuItem3_Click);
+            this.removeFromListToolStripMenuItem.Name = "removeFromListToolStripMenuItem";
+            this.removeFromListToolStripMenuItem.Size = new System.Drawing.Size(279, 22);
+            this.removeFromListToolStripMenuItem.Text = "Ta bort från listan";
+            this.removeFromListToolStripMenuItem.Click += new System.EventHandler(this.removeFromListToolStripMenuItem_Click);
             // 
             // deleteToolStripMenuItem
             // 

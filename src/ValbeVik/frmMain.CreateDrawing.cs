@@ -173,18 +173,18 @@ namespace ValbeVik
                 GblVal.CloseNewDrawing = true;
                 blnNoButtonSelected = true;
             }
-            FileInfo GetOpenFile;
+            FileInfo templateFile;
 
             // The template lives in the application folder and is named after the chosen type's
             // ValueMember.
-            GetOpenFile = new FileInfo(GblVal.AppPath + "\\" + ((BLANKETTYP)BLANKETTYPList.SelectedItem).ValueMember + ".dwg");
+            templateFile = new FileInfo(GblVal.AppPath + "\\" + ((BLANKETTYP)BLANKETTYPList.SelectedItem).ValueMember + ".dwg");
 
             // A new file is a plain copy of the template. An existing file is replaced only after
             // the user confirms. A copy that fails with an IOException, for example while the file
             // is open elsewhere, asks the user to close it and stops.
             if (!createNewDWG.Exists)
             {
-                GetOpenFile.CopyTo(createNewDWG.FullName, true);
+                templateFile.CopyTo(createNewDWG.FullName, true);
             }
             else
             {
@@ -193,7 +193,7 @@ namespace ValbeVik
                 {
                     try
                     {
-                        GetOpenFile.CopyTo(createNewDWG.FullName, true);
+                        templateFile.CopyTo(createNewDWG.FullName, true);
                     }
                     catch (IOException)
                     {
@@ -232,15 +232,15 @@ namespace ValbeVik
             // The chosen standard is written onto the selected OBJEKT item itself: "new" when
             // radioGallande is checked, otherwise "old". With no item chosen, which the earlier
             // standard allows, an empty item stands in for it.
-            OBJEKT objobj = (OBJEKT)OBJEKT.SelectedItem ?? new OBJEKT();
-            objobj.Standard = radioGallande.Checked ? "new" : "old";
-            pdata.SetParam("OBJEKTStandard", objobj.Standard);
-            pdata.SetParam("OBJEKTDisplayMember", objobj.HiddenDisplayMember);
+            OBJEKT selectedObjekt = (OBJEKT)OBJEKT.SelectedItem ?? new OBJEKT();
+            selectedObjekt.Standard = radioGallande.Checked ? "new" : "old";
+            pdata.SetParam("OBJEKTStandard", selectedObjekt.Standard);
+            pdata.SetParam("OBJEKTDisplayMember", selectedObjekt.HiddenDisplayMember);
             // A null ValueMember is stored as an empty string, so the key always exists in the
             // map.
-            if (objobj.ValueMember != null)
+            if (selectedObjekt.ValueMember != null)
             {
-                pdata.SetParam("OBJEKTValueMember", objobj.ValueMember);
+                pdata.SetParam("OBJEKTValueMember", selectedObjekt.ValueMember);
             }
             else
             {
@@ -268,9 +268,7 @@ namespace ValbeVik
             // The map is written into the new drawing opened for writing. Whatever the call
             // returns is merged back, so the database row also reflects what came back from the
             // drawing.
-            DataMap dmapToxml = DLLWraper.UpdateDrawing(createNewDWG.FullName, pdata, CADBL.OpenMode.ForWrite);
-
-            pdata.Append(dmapToxml);
+            pdata.Append(DLLWraper.UpdateDrawing(createNewDWG.FullName, pdata, CADBL.OpenMode.ForWrite));
 
 
 
@@ -417,16 +415,16 @@ namespace ValbeVik
                     return;
                 }
             }
-            FileInfo GetOpenFile;
+            FileInfo templateFile;
 
                 // The workbook template is taken from the application folder and named after the
                 // chosen type's ValueMember.
-                GetOpenFile = new FileInfo(GblVal.AppPath + "\\" + ((BLANKETTYP)BLANKETTYPList.SelectedItem).ValueMember + ".xlsm");
+                templateFile = new FileInfo(GblVal.AppPath + "\\" + ((BLANKETTYP)BLANKETTYPList.SelectedItem).ValueMember + ".xlsm");
 
 
             if (!createNewDWG.Exists)
             {
-                GetOpenFile.CopyTo(createNewDWG.FullName, true);
+                templateFile.CopyTo(createNewDWG.FullName, true);
             }
             else
             {
@@ -435,7 +433,7 @@ namespace ValbeVik
                 {
                     try
                     {
-                        GetOpenFile.CopyTo(createNewDWG.FullName, true);
+                        templateFile.CopyTo(createNewDWG.FullName, true);
                     }
                     catch (IOException)
                     {
@@ -461,13 +459,13 @@ namespace ValbeVik
             pdata.SetParam("ASPEKT", ASPEKT.Text);
             pdata.SetParam("OBJEKT", OBJEKT.Text);
 
-            OBJEKT objobj = (OBJEKT)OBJEKT.SelectedItem ?? new OBJEKT();
-            objobj.Standard = radioGallande.Checked ? "new" : "old";
-            pdata.SetParam("OBJEKTStandard", objobj.Standard);
-            pdata.SetParam("OBJEKTDisplayMember", objobj.HiddenDisplayMember);
-            if (objobj.ValueMember != null)
+            OBJEKT selectedObjekt = (OBJEKT)OBJEKT.SelectedItem ?? new OBJEKT();
+            selectedObjekt.Standard = radioGallande.Checked ? "new" : "old";
+            pdata.SetParam("OBJEKTStandard", selectedObjekt.Standard);
+            pdata.SetParam("OBJEKTDisplayMember", selectedObjekt.HiddenDisplayMember);
+            if (selectedObjekt.ValueMember != null)
             {
-                pdata.SetParam("OBJEKTValueMember", objobj.ValueMember);
+                pdata.SetParam("OBJEKTValueMember", selectedObjekt.ValueMember);
             }
             else
             {
@@ -601,8 +599,7 @@ namespace ValbeVik
         /// </summary>
         public void UpdateDrawingList()
         {
-            DataTable dt = DataAccess.GetDrawingList();
-            DrawingList.DataSource = dt;
+            DrawingList.DataSource = DataAccess.GetDrawingList();
             // With rows, filtering, the context menu items and both sync buttons are enabled; the
             // binding has applied the saved per-column settings (DrawingList_DataBindingComplete).
             // An empty list disables them but still attaches the menu and runs the header pass.
@@ -767,11 +764,11 @@ namespace ValbeVik
 
                     // Any key whose value differs from the first row's is set to GblVal.VARIES. If
                     // two rows hold "A" and "B" for a key, the editor shows VARIES for it.
-                    foreach (string keys in dmap.GetKeys())
+                    foreach (string key in dmap.GetKeys())
                     {
-                        if (pass.GetStrParam(keys) != dmap.GetStrParam(keys))
+                        if (pass.GetStrParam(key) != dmap.GetStrParam(key))
                         {
-                            pass.SetParam(keys, GblVal.VARIES);
+                            pass.SetParam(key, GblVal.VARIES);
                         }
                     }
                 }
@@ -834,11 +831,11 @@ namespace ValbeVik
                     lkeys.Add(lkey);
                     dmap = DataAccess.getDrawingData(lkey);
 
-                    foreach (string keys in dmap.GetKeys())
+                    foreach (string key in dmap.GetKeys())
                     {
-                        if (pass.GetStrParam(keys) != dmap.GetStrParam(keys))
+                        if (pass.GetStrParam(key) != dmap.GetStrParam(key))
                         {
-                            pass.SetParam(keys, GblVal.VARIES);
+                            pass.SetParam(key, GblVal.VARIES);
                         }
                     }
                 }
@@ -952,7 +949,7 @@ namespace ValbeVik
         {
             // FILEDIA is read before anything else, and the same value is written back once all
             // files have been opened.
-            object obj = DLLWraper.GetSystemVariable("FILEDIA");
+            object FILEDIAorg = DLLWraper.GetSystemVariable("FILEDIA");
             if (!ValidateDrawingExists()) return;
             if (!ValidateAllDrawingsClosed()) return;
 
@@ -979,7 +976,7 @@ namespace ValbeVik
             {
                 ApplySettings(true);
             }
-            DLLWraper.SetSystemVariable("FILEDIA", obj);
+            DLLWraper.SetSystemVariable("FILEDIA", FILEDIAorg);
 
         }
 

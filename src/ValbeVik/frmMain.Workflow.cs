@@ -37,8 +37,7 @@ namespace ValbeVik
                  // Every locked path goes on its own line under the message, so the user sees
                  // exactly which files to close.
                  string[] OpenDrawingsFilenames = OpenDrawings.Select(f => f.FullName).ToArray();
-                 string str = string.Join(Environment.NewLine, OpenDrawingsFilenames);
-                 MessageBox.Show("Filen är öppen. Stäng den öppna filen och försök igen." + Environment.NewLine + str);
+                 MessageBox.Show("Filen är öppen. Stäng den öppna filen och försök igen." + Environment.NewLine + string.Join(Environment.NewLine, OpenDrawingsFilenames));
                 return false;
             }
             else
@@ -93,8 +92,7 @@ namespace ValbeVik
 
             // When any drawing is locked, the message has already been shown by the check and
             // nothing is synced.
-            bool ok = ValidateAllDrawingsClosed(dwglistdt);
-            if (!ok)
+            if (!ValidateAllDrawingsClosed(dwglistdt))
             {
             }
             else
@@ -179,10 +177,10 @@ namespace ValbeVik
                     EnableSaveButton();
                     btnClearProject.Enabled = true;
                 }
-                catch (Exception f)
+                catch (Exception ex)
                 {
                     GblVal.CurrentProjectPath = string.Empty;
-                    MessageBox.Show(f.Message + " " + f.StackTrace);
+                    MessageBox.Show(ex.Message + " " + ex.StackTrace);
                 }
             }
         }
@@ -212,18 +210,18 @@ namespace ValbeVik
 
         private void ResetTELESettings()
         {
-            // d1 is only used to collect keys: the reference setting, every key the three control
-            // groups produce, and the two path entries. Its values are ignored.
-            DataMap d1 = new DataMap();
-            d1.SetParam("TELEReferencsbeteckning", GblVal.TextOptions);
-            d1.Append(DataConverter.CtlsToDataMap(drawingdata.Controls));
-            d1.Append(DataConverter.CtlsToDataMap(textoptions.Controls));
-            d1.Append(DataConverter.CtlsToDataMap(projectdata.Controls));
-            d1.SetParam("CurrentProjectPath", null);
-            d1.SetParam("CurrentDWGPath", null);
+            // resetkeys is only used to collect keys: the reference setting, every key the three
+            // control groups produce, and the two path entries. Its values are ignored.
+            DataMap resetkeys = new DataMap();
+            resetkeys.SetParam("TELEReferencsbeteckning", GblVal.TextOptions);
+            resetkeys.Append(DataConverter.CtlsToDataMap(drawingdata.Controls));
+            resetkeys.Append(DataConverter.CtlsToDataMap(textoptions.Controls));
+            resetkeys.Append(DataConverter.CtlsToDataMap(projectdata.Controls));
+            resetkeys.SetParam("CurrentProjectPath", null);
+            resetkeys.SetParam("CurrentDWGPath", null);
             // Only keys already present in the global maps are set to null. Keys missing from a
             // map are not added to it.
-            foreach (string key in d1.Keys)
+            foreach (string key in resetkeys.Keys)
             {
                 if (GblVal.IxdeRoTELEDataMap.Keys.Contains(key))
                     GblVal.IxdeRoTELEDataMap.SetParam(key, null);
@@ -272,24 +270,24 @@ namespace ValbeVik
             {
                 if (BLANKETTYPList.Items.Count > 0) BLANKETTYPList.SelectedIndex = 0;
             }
-            catch (Exception exc1)
+            catch (Exception ex)
             {
-                MessageBox.Show("BLANKETTYPList " + exc1.Message + " " + exc1.StackTrace);
+                MessageBox.Show("BLANKETTYPList " + ex.Message + " " + ex.StackTrace);
             }
 
             try{ if (ASPEKT.Items.Count > 0) ASPEKT.SelectedIndex = 0;}
-            catch (Exception exc1) { MessageBox.Show("ASPEKT " + exc1.Message + " " + exc1.StackTrace); }
+            catch (Exception ex) { MessageBox.Show("ASPEKT " + ex.Message + " " + ex.StackTrace); }
 
             try { if (this.OBJEKT.Items.Count > 0) this.OBJEKT.SelectedIndex = 0; }
-            catch (Exception exc1) { MessageBox.Show("OBJEKT " + exc1.Message + " " + exc1.StackTrace); }
+            catch (Exception ex) { MessageBox.Show("OBJEKT " + ex.Message + " " + ex.StackTrace); }
 
             try
             {
                 if (this.Dokumentklassifiseringskod.Items.Count > 0) this.Dokumentklassifiseringskod.SelectedIndex = 0;
             }
-            catch (Exception exc1)
+            catch (Exception ex)
             {
-                MessageBox.Show("Dokumentklassifiseringskod " + exc1.Message + " " + exc1.StackTrace);
+                MessageBox.Show("Dokumentklassifiseringskod " + ex.Message + " " + ex.StackTrace);
             }
 
             Lopnummer.Text = string.Empty;
@@ -331,15 +329,15 @@ namespace ValbeVik
                 // the default settings file near the end of this method.
                 IxdeRoTELESettingsBL.connectToDatabase(file.file);
                 GblVal.CurrentProperties = IxdeRoTELESettingsBL.getCurrentSettings();
-                DataMap d1 = TDsystem.getTDsystem();
+                DataMap defaults = TDsystem.getTDsystem();
 
                 // TDsystem values are added only for keys the imported file lacks, so imported
                 // values always win over the defaults.
-                for (int i = 0; i < d1.Keys.Length; i++)
+                for (int i = 0; i < defaults.Keys.Length; i++)
                 {
-                    if (!GblVal.CurrentProperties.Keys.Contains(d1.Keys[i]))
+                    if (!GblVal.CurrentProperties.Keys.Contains(defaults.Keys[i]))
                     {
-                        GblVal.CurrentProperties.SetParam(d1.Keys[i], d1.GetStrParam(d1.Keys[i]));
+                        GblVal.CurrentProperties.SetParam(defaults.Keys[i], defaults.GetStrParam(defaults.Keys[i]));
                     }
                 }
 
@@ -347,11 +345,11 @@ namespace ValbeVik
                 // fill-in of missing defaults as CurrentProperties.
                 savedata = IxdeRoTELESettingsBL.savedata;
 
-                for (int i = 0; i < d1.Keys.Length; i++)
+                for (int i = 0; i < defaults.Keys.Length; i++)
                 {
-                    if (!savedata.Contains(d1.Keys[i]))
+                    if (!savedata.Contains(defaults.Keys[i]))
                     {
-                        savedata[d1.Keys[i]] = d1.GetStrParam(d1.Keys[i]);
+                        savedata[defaults.Keys[i]] = defaults.GetStrParam(defaults.Keys[i]);
                     }
                 }
 
@@ -364,12 +362,11 @@ namespace ValbeVik
                     // becomes "1.5".
                     string LTSCALE = Convert.ToString(DLLWraper.GetSystemVariable("LTSCALE"));
                     char ch = System.Convert.ToChar(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
-                    string strValue3 = LTSCALE.Trim().ToString().Replace(ch.ToString(), ".");
-                    GblVal.CurrentProperties["TLTSCALEFACTOR"] = strValue3;
+                    GblVal.CurrentProperties["TLTSCALEFACTOR"] = LTSCALE.Trim().ToString().Replace(ch.ToString(), ".");
                 }
-                catch (Exception exp3)
+                catch (Exception ex)
                 {
-                    MessageBox.Show("frmMain_Load DLLWraper.GetSystemVariable(\"LTSCALE\") Ln 499 " + exp3.Message + " " + exp3.StackTrace);
+                    MessageBox.Show("frmMain_Load DLLWraper.GetSystemVariable(\"LTSCALE\") Ln 499 " + ex.Message + " " + ex.StackTrace);
                 }
                 // Manual is true only while groupscf and groupkoppla are being filled from
                 // CurrentProperties, and is cleared straight after.
@@ -437,23 +434,23 @@ namespace ValbeVik
             FileInfo lyfile = new FileInfo(iutility.GblVal.AppPath + "\\LayerSettings.sqlite");
             IxdeRoTELESettingsBL.connectToDatabase(lyfile.FullName);
             GblVal.CurrentProperties = IxdeRoTELESettingsBL.getCurrentSettings();
-            DataMap d1 = TDsystem.getTDsystem();
+            DataMap defaults = TDsystem.getTDsystem();
 
-            for (int i = 0; i < d1.Keys.Length; i++)
+            for (int i = 0; i < defaults.Keys.Length; i++)
             {
-                if (!GblVal.CurrentProperties.Keys.Contains(d1.Keys[i]))
+                if (!GblVal.CurrentProperties.Keys.Contains(defaults.Keys[i]))
                 {
-                    GblVal.CurrentProperties.SetParam(d1.Keys[i], d1.GetStrParam(d1.Keys[i]));
+                    GblVal.CurrentProperties.SetParam(defaults.Keys[i], defaults.GetStrParam(defaults.Keys[i]));
                 }
             }
 
             savedata = IxdeRoTELESettingsBL.savedata;
 
-            for (int i = 0; i < d1.Keys.Length; i++)
+            for (int i = 0; i < defaults.Keys.Length; i++)
             {
-                if (!savedata.Contains(d1.Keys[i]))
+                if (!savedata.Contains(defaults.Keys[i]))
                 {
-                    savedata[d1.Keys[i]] = d1.GetStrParam(d1.Keys[i]);
+                    savedata[defaults.Keys[i]] = defaults.GetStrParam(defaults.Keys[i]);
                 }
             }
 
@@ -463,12 +460,11 @@ namespace ValbeVik
             {
                 string LTSCALE = Convert.ToString(DLLWraper.GetSystemVariable("LTSCALE"));
                 char ch = System.Convert.ToChar(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
-                string strValue3 = LTSCALE.Trim().ToString().Replace(ch.ToString(), ".");
-                GblVal.CurrentProperties["TLTSCALEFACTOR"] = strValue3;
+                GblVal.CurrentProperties["TLTSCALEFACTOR"] = LTSCALE.Trim().ToString().Replace(ch.ToString(), ".");
             }
-            catch (Exception exp3)
+            catch (Exception ex)
             {
-                MessageBox.Show("frmMain_Load DLLWraper.GetSystemVariable(\"LTSCALE\") Ln 499 " + exp3.Message + " " + exp3.StackTrace);
+                MessageBox.Show("frmMain_Load DLLWraper.GetSystemVariable(\"LTSCALE\") Ln 499 " + ex.Message + " " + ex.StackTrace);
             }
             GblVal.Manual = true;
             DataConverter.DataMapToCtls(GblVal.CurrentProperties, this.groupscf.Controls);
@@ -487,19 +483,19 @@ namespace ValbeVik
         {
             if (!ValidateDrawingExists()) return;
 
-            List<int> rowIndex = new List<int>();
+            List<int> lkeys = new List<int>();
             // The grid's double-click logic is chosen by where the drawings came from. Both paths
             // return the dwg_lkey values used to restore the selection.
             if (DataAccess.IS_DWG_FROM_TELEREG() == false)
             {
-                rowIndex = DrawingList_CellDoubleClick();
+                lkeys = DrawingList_CellDoubleClick();
             }
             else
             {
-                rowIndex = DrawingList_CellDoubleClick_TeleReg();
+                lkeys = DrawingList_CellDoubleClick_TeleReg();
             }
             // When no keys come back, the grid is not rebound.
-            if (rowIndex.Count != 0) RestoreSelectedDrawing(rowIndex);
+            if (lkeys.Count != 0) RestoreSelectedDrawing(lkeys);
         }
 
         private void RestoreSelectedDrawing(List<int> selectedrows)
@@ -516,12 +512,12 @@ namespace ValbeVik
                 // The filename column is widened and then hidden, so the width only shows if that
                 // column is made visible again.
                 DrawingList.AutoResizeColumn(1);
-                DataGridViewColumn dgv = DrawingList.Columns["dwg_sfilename"];
-                if (dgv != null) dgv.Width = 500;
-                dgv = DrawingList.Columns["dwg_lkey"];
-                if (dgv != null) dgv.Visible = false;
-                dgv = DrawingList.Columns["dwg_sfilename"];
-                if (dgv != null) dgv.Visible = false;
+                DataGridViewColumn col = DrawingList.Columns["dwg_sfilename"];
+                if (col != null) col.Width = 500;
+                col = DrawingList.Columns["dwg_lkey"];
+                if (col != null) col.Visible = false;
+                col = DrawingList.Columns["dwg_sfilename"];
+                if (col != null) col.Visible = false;
                 DrawingList.ClearSelection();
 
                 try
@@ -541,9 +537,9 @@ namespace ValbeVik
                         }
                     }
                 }
-                catch (Exception exc1)
+                catch (Exception ex)
                 {
-                    MessageBox.Show("Fel vid återställning av ritningslista " + exc1.Message + " " + exc1.StackTrace);
+                    MessageBox.Show("Fel vid återställning av ritningslista " + ex.Message + " " + ex.StackTrace);
                 }
                 btnsynkdatafromdrawing.Enabled = true;
                 btnSynkdatafromdatabase.Enabled = true;
@@ -561,9 +557,9 @@ namespace ValbeVik
                     DrawingList.ContextMenuStrip = contextMenuStrip1;
                     UpdateDrawListHeaders();
                 }
-                catch (Exception exc1)
+                catch (Exception ex)
                 {
-                    MessageBox.Show("Error DrawingList.ContextMenuStrip = null " + exc1.Message + " " + exc1.StackTrace);
+                    MessageBox.Show("Error DrawingList.ContextMenuStrip = null " + ex.Message + " " + ex.StackTrace);
                 }
             }
 
@@ -576,8 +572,7 @@ namespace ValbeVik
 
         private void RestoreSelectedDrawing_OLD(DataGridViewRow[] selectedrows)
         {
-            DataTable drawingsList = DataAccess.GetDrawingList();
-            DrawingList.DataSource = drawingsList;
+            DrawingList.DataSource = DataAccess.GetDrawingList();
             try
             {
                 for (int i = 0; i < selectedrows.Length; i++)
@@ -593,21 +588,21 @@ namespace ValbeVik
                     }
                 }
             }
-            catch (Exception exc1)
+            catch (Exception ex)
             {
-                MessageBox.Show("Fel vid återställning av ritningslista " + exc1.Message + " " + exc1.StackTrace);
+                MessageBox.Show("Fel vid återställning av ritningslista " + ex.Message + " " + ex.StackTrace);
             }
             if (DrawingList.RowCount != 0)
             {
                 ShowContextMenuItems(true);
                 DrawingList.ContextMenuStrip = contextMenuStrip1;
                 DrawingList.AutoResizeColumn(1);
-                DataGridViewColumn dgv = DrawingList.Columns["dwg_sfilename"];
-                if (dgv != null) dgv.Width = 500;
-                dgv = DrawingList.Columns["dwg_lkey"];
-                if (dgv != null) dgv.Visible = false;
-                dgv = DrawingList.Columns["dwg_sfilename"];
-                if (dgv != null) dgv.Visible = false;
+                DataGridViewColumn col = DrawingList.Columns["dwg_sfilename"];
+                if (col != null) col.Width = 500;
+                col = DrawingList.Columns["dwg_lkey"];
+                if (col != null) col.Visible = false;
+                col = DrawingList.Columns["dwg_sfilename"];
+                if (col != null) col.Visible = false;
                 btnsynkdatafromdrawing.Enabled = true;
                 btnSynkdatafromdatabase.Enabled = true;
             }
@@ -620,9 +615,9 @@ namespace ValbeVik
                     btnSynkdatafromdatabase.Enabled = false;
                     DrawingList.ContextMenuStrip = contextMenuStrip1;
                 }
-                catch (Exception exc1)
+                catch (Exception ex)
                 {
-                    MessageBox.Show("Error DrawingList.ContextMenuStrip = null " + exc1.Message + " " + exc1.StackTrace);
+                    MessageBox.Show("Error DrawingList.ContextMenuStrip = null " + ex.Message + " " + ex.StackTrace);
                 }
             }
 
@@ -683,9 +678,9 @@ namespace ValbeVik
                             File.Move(dwg_sfilename, filename.FullName);
                             DataAccess.RenameDrawing(filename, frmRename.SelectedDwgLkey);
                         }
-                        catch (Exception exc1)
+                        catch (Exception ex)
                         {
-                            MessageBox.Show("Error Rename drawing " + exc1.Message + " " + exc1.StackTrace);
+                            MessageBox.Show("Error Rename drawing " + ex.Message + " " + ex.StackTrace);
                         }
                     }
                 }
