@@ -97,10 +97,10 @@ namespace ValbeVik
                 RegistryKey prodKey = regGroup;
                 // The tree is deleted only when the full path can be opened, so a missing key is
                 // not treated as an error.
-                var res1 = prodKey.OpenSubKey(subKey + "\\" + keyName);
-                if (res1 != null)
+                var regKey = prodKey.OpenSubKey(subKey + "\\" + keyName);
+                if (regKey != null)
                 {
-                    res1.Close();
+                    regKey.Close();
                     prodKey.DeleteSubKeyTree(subKey + "\\" + keyName);
                 }
             }
