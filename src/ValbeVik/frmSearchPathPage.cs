@@ -77,8 +77,8 @@ namespace ValbeVik
             // Drops the full selection that the action handlers leave behind after SelectAll.
             this.frmMain.DrawingList.ClearSelection();
             this.frmMain.UpdateDrawingList();
-            var xlist = this.frmMain.DrawingList.Rows.Cast<DataGridViewRow>().ToArray();
-            var files = xlist.Select(r => new FileInfo(Convert.ToString(r.Cells["dwg_sfilename"].Value))).ToArray();
+            var rows = this.frmMain.DrawingList.Rows.Cast<DataGridViewRow>().ToArray();
+            var files = rows.Select(r => new FileInfo(Convert.ToString(r.Cells["dwg_sfilename"].Value))).ToArray();
             // FileInfo.Exists is false both for an absent file and for a path that names a
             // directory, so either kind of row is listed as missing.
             page2MissingFiles = files.Where(f => f.Exists == false).ToList();
@@ -181,11 +181,11 @@ namespace ValbeVik
         {
             this.frmMain.DrawingList.ClearSelection();
             this.frmMain.UpdateDrawingList();
-            var xlist = this.frmMain.DrawingList.Rows.Cast<DataGridViewRow>().ToArray();
-            var files = xlist.Select(r => new FileInfo(Convert.ToString(r.Cells["dwg_sfilename"].Value))).ToArray();
+            var rows = this.frmMain.DrawingList.Rows.Cast<DataGridViewRow>().ToArray();
+            var files = rows.Select(r => new FileInfo(Convert.ToString(r.Cells["dwg_sfilename"].Value))).ToArray();
             // Keeps each row's path together with the two display cells, so the lookup below can
             // find them by path.
-            var files2 = xlist.Select(r => new { FullName = Convert.ToString(r.Cells["dwg_sfilename"].Value), BLANKETTYP = Convert.ToString(r.Cells["BLANKETTYP"].Value), DrawingName = Convert.ToString(r.Cells["DrawingName"].Value), }).ToArray();
+            var rowCells = rows.Select(r => new { FullName = Convert.ToString(r.Cells["dwg_sfilename"].Value), BLANKETTYP = Convert.ToString(r.Cells["BLANKETTYP"].Value), DrawingName = Convert.ToString(r.Cells["DrawingName"].Value), }).ToArray();
             page3MissingFiles = files.Where(f => f.Exists == false).ToList();
 
             page3lstviewMissingFiles.Items.Clear();
@@ -198,7 +198,7 @@ namespace ValbeVik
                 {
                     // Both sides pass through FileInfo.FullName and are lowercased, so
                     // "c:\p\a.dwg" matches "C:\P\A.dwg".
-                    var file = files2.FirstOrDefault(cr => new FileInfo(cr.FullName).FullName.ToLower() == f.FullName.ToLower());
+                    var file = rowCells.FirstOrDefault(cr => new FileInfo(cr.FullName).FullName.ToLower() == f.FullName.ToLower());
                     if (file != null)
                     {
                         item = new ListViewItem(new[] { f.Name, file.BLANKETTYP, file.DrawingName, f.Directory.FullName });   
@@ -447,7 +447,7 @@ namespace ValbeVik
                 foreach (DataGridViewRow row in this.frmMain.DrawingList.SelectedRows)
                 {
 
-                    var i = Convert.ToInt32(row.Cells["dwg_lkey"].Value);
+                    var dwgkey = Convert.ToInt32(row.Cells["dwg_lkey"].Value);
                     var dwgf = new FileInfo(Convert.ToString(row.Cells["dwg_sfilename"].Value));
 
                     // Two rows can store one path, so the chosen files can hold it twice.
@@ -457,16 +457,16 @@ namespace ValbeVik
 
                     // Only the file name is carried over, so any subfolder structure under the old
                     // path is not kept.
-                    var f2 = new FileInfo(path + @"\" + dwgf.Name);
-                    if (!f2.Exists)
+                    var newFile = new FileInfo(path + @"\" + dwgf.Name);
+                    if (!newFile.Exists)
                     {
-                        filestodelete.Add(f2);
+                        filestodelete.Add(newFile);
                         handledCount++;
                     }
                     else
                     {
-                        filestoupdate.Add(f2);
-                        DataAccess.UpdateDrawingPath(f2, i);
+                        filestoupdate.Add(newFile);
+                        DataAccess.UpdateDrawingPath(newFile, dwgkey);
                         isdatachanged = true;
                         handledCount++;
                     }
@@ -508,23 +508,23 @@ namespace ValbeVik
                 foreach (DataGridViewRow row in this.frmMain.DrawingList.SelectedRows)
                 {
 
-                    var i = Convert.ToInt32(row.Cells["dwg_lkey"].Value);
+                    var dwgkey = Convert.ToInt32(row.Cells["dwg_lkey"].Value);
                     var dwgf = new FileInfo(Convert.ToString(row.Cells["dwg_sfilename"].Value));
 
                     var file = filestochange.FirstOrDefault(f => f.FullName.ToLower() == dwgf.FullName.ToLower());
                     if (file == null)
                         continue;
 
-                    var f2 = new FileInfo(path + @"\" + dwgf.Name);
-                    if (!f2.Exists)
+                    var newFile = new FileInfo(path + @"\" + dwgf.Name);
+                    if (!newFile.Exists)
                     {
-                        filestodelete.Add(f2);
+                        filestodelete.Add(newFile);
                         handledCount++;
                     }
                     else
                     {
-                        filestoupdate.Add(f2);
-                        DataAccess.UpdateDrawingPath(f2, i);
+                        filestoupdate.Add(newFile);
+                        DataAccess.UpdateDrawingPath(newFile, dwgkey);
                         isdatachanged = true;
                         handledCount++;
                     }
@@ -534,14 +534,14 @@ namespace ValbeVik
                 {
                     // Runs after every database update, and only on files that were found in the
                     // new folder.
-                    foreach (var dd in filestoupdate)
+                    foreach (var updatedFile in filestoupdate)
                     {
-                        var di = new DataMap();
+                        var dwgData = new DataMap();
                        
-                        di.SetParam("FilNamn", dd.FullName);
+                        dwgData.SetParam("FilNamn", updatedFile.FullName);
                         iutility.GblVal.CloseNewDrawing = true;
-                        di["REVD"] = DataAccess.getDrawingData(DataAccess.getDrawinglkey(dd.FullName))["RevDate"];
-                        var result = DLLWraper.UpdateDrawing(dd.FullName, di, OpenMode.AsReadWrite);
+                        dwgData["REVD"] = DataAccess.getDrawingData(DataAccess.getDrawinglkey(updatedFile.FullName))["RevDate"];
+                        var result = DLLWraper.UpdateDrawing(updatedFile.FullName, dwgData, OpenMode.AsReadWrite);
                     }
                     using (frmChangePathProgress dlg = new frmChangePathProgress())
                     {
