@@ -90,10 +90,10 @@ namespace ValbeVik
             {
                 // Runs when any step on the shared page threw: a new second page gets the same
                 // list and is loaded and shown.
-                frmSearchPathPage2 p2 = new frmSearchPathPage2();
-                p2.MissingFiles = MissingFiles;
-                p2.loadFiles();
-                p2.Show();
+                frmSearchPathPage2 newPage = new frmSearchPathPage2();
+                newPage.MissingFiles = MissingFiles;
+                newPage.loadFiles();
+                newPage.Show();
             }
         }
 
@@ -438,7 +438,7 @@ namespace ValbeVik
         /// </summary>
         public void changeSearchPathNodwg(FileInfo[] filestochange)
         {
-            int i = 0;
+            int handledCount = 0;
             FolderBrowserDialog dialog = new FolderBrowserDialog();
 
             if (dialog.ShowDialog() == DialogResult.OK)
@@ -464,7 +464,7 @@ namespace ValbeVik
                     if (!newfile.Exists)
                     {
                         failedfiles.Add(newfile);
-                        i++;
+                        handledCount++;
                     }
                     else
                     {
@@ -474,7 +474,7 @@ namespace ValbeVik
                         DataAccess.UpdateDrawingPath(newfile, dwgkey);
 
                         SuccessfulFilesExists = true;
-                        i++;
+                        handledCount++;
                     }
                 }
 
@@ -502,7 +502,7 @@ namespace ValbeVik
             // Matches rows and updates database paths exactly as changeSearchPathNodwg does. It
             // then also updates each relocated drawing through the CAD wrapper before the progress
             // dialog is shown.
-            int i = 0;
+            int handledCount = 0;
             FolderBrowserDialog dialog = new FolderBrowserDialog();
 
             if (dialog.ShowDialog() == DialogResult.OK)
@@ -526,7 +526,7 @@ namespace ValbeVik
                     if (!newfile.Exists)
                     {
                         failedfiles.Add(newfile);
-                        i++;
+                        handledCount++;
                     }
                     else
                     {
@@ -536,7 +536,7 @@ namespace ValbeVik
                         DataAccess.UpdateDrawingPath(newfile, dwgkey);
 
                         SuccessfulFilesExists = true;
-                        i++;
+                        handledCount++;
                     }
                 }
 
