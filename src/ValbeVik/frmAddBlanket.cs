@@ -391,7 +391,7 @@ namespace ValbeVik
         /// Closes without further saving; every change was already written to disk by the action
         /// that made it.
         /// </summary>
-        private void button2_Click(object sender, EventArgs e)
+        private void btnCancel_Click(object sender, EventArgs e)
         {
             Close();
         }
@@ -457,7 +457,7 @@ namespace ValbeVik
                         return;
                     }
                 }
-                catch (Exception ex1)
+                catch (Exception ex)
                 {
                     MessageBox.Show("Felaktigt fil");
                     return;

@@ -310,7 +310,7 @@ namespace ValbeVik
             this.btnCancel.TabIndex = 16;
             this.btnCancel.Text = "Avbryt";
             this.btnCancel.UseVisualStyleBackColor = true;
-            this.btnCancel.Click += new System.EventHandler(this.button2_Click);
+            this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
             // frmAddBlanket
             // 
