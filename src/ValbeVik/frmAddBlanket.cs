@@ -301,8 +301,7 @@ namespace ValbeVik
                     XmlSerializer deserializer = new XmlSerializer(typeof(BLANKETTYPS));
 
                     reader = new StreamReader(iutility.GblVal.AppPath + "\\" + GblVal.IxdeRoTELE_BlankettList);
-                    object obj = deserializer.Deserialize(reader);
-                    XmlData = (BLANKETTYPS)obj;
+                    XmlData = (BLANKETTYPS)deserializer.Deserialize(reader);
                 }
                 catch (Exception ex)
                 {
@@ -474,8 +473,7 @@ namespace ValbeVik
                     // catch.
                     XmlSerializer deserializer = new XmlSerializer(typeof(BLANKETTYPS));
                     reader = new StreamReader(txtImportConfig.Text);
-                    object obj = deserializer.Deserialize(reader);
-                    bImp = (BLANKETTYPS)obj;
+                    bImp = (BLANKETTYPS)deserializer.Deserialize(reader);
                 }
                 catch (Exception ex)
                 {
@@ -1069,8 +1067,7 @@ namespace ValbeVik
                 {
                     // Entries are looked up by shown text; with duplicate texts the first match is
                     // exported for each tick.
-                    BLANKETTYP bt = XmlData.BLANKETTYPList.Where(b => b.IsCustom && b.DisplayMember == input).FirstOrDefault();
-                    bl.Add(bt);
+                    bl.Add(XmlData.BLANKETTYPList.Where(b => b.IsCustom && b.DisplayMember == input).FirstOrDefault());
                 }
 
                 if (bl.Count() != 0)

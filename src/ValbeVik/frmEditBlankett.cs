@@ -119,8 +119,7 @@ namespace ValbeVik
                 // Deserializes the whole file into one BLANKETTYPS object graph.
                 XmlSerializer deserializer = new XmlSerializer(typeof(BLANKETTYPS));
                 textReader = new StreamReader(iutility.GblVal.AppPath + "\\" + GblVal.IxdeRoTELE_BlankettList);
-                object obj = deserializer.Deserialize(textReader);
-                this.XmlData = (BLANKETTYPS)obj;
+                this.XmlData = (BLANKETTYPS)deserializer.Deserialize(textReader);
             }
             catch (Exception)
             {
