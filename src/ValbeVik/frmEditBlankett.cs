@@ -512,10 +512,10 @@ namespace ValbeVik
                 obj = (BLANKETTYP)BlankettList.Items[e.Index];
                 // The placeholder row hides the tooltip instead of showing one. The tooltip text
                 // joins ParentBlankett and the standard label with "|".
-                if (((BLANKETTYP)obj).DisplayMember != "Välj...")
+                if (obj.DisplayMember != "Välj...")
                 {
-                    string tip1 = !((BLANKETTYP)obj).IsTidigare ? "Gällande standard 455 12 01, utgåva 6, T1" : "Tidigare standard 455 12 00-38 utgåva 5";
-                    toolTip1.Show(((BLANKETTYP)obj).ParentBlankett + "|" + tip1, this, pos);
+                    string tip1 = !obj.IsTidigare ? "Gällande standard 455 12 01, utgåva 6, T1" : "Tidigare standard 455 12 00-38 utgåva 5";
+                    toolTip1.Show(obj.ParentBlankett + "|" + tip1, this, pos);
                 }
                 else
                 {
