@@ -348,9 +348,9 @@ namespace ValbeVik
 
             // Måste kontrollera att kamarinamnen inte finns tidigare i xml-filen
             // och hoppar över det i så fall
-            var item2 = this.XmlData.BLANKETTYPList.Where(b => b.DisplayMember == this.BlanketTypeDisplayName.Text && b.Id != this.selectedItem.Id).ToArray();
+            var duplicates = this.XmlData.BLANKETTYPList.Where(b => b.DisplayMember == this.BlanketTypeDisplayName.Text && b.Id != this.selectedItem.Id).ToArray();
             // Another entry already using the text stops the save before the entry is changed.
-            if (item2.Length > 0)
+            if (duplicates.Length > 0)
             {
                 MessageBox.Show(this.BlanketTypeDisplayName.Text + " Finns redan");
                 return;
@@ -378,20 +378,20 @@ namespace ValbeVik
 
             // Finds the saved entry by the Id of selectedItem and edits that object directly, so
             // the later serialization picks up the change.
-            var item1 = this.XmlData.BLANKETTYPList.Where(b => b.Id == this.selectedItem.Id).FirstOrDefault();
+            var entry = this.XmlData.BLANKETTYPList.Where(b => b.Id == this.selectedItem.Id).FirstOrDefault();
 
-            item1.DisplayMember = this.BlanketTypeDisplayName.Text;
-            item1.ValueMember = this.ValueName.Text;
-            item1.ParentBlankett = this.BlanketTypes.Text;
+            entry.DisplayMember = this.BlanketTypeDisplayName.Text;
+            entry.ValueMember = this.ValueName.Text;
+            entry.ParentBlankett = this.BlanketTypes.Text;
 
             // With neither radio checked, IsTidigare keeps the value it already had.
             if (this.radioTidigare.Checked)
             {
-                item1.IsTidigare = true;
+                entry.IsTidigare = true;
             }
             else if (this.radioGallande.Checked)
             {
-                item1.IsTidigare = false;
+                entry.IsTidigare = false;
             }
 
             // Spara data
@@ -479,18 +479,18 @@ namespace ValbeVik
         /// </summary>
         private void BrowseFileName_Click(object sender, EventArgs e)
         {
-            var o = new OpenFileDialog();
-            o.Filter = "*.dwg|*.dwg";
-            o.Title = "Välj ritningsfil";
-            o.InitialDirectory = iutility.GblVal.AppPath;
+            var fileDialog = new OpenFileDialog();
+            fileDialog.Filter = "*.dwg|*.dwg";
+            fileDialog.Title = "Välj ritningsfil";
+            fileDialog.InitialDirectory = iutility.GblVal.AppPath;
 
-            if (o.ShowDialog() == DialogResult.OK)
+            if (fileDialog.ShowDialog() == DialogResult.OK)
             {
                 // Keeps the file name up to its first dot as the entry's file name; the save copies
                 // the file into AppPath under it. For example, C:\x\MIN.BLANKETT.dwg gives "MIN",
                 // and the save copies it to AppPath\MIN.dwg.
-                this.ValueName.Text = new FileInfo(o.FileName).Name.Split('.')[0];
-                this.fullPathName = o.FileName;
+                this.ValueName.Text = new FileInfo(fileDialog.FileName).Name.Split('.')[0];
+                this.fullPathName = fileDialog.FileName;
             }
         }
 
