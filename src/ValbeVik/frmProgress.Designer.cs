@@ -26,7 +26,7 @@ namespace ValbeVik {
             this.Name = "frmProgress";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Kontrollerar hastigheten på internet anslutningen";
-            this.Load += new System.EventHandler(this.frmInternetSpeed_Load);
+            this.Load += new System.EventHandler(this.frmProgress_Load);
             this.ResumeLayout(false);
         }
         #endregion

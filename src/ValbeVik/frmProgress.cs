@@ -32,7 +32,7 @@ namespace ValbeVik {
         /// The flags are reset before either delegate starts, so the loop cannot end on a previous
         /// run's completion.
         /// </summary>
-        private void frmInternetSpeed_Load(object sender, EventArgs e) {
+        private void frmProgress_Load(object sender, EventArgs e) {
             this.Text = "Vänta.. skapar IxdeRoTELE miljön";
             GblVal.ThreadCompleted = false;
             GblVal.ThreadIndex = 0;

@@ -26,7 +26,7 @@ namespace ValbeVik {
             this.Name = "frmProgresssettings";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Kontrollerar hastigheten på internet anslutningen";
-            this.Load += new System.EventHandler(this.frmInternetSpeed_Load);
+            this.Load += new System.EventHandler(this.frmProgresssettings_Load);
             this.ResumeLayout(false);
         }
         #endregion

@@ -39,7 +39,7 @@ namespace ValbeVik {
         /// GblVal.CurrentProperties before the save starts, so the saved map already holds THDTEXT
         /// and TTEXTHOJD.
         /// </summary>
-        private void frmInternetSpeed_Load(object sender, EventArgs e) {
+        private void frmProgresssettings_Load(object sender, EventArgs e) {
             this.Text = "Vänta.. skapar IxdeRoTELE miljön";
             GblVal.ThreadCompleted = false;
             GblVal.ThreadIndex = 0;
