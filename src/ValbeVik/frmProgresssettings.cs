@@ -68,7 +68,7 @@ namespace ValbeVik {
         /// </summary>
         private void SetTEXTHOJD(DataMap data) {
             string sTemp = string.Empty;
-            double d = 0.0;
+            double textSize = 0.0;
                     try {
             sTemp = data.GetStrParam("TTEXTHOJD");
             } catch (Exception ee) {
@@ -104,10 +104,10 @@ namespace ValbeVik {
                 MessageBox.Show("SETTEXTHOJD switch " + er.Message + " " + er.StackTrace);
             }
 
-            d = 0;
+            textSize = 0;
 
             // With TLTSCALEFACTOR 10 and height "2.5", TEXTSIZE becomes 10 × 2.5 = 25. If either
-            // conversion throws, the message is shown and d stays 0, so TEXTSIZE is written as 0.
+            // conversion throws, the message is shown and textSize stays 0, so TEXTSIZE is written as 0.
             if (GblVal.ParentModuleName.ToLower().Equals("zwcad") || GblVal.ParentModuleName.ToLower().Equals("bcad")) {
                 StringBuilder sb = new StringBuilder(1000);
                 sb.Append(data.GetStrParam("TLTSCALEFACTOR"));
@@ -118,11 +118,11 @@ namespace ValbeVik {
                     MessageBox.Show ("Set LTS " +oxc.Message  + " sb : " + sb.ToString(), GblVal.productname);
                 }
                 try {
-                    d = sval * GblVal.ConvertToDouble(Properties.THDTEXTVALUE.Trim());
+                    textSize = sval * GblVal.ConvertToDouble(Properties.THDTEXTVALUE.Trim());
                 } catch (Exception ox) {
                     MessageBox.Show ("Set textsize " + ox.Message + " lts : " + sval + " hdtext " +Properties.THDTEXTVALUE , GblVal.productname);
                 }
-                DLLWraper.Invokesds_SetVar("TEXTSIZE", d);
+                DLLWraper.Invokesds_SetVar("TEXTSIZE", textSize);
                 DLLWraper.Invokesds_setenv("THDTEXT", Properties.THDTEXTVALUE);
                 DLLWraper.Invokesds_setenv("TTEXTHOJD", sTemp);
             }
