@@ -514,8 +514,8 @@ namespace ValbeVik
                 // joins ParentBlankett and the standard label with "|".
                 if (obj.DisplayMember != "Välj...")
                 {
-                    string tip1 = !obj.IsTidigare ? "Gällande standard 455 12 01, utgåva 6, T1" : "Tidigare standard 455 12 00-38 utgåva 5";
-                    toolTip1.Show(obj.ParentBlankett + "|" + tip1, this, pos);
+                    string standardLabel = !obj.IsTidigare ? "Gällande standard 455 12 01, utgåva 6, T1" : "Tidigare standard 455 12 00-38 utgåva 5";
+                    toolTip1.Show(obj.ParentBlankett + "|" + standardLabel, this, pos);
                 }
                 else
                 {
