@@ -705,14 +705,14 @@ namespace ValbeVik
             inputBox.ClientSize = size;
             inputBox.Text = "Radera egen blankett";
 
-            CheckedListBox textBox = new CheckedListBox();
-            textBox.Size = new System.Drawing.Size(size.Width - 10, 223);
-            textBox.CheckOnClick = true;
-            textBox.Location = new System.Drawing.Point(5, 5);
-            textBox.Name = "SettingName";
+            CheckedListBox checkedListBox = new CheckedListBox();
+            checkedListBox.Size = new System.Drawing.Size(size.Width - 10, 223);
+            checkedListBox.CheckOnClick = true;
+            checkedListBox.Location = new System.Drawing.Point(5, 5);
+            checkedListBox.Name = "SettingName";
 
             // Right-click menu acting on all rows: tick all, untick all, or flip each row's tick.
-            // The lambdas capture textBox, so they only touch this dialog's list.
+            // The lambdas capture checkedListBox, so they only touch this dialog's list.
             ContextMenuStrip cm = new System.Windows.Forms.ContextMenuStrip();
 
             System.Windows.Forms.ToolStripMenuItem selectAll = new System.Windows.Forms.ToolStripMenuItem();
@@ -721,9 +721,9 @@ namespace ValbeVik
             selectAll.Size = new System.Drawing.Size(300, 22);
             selectAll.Click += new EventHandler((o, ea) =>
             {
-                for (int i = 0; i < textBox.Items.Count; i++)
+                for (int i = 0; i < checkedListBox.Items.Count; i++)
                 {
-                    textBox.SetItemChecked(i, true);
+                    checkedListBox.SetItemChecked(i, true);
                 }
             });
 
@@ -733,9 +733,9 @@ namespace ValbeVik
             deselectAll.Size = new System.Drawing.Size(300, 22);
             deselectAll.Click += new EventHandler((o, ea) =>
             {
-                for (int i = 0; i < textBox.Items.Count; i++)
+                for (int i = 0; i < checkedListBox.Items.Count; i++)
                 {
-                    textBox.SetItemChecked(i, false);
+                    checkedListBox.SetItemChecked(i, false);
                 }
             });
 
@@ -745,15 +745,15 @@ namespace ValbeVik
             selectInvert.Size = new System.Drawing.Size(300, 22);
             selectInvert.Click += new EventHandler((o, ea) =>
             {
-                for (int i = 0; i < textBox.Items.Count; i++)
+                for (int i = 0; i < checkedListBox.Items.Count; i++)
                 {
-                    if (textBox.GetItemCheckState(i) == CheckState.Checked)
+                    if (checkedListBox.GetItemCheckState(i) == CheckState.Checked)
                     {
-                        textBox.SetItemChecked(i, false);
+                        checkedListBox.SetItemChecked(i, false);
                     }
                     else
                     {
-                        textBox.SetItemChecked(i, true);
+                        checkedListBox.SetItemChecked(i, true);
                     }
                 }
             });
@@ -762,10 +762,10 @@ namespace ValbeVik
             cm.Items.Add((ToolStripItem)deselectAll);
             cm.Items.Add((ToolStripItem)selectInvert);
 
-            textBox.ContextMenuStrip = cm;
+            checkedListBox.ContextMenuStrip = cm;
 
-            textBox.Items.AddRange(checklist.ToArray());
-            inputBox.Controls.Add(textBox);
+            checkedListBox.Items.AddRange(checklist.ToArray());
+            inputBox.Controls.Add(checkedListBox);
 
             Button okButton = new System.Windows.Forms.Button();
             okButton.Anchor = (AnchorStyles.Bottom | AnchorStyles.Right);
@@ -801,7 +801,7 @@ namespace ValbeVik
             // CheckedItems is read after ShowDialog returns; a form shown with ShowDialog is
             // hidden rather than disposed on close, so its controls can still be read here,
             // before it is disposed.
-            checklist = textBox.CheckedItems.Cast<string>().ToList();
+            checklist = checkedListBox.CheckedItems.Cast<string>().ToList();
             inputBox.Dispose();
 
             return result;
@@ -822,11 +822,11 @@ namespace ValbeVik
             inputBox.ClientSize = size;
             inputBox.Text = "Exportera blankett";
 
-            CheckedListBox textBox = new CheckedListBox();
-            textBox.Size = new System.Drawing.Size(size.Width - 10, 223);
-            textBox.CheckOnClick = true;
-            textBox.Location = new System.Drawing.Point(5, 5);
-            textBox.Name = "SettingName";
+            CheckedListBox checkedListBox = new CheckedListBox();
+            checkedListBox.Size = new System.Drawing.Size(size.Width - 10, 223);
+            checkedListBox.CheckOnClick = true;
+            checkedListBox.Location = new System.Drawing.Point(5, 5);
+            checkedListBox.Name = "SettingName";
 
             ContextMenuStrip cm = new System.Windows.Forms.ContextMenuStrip();
 
@@ -836,9 +836,9 @@ namespace ValbeVik
             selectAll.Size = new System.Drawing.Size(300, 22);
             selectAll.Click += new EventHandler((o, ea) =>
             {
-                for (int i = 0; i < textBox.Items.Count; i++)
+                for (int i = 0; i < checkedListBox.Items.Count; i++)
                 {
-                    textBox.SetItemChecked(i, true);
+                    checkedListBox.SetItemChecked(i, true);
                 }
             });
 
@@ -848,9 +848,9 @@ namespace ValbeVik
             deselectAll.Size = new System.Drawing.Size(300, 22);
             deselectAll.Click += new EventHandler((o, ea) =>
             {
-                for (int i = 0; i < textBox.Items.Count; i++)
+                for (int i = 0; i < checkedListBox.Items.Count; i++)
                 {
-                    textBox.SetItemChecked(i, false);
+                    checkedListBox.SetItemChecked(i, false);
                 }
             });
 
@@ -860,15 +860,15 @@ namespace ValbeVik
             selectInvert.Size = new System.Drawing.Size(300, 22);
             selectInvert.Click += new EventHandler((o, ea) =>
             {
-                for (int i = 0; i < textBox.Items.Count; i++)
+                for (int i = 0; i < checkedListBox.Items.Count; i++)
                 {
-                    if (textBox.GetItemCheckState(i) == CheckState.Checked)
+                    if (checkedListBox.GetItemCheckState(i) == CheckState.Checked)
                     {
-                        textBox.SetItemChecked(i, false);
+                        checkedListBox.SetItemChecked(i, false);
                     }
                     else
                     {
-                        textBox.SetItemChecked(i, true);
+                        checkedListBox.SetItemChecked(i, true);
                     }
                 }
             });
@@ -877,10 +877,10 @@ namespace ValbeVik
             cm.Items.Add((ToolStripItem)deselectAll);
             cm.Items.Add((ToolStripItem)selectInvert);
 
-            textBox.ContextMenuStrip = cm;
+            checkedListBox.ContextMenuStrip = cm;
 
-            textBox.Items.AddRange(checklist.ToArray());
-            inputBox.Controls.Add(textBox);
+            checkedListBox.Items.AddRange(checklist.ToArray());
+            inputBox.Controls.Add(checkedListBox);
 
             Button okButton = new System.Windows.Forms.Button();
             okButton.Anchor = (AnchorStyles.Bottom | AnchorStyles.Right);
@@ -909,7 +909,7 @@ namespace ValbeVik
             inputBox.ControlBox = false;
 
             DialogResult result = inputBox.ShowDialog();
-            checklist = textBox.CheckedItems.Cast<string>().ToList();
+            checklist = checkedListBox.CheckedItems.Cast<string>().ToList();
             inputBox.Dispose();
             return result;
         }
@@ -944,16 +944,16 @@ namespace ValbeVik
             inputBox.ClientSize = size;
             inputBox.Text = "Select Blankett to Delete";
 
-            System.Windows.Forms.ComboBox textBox = new System.Windows.Forms.ComboBox();
-            textBox.Size = new System.Drawing.Size(size.Width - 10, 23);
-            textBox.Location = new System.Drawing.Point(5, 5);
-            textBox.Name = "SettingName";
+            System.Windows.Forms.ComboBox comboBox = new System.Windows.Forms.ComboBox();
+            comboBox.Size = new System.Drawing.Size(size.Width - 10, 23);
+            comboBox.Location = new System.Drawing.Point(5, 5);
+            comboBox.Name = "SettingName";
 
-            textBox.DataSource = blankettlist.ToList();
-            textBox.DisplayMember = "DisplayMember";
-            textBox.ValueMember = "ValueMember";
+            comboBox.DataSource = blankettlist.ToList();
+            comboBox.DisplayMember = "DisplayMember";
+            comboBox.ValueMember = "ValueMember";
 
-            inputBox.Controls.Add(textBox);
+            inputBox.Controls.Add(comboBox);
 
             Button okButton = new System.Windows.Forms.Button();
             okButton.DialogResult = System.Windows.Forms.DialogResult.OK;
